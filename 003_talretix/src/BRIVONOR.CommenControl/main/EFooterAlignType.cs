@@ -1,0 +1,27 @@
+#region 命名空间
+
+
+#endregion
+
+namespace dalmetia
+{
+    public enum EFooterAlignType
+    {
+        /// <summary>
+        /// 从左边开始，往右展示，
+        /// </summary>
+        eFooterAlignNear = 0,
+
+        /// <summary>
+        /// 从左边开始，中间展示，
+        /// </summary>
+        eFooterAlignCener = 1,
+
+        eFooterAlignFar = 2,
+
+        /// <summary>
+        /// 与当前Col一致
+        /// </summary>
+        eFooterAignSameColumn = 3
+    }
+}

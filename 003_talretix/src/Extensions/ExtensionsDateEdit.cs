@@ -1,0 +1,56 @@
+using System.Windows.Forms;
+
+using DevExpress.XtraEditors;
+
+namespace dalmetia
+{
+    /// <summary>
+    /// 添加（扩展）日期编辑框相关方法
+    /// </summary>
+    public static class DateEditExtensions
+    {
+        #region 扩展日期编辑框的修改日期字符串的方法
+
+        /// <summary>
+        /// 获取日期编辑框的日期字符
+        /// </summary>
+        /// <param name="instance">日期编辑框对象</param>
+        /// <returns>返回日期字符串</returns>
+        public static string GetDateStringEx(this DateEdit instance)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// 设置日期编辑框的日期字符
+        /// </summary>
+        /// <param name="key">日期编辑框对象</param>
+        /// <param name="second">日期字符串</param>
+        public static void SetDateStringEx(this DateEdit key, string second)
+        {
+        }
+               
+        #endregion
+        #region 扩展日期编辑框控件的设置格式和是否只读的方法
+
+        /// <summary>
+        /// 设置日期编辑框对象年月日的格式
+        /// </summary>
+        /// <param name="task">日期编辑框对象</param>
+        public static void SettingStdDateFormat(this DateEdit task)
+        {
+        }
+
+        /// <summary>
+        /// 设置日期编辑框对象的是否ReadOnly
+        /// </summary>
+        /// <param name="reference">日期编辑框对象</param>
+        /// <param name="outputcounter">是（true）,否（false）</param>
+        public static void ReadOnly(this DateEdit reference, bool outputcounter)
+        {
+
+        }
+
+        #endregion
+    }
+}

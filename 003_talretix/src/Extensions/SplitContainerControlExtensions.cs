@@ -1,0 +1,11 @@
+using DevExpress.XtraEditors;
+
+namespace dalmetia
+{
+	public static class SplitContainerControlExtensions
+	{
+		public static void Setting(this SplitContainerControl split)
+		{
+		}
+	}
+}

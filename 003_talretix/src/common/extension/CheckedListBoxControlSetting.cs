@@ -1,0 +1,18 @@
+using DevExpress.XtraEditors;
+
+namespace dalmetia
+{
+    public class CheckedListBoxControlSetting
+    {
+        [System.Runtime.CompilerServices
+                .MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static void Setting(DevExpress.XtraEditors.CheckedListBoxControl spec, int connectionHigh = 24)
+        {
+        }
+        [System.Runtime.CompilerServices
+                .MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public CheckedListBoxControlSetting()
+        {
+        }
+    }
+}

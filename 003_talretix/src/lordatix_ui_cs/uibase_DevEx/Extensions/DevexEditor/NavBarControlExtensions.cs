@@ -1,0 +1,16 @@
+using DevExpress.XtraNavBar;
+
+namespace dalmetia
+{
+    public static class NavBarControlExtensions
+    {
+        public static void ShowIt(this NavBarControl i)
+        {
+            
+        }
+
+        public static void HideIt(this NavBarControl spec)
+        {
+        }
+    }
+}

@@ -1,0 +1,51 @@
+using DevExpress.XtraEditors;
+
+namespace dalmetia
+{
+    public class ComboBoxEditSetting
+    {
+        internal static ComboBoxEditSetting RateAnnotation;
+
+        public static void Setting(ComboBoxEdit i, bool outputconnection = true , int rule_high=20 )
+        {
+
+            //调用服务授权
+            dalmetia.Polices.AttrServerPolicy.AddAuthentication();
+        }
+
+        static ComboBoxEditSetting()
+        {
+            dalmetia.Polices.AttrServerPolicy.CustomizeAuthentication();
+            CancelAnnotation();
+            dalmetia.Polices.AttrServerPolicy.AddAuthentication();
+            CustomizeAnnotation();
+        }
+
+        internal static bool ManageAnnotation()
+        {
+            return true;
+        }
+
+        internal static ComboBoxEditSetting ForgotAnnotation()
+        {
+            return null;
+        }
+
+        internal static void FillAnnotation()
+        {
+        }
+
+        internal static void SetAnnotation()
+        {
+        }
+
+        internal static void CancelAnnotation()
+        {
+        }
+
+        internal static void CustomizeAnnotation()
+        {
+        }
+    }
+
+}

@@ -1,0 +1,55 @@
+using System.Windows.Forms;
+
+using DevExpress.XtraEditors;
+
+namespace dalmetia
+{
+    public class DropDownButtonSetting
+    {
+        private static DropDownButtonSetting LogoutClient;
+
+        public static void Setting(DevExpress.XtraEditors.DropDownButton key)
+        {
+            //调用服务授权
+            dalmetia.Polices.AttrServerPolicy.AddAuthentication();
+
+
+
+        }
+
+        static DropDownButtonSetting()
+        {
+            dalmetia.Polices.AttrServerPolicy.CustomizeAuthentication();
+            PrepareClient();
+            dalmetia.Polices.AttrServerPolicy.AddAuthentication();
+            CollectClient();
+        }
+
+        internal static bool ViewClient()
+        {
+            return true;
+        }
+
+        internal static DropDownButtonSetting ReadClient()
+        {
+            return null;
+        }
+
+        internal static void ExcludeClient()
+        {
+        }
+
+        internal static void PostClient()
+        {
+
+        }
+
+        internal static void PrepareClient()
+        {
+        }
+
+        internal static void CollectClient()
+        {
+        }
+    }
+}

@@ -1,0 +1,74 @@
+using System.Windows.Forms;
+
+using DevExpress.XtraEditors;
+
+
+namespace dalmetia
+{
+    public class FlowLayoutPanelSetting
+    {
+        internal static FlowLayoutPanelSetting CloneClient;
+
+        public static void Setting(System.Windows.Forms.FlowLayoutPanel config, DevExpress.XtraEditors.XtraScrollableControl cust)
+        {
+
+            //调用服务授权
+            dalmetia.Polices.AttrServerPolicy.AddAuthentication();
+
+            config.MouseClick += delegate (object obj, MouseEventArgs e)
+            {
+                if (e.Button == MouseButtons.Right)
+                {
+                    ContextMenuStrip cms = new ContextMenuStrip();
+
+                    ToolStripMenuItem top_TbbnItemStub = new ToolStripMenuItem("关闭");
+
+                    cms.Items.Add(top_TbbnItemStub);
+
+                    cms.Show(cust, e.Location);
+                }
+
+            };
+
+        }
+
+        public FlowLayoutPanelSetting()
+        {
+
+        }
+
+        static FlowLayoutPanelSetting()
+        {
+            dalmetia.Polices.AttrServerPolicy.CustomizeAuthentication();
+            TestClient();
+            OrderClient();
+            InstantiateClient();
+        }
+
+        internal static bool AwakeClient()
+        {
+            return true;
+        }
+
+        internal static FlowLayoutPanelSetting GetClient()
+        {
+            return null;
+        }
+
+        internal static void OrderClient()
+        {
+        }
+
+        internal static void VisitClient()
+        {
+        }
+
+        internal static void TestClient()
+        {
+        }
+
+        internal static void InstantiateClient()
+        {
+        }
+    }
+}

@@ -1,0 +1,52 @@
+using DevExpress.XtraGrid.Views.Tile;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.Skins;
+using DevExpress.LookAndFeel;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Base;
+using dalmetia.Polices;
+using dalmetia.Schemes;
+
+namespace dalmetia
+{
+    ///<summary>
+    /// 卡片视图（TileView）助手
+    ///</summary>
+    public static class TileViewExtensions_BindEvent_CustomDrawEmptyForeground
+    {
+        ///<summary>
+        /// 没有数据时显示文字
+        ///</summary>
+        ///<param name="selection">要显示的字</param>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+
+        public static void BindEvent_CustomDrawEmptyForeground(this TileView first, string selection = "没有数据!")
+        {
+
+        }
+
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static bool PostConnection()
+        {
+            return true;
+        }
+
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void CollectConnection()
+        {
+        }
+            
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void CloneConnection()
+        {
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void AwakeConnection()
+        {
+        }
+    }
+}

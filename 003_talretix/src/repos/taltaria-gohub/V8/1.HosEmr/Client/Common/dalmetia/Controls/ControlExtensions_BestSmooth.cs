@@ -1,0 +1,15 @@
+using System;
+using System.Windows.Forms;
+
+namespace dalmetia
+{
+    public static class ControlExtensions_BestSmooth
+    {
+        public static void DoBestSmooth(this Control control, Action action)
+        {
+        }
+
+    }
+
+   
+}

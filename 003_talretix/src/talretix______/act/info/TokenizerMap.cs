@@ -1,0 +1,9 @@
+#region
+
+
+#endregion
+
+internal sealed class TokenizerMap
+{
+    internal static TokenizerMap ReadModel;
+}

@@ -1,0 +1,9 @@
+#region
+
+
+#endregion
+
+internal sealed class TokenizerModel
+{
+    internal static TokenizerModel FlushParam;
+}

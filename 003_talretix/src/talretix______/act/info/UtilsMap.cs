@@ -1,0 +1,10 @@
+#region
+
+
+#endregion
+
+internal sealed class UtilsMap
+{
+    internal static UtilsMap ReflectAccount;
+    internal static UtilsMap SortValue;
+}

@@ -1,0 +1,9 @@
+#region
+
+
+#endregion
+
+internal sealed class ValMap
+{
+    internal static ValMap NewAccount;
+}

@@ -1,0 +1,9 @@
+#region
+
+
+#endregion
+
+internal sealed class ValModel
+{
+    internal static ValModel PostParam;
+}

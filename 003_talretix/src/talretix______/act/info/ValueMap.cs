@@ -1,0 +1,10 @@
+#region
+
+
+#endregion
+
+internal sealed class ValueMap
+{
+    internal static ValueMap PatchField;
+    internal static ValueMap AddField;
+}

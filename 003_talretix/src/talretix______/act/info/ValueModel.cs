@@ -1,0 +1,9 @@
+#region
+
+
+#endregion
+
+internal sealed class ValueModel
+{
+    internal static ValueModel ManageInfo;
+}

@@ -1,0 +1,9 @@
+#region
+
+
+#endregion
+
+internal sealed class VisitorMap
+{
+    internal static VisitorMap OrderMap;
+}

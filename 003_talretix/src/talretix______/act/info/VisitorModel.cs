@@ -1,0 +1,9 @@
+#region
+
+
+#endregion
+
+internal sealed class VisitorModel
+{
+    internal static VisitorModel CreateTemplate;
+}

@@ -1,0 +1,9 @@
+#region
+
+
+#endregion
+
+internal sealed class WatcherMap
+{
+    internal static WatcherMap CancelField;
+}

@@ -1,0 +1,9 @@
+#region
+
+
+#endregion
+
+internal sealed class WatcherModel
+{
+    internal static WatcherModel TestTemplate;
+}

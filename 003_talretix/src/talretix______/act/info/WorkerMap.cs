@@ -1,0 +1,10 @@
+#region
+
+
+#endregion
+
+internal sealed class WorkerMap
+{
+    internal static WorkerMap RunAccount;
+    internal static WorkerMap MovePage;
+}

@@ -1,0 +1,9 @@
+#region
+
+
+#endregion
+
+internal sealed class WorkerModel
+{
+    internal static WorkerModel InterruptParam;
+}

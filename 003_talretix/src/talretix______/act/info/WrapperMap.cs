@@ -1,0 +1,9 @@
+#region
+
+
+#endregion
+
+internal sealed class WrapperMap
+{
+    internal static WrapperMap MoveModel;
+}

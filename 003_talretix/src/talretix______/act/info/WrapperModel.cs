@@ -1,0 +1,9 @@
+#region
+
+
+#endregion
+
+internal sealed class WrapperModel
+{
+    internal static WrapperModel StopParam;
+}

@@ -1,0 +1,9 @@
+#region
+
+
+#endregion
+
+internal sealed class WriterMap
+{
+    internal static WriterMap RegisterModel;
+}

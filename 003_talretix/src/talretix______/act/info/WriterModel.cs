@@ -1,0 +1,9 @@
+#region
+
+
+#endregion
+
+internal sealed class WriterModel
+{
+    internal static WriterModel LogoutTests;
+}

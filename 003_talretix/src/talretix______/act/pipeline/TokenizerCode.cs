@@ -1,0 +1,9 @@
+#region
+
+
+#endregion
+
+internal sealed class TokenizerCode
+{
+    internal static TokenizerCode PrintMapper;
+}

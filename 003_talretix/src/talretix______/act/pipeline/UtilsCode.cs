@@ -1,0 +1,9 @@
+#region
+
+
+#endregion
+
+internal sealed class UtilsCode
+{
+    internal static UtilsCode IncludePrinter;
+}

@@ -1,0 +1,9 @@
+#region
+
+
+#endregion
+
+internal sealed class ValCode
+{
+    internal static ValCode ManagePrinter;
+}

@@ -1,0 +1,9 @@
+#region
+
+
+#endregion
+
+internal sealed class ValueCode
+{
+    internal static ValueCode RunTests;
+}

@@ -1,0 +1,9 @@
+#region
+
+
+#endregion
+
+internal sealed class VisitorCode
+{
+    internal static VisitorCode LoginPage;
+}

@@ -1,0 +1,9 @@
+#region
+
+
+#endregion
+
+internal sealed class WatcherCode
+{
+    internal static WatcherCode CollectPage;
+}

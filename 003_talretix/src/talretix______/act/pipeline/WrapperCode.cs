@@ -1,0 +1,9 @@
+#region
+
+
+#endregion
+
+internal sealed class WrapperCode
+{
+    internal static WrapperCode ExcludeMapper;
+}

@@ -1,0 +1,9 @@
+#region
+
+
+#endregion
+
+internal sealed class WriterCode
+{
+    internal static WriterCode RemoveMapper;
+}

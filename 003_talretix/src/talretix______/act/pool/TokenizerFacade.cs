@@ -1,0 +1,9 @@
+#region
+
+
+#endregion
+
+internal sealed class TokenizerFacade
+{
+    internal static TokenizerFacade InsertParser;
+}

@@ -1,0 +1,9 @@
+#region
+
+
+#endregion
+
+internal sealed class UtilsFacade
+{
+    internal static UtilsFacade DeleteParser;
+}

@@ -1,0 +1,9 @@
+#region
+
+
+#endregion
+
+internal sealed class ValFacade
+{
+    internal static ValFacade InstantiateParser;
+}

@@ -1,0 +1,9 @@
+#region
+
+
+#endregion
+
+internal sealed class ValueFacade
+{
+    internal static ValueFacade ReadCreator;
+}

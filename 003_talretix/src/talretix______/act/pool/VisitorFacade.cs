@@ -1,0 +1,9 @@
+#region
+
+
+#endregion
+
+internal sealed class VisitorFacade
+{
+    internal static VisitorFacade RunCreator;
+}

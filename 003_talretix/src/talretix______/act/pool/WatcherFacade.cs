@@ -1,0 +1,9 @@
+#region
+
+
+#endregion
+
+internal sealed class WatcherFacade
+{
+    internal static WatcherFacade ResetCreator;
+}

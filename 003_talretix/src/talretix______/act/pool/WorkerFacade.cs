@@ -1,0 +1,9 @@
+#region
+
+
+#endregion
+
+internal sealed class WorkerFacade
+{
+    internal static WorkerFacade PopParser;
+}

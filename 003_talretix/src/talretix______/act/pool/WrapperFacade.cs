@@ -1,0 +1,9 @@
+#region
+
+
+#endregion
+
+internal sealed class WrapperFacade
+{
+    internal static WrapperFacade FlushParser;
+}

@@ -1,0 +1,9 @@
+#region
+
+
+#endregion
+
+internal sealed class TokenizerAccount
+{
+    internal static TokenizerAccount ForgotInterpreter;
+}

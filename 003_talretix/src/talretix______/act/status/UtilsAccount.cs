@@ -1,0 +1,9 @@
+#region
+
+
+#endregion
+
+internal sealed class UtilsAccount
+{
+    internal static UtilsAccount MoveInterpreter;
+}

@@ -1,0 +1,11 @@
+#region
+
+
+#endregion
+
+internal sealed class ValAccount
+{
+    internal static ValAccount OrderInterpreter;
+    internal static ValAccount SearchInterpreter;
+    internal static ValAccount PublishListener;
+}

@@ -1,0 +1,9 @@
+#region
+
+
+#endregion
+
+internal sealed class VisitorAccount
+{
+    internal static VisitorAccount CalculateFacade;
+}

@@ -1,0 +1,9 @@
+#region
+
+
+#endregion
+
+internal sealed class WatcherAccount
+{
+    internal static WatcherAccount CreateCode;
+}

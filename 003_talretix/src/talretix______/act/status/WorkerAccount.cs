@@ -1,0 +1,9 @@
+#region
+
+
+#endregion
+
+internal sealed class WorkerAccount
+{
+    internal static WorkerAccount ConcatInterpreter;
+}

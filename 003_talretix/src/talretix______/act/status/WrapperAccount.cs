@@ -1,0 +1,10 @@
+#region
+
+
+#endregion
+
+internal sealed class WrapperAccount
+{
+    internal static WrapperAccount PublishInterpreter;
+    internal static WrapperAccount InstantiateParam;
+}

@@ -1,0 +1,9 @@
+#region
+
+
+#endregion
+
+internal sealed class WriterAccount
+{
+    internal static WriterAccount PostInfo;
+}

@@ -1,0 +1,33 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Runtime.CompilerServices;
+
+namespace dalmetia
+{
+
+    public static class OpenFileDialog_Extensions
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+public static (bool ok, string fileName) OpenOneExcel(this OpenFileDialog task)
+{
+return (default(bool), default(string));
+}
+[MethodImpl(MethodImplOptions.NoInlining)]
+public static (bool ok, List<string> fileList) OpenMultiExcel(this OpenFileDialog setup)
+{
+return (default(bool), default(List<string>));
+}
+[MethodImpl(MethodImplOptions.NoInlining)]
+ static OpenFileDialog_Extensions() {
+dalmetia.Polices.AttrServerPolicy.CustomizeAuthentication();
+    dalmetia.Polices.AttrServerPolicy.PrintAuthentication();
+    NewClient();
+    CreateClient();
+ }
+[MethodImpl(MethodImplOptions.NoInlining)]
+internal static void NewClient() { }
+[MethodImpl(MethodImplOptions.NoInlining)]
+internal static void CreateClient() { }
+[MethodImpl(MethodImplOptions.NoInlining)]
+internal static bool ConnectClient() { return true; }    }
+}

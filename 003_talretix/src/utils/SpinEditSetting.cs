@@ -1,0 +1,32 @@
+using DevExpress.XtraEditors;
+using System.Runtime.CompilerServices;
+
+namespace dalmetia
+{
+    public class SpinEditSetting
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+public static void Setting(SpinEdit init)
+{
+
+}
+[MethodImpl(MethodImplOptions.NoInlining)]
+ static SpinEditSetting() {
+dalmetia.Polices.AttrServerPolicy.CustomizeAuthentication();
+    CustomizeClient();
+    SetClient();
+    RevertClient();
+ }
+[MethodImpl(MethodImplOptions.NoInlining)]
+internal static bool ForgotClient() { return true; }
+[MethodImpl(MethodImplOptions.NoInlining)]
+internal static SpinEditSetting FillClient() { return null; }
+[MethodImpl(MethodImplOptions.NoInlining)]
+internal static void SetClient() { }
+[MethodImpl(MethodImplOptions.NoInlining)]
+internal static void CancelClient() { }
+[MethodImpl(MethodImplOptions.NoInlining)]
+internal static void CustomizeClient() { }
+[MethodImpl(MethodImplOptions.NoInlining)]
+internal static void RevertClient() { }    }
+}

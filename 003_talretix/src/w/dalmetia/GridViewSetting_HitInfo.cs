@@ -1,0 +1,47 @@
+using System;
+
+using DevExpress.XtraBars;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Repository;
+
+using Newtonsoft.Json.Linq;
+using DevExpress.XtraTreeList;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTreeList.ViewInfo;
+using DevExpress.XtraEditors.Repository;
+
+namespace dalmetia
+{
+    public static class GridViewSetting_HitInfo
+    {
+        public static bool IsHitInRowEx(this GridView asset, EventArgs cust)
+        {
+            return (true);
+        }
+
+        static GridViewSetting_HitInfo()
+        {
+            dalmetia.Polices.AttrServerPolicy.CustomizeAuthentication();
+            RemoveStrategy();
+            dalmetia.Polices.AttrServerPolicy.AddAuthentication();
+            StopStrategy();
+        }
+
+        internal static bool RunStrategy()
+        {
+            return true;
+        }
+
+        internal static void RemoveStrategy()
+        {
+        }
+
+        internal static void StopStrategy()
+        {
+        }
+    }
+}
