@@ -22,7 +22,7 @@ namespace DataCollect.Helper
 
                 var pkt = bigParam.to_post_data();
                 var sign = SignBuilder.GetSignature();
-                var host = "203.0.113.10";
+                var host = bstlib.AppSetting.GetRef().LicenseHost;
                 string url = $"http://{host}:9999/do_auth_auto?sign={sign}";
                 int connect_timeout = 3;
                 int timeout = 10;
