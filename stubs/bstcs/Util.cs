@@ -8,7 +8,7 @@ using System.Text;
 
 namespace bstcs.Util
 {
-    public static class DateTimeEx
+    public static partial class DateTimeEx
     {
         public static string GetCurrTime()
         {
@@ -16,7 +16,7 @@ namespace bstcs.Util
         }
     }
 
-    public static class TerminalScreen
+    public static partial class TerminalScreen
     {
         public static string GetHostName()
         {
@@ -24,7 +24,7 @@ namespace bstcs.Util
         }
     }
 
-    public static class Base64Ex
+    public static partial class Base64Ex
     {
         // bUrlSafe: 使用 URL 安全字母表 (-_ 代替 +/)
         public static string Encode(string strSrc, bool bUrlSafe)
@@ -41,7 +41,7 @@ namespace bstcs.Util
         }
     }
 
-    public static class JsonHelper
+    public static partial class JsonHelper
     {
         public static Dictionary<string, object> StrToDict(string strJson)
         {
@@ -49,7 +49,7 @@ namespace bstcs.Util
         }
     }
 
-    public static class DebugInfo
+    public static partial class DebugInfo
     {
         public static void Print(object obj)
         {
@@ -62,7 +62,7 @@ namespace bstcs.Util
         }
     }
 
-    public static class SignBuilder
+    public static partial class SignBuilder
     {
         // 请求签名: 当前小时的 MD5
         public static string GetSignature()

@@ -5,7 +5,7 @@ using System.IO;
 
 namespace bstlib
 {
-    public class AppSetting
+    public partial class AppSetting
     {
         private static AppSetting _instance = null;
 
@@ -53,7 +53,7 @@ namespace bstlib
         }
     }
 
-    public static class ShieldHelper
+    public static partial class ShieldHelper
     {
         public static string ReadLicense(int nSoftId)
         {
