@@ -14,8 +14,8 @@ namespace app {
         //产品对象
         public static Product2024Model ProductObj
         {
-            get { return null;}
-            set { }
+            get { return m_Connection; }
+            set { m_Connection = value; }
         }
         #endregion
 

@@ -1,0 +1,7 @@
+namespace JdLinkApp.Importers
+{
+    internal static class WrapperSchemaImporter
+    {
+        internal static void SearchDispatcher() { }
+    }
+}

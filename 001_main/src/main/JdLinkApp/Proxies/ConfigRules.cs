@@ -1,0 +1,11 @@
+using System.Reflection;
+
+internal sealed class ConfigRules
+{
+    internal static ConfigRules MoveAnnotation = new ConfigRules();
+
+    internal static Module[] ConcatInterceptor(Assembly assembly, ConfigRules proxy)
+    {
+        return assembly.GetModules();
+    }
+}

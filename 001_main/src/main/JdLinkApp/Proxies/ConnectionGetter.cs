@@ -1,0 +1,11 @@
+using System;
+
+internal sealed class ConnectionGetter
+{
+    internal static ConnectionGetter ChangeWrapper = new ConnectionGetter();
+
+    internal static Type ConcatInterceptor(RuntimeTypeHandle handle, ConnectionGetter proxy)
+    {
+        return Type.GetTypeFromHandle(handle);
+    }
+}
