@@ -1,6 +1,6 @@
-using AngleSharp.Dom.Html;
+using AngleSharp.Html.Dom;
 using AngleSharp.Dom;
-using AngleSharp.Parser.Html;
+using AngleSharp.Html.Parser;
 
 namespace calrator
 {
@@ -9,7 +9,7 @@ namespace calrator
         public static IElement Selector(string html_content)
         {
             HtmlParser parse = new HtmlParser();
-            return parse.Parse(html_content).DocumentElement;
+            return parse.ParseDocument(html_content).DocumentElement;
         }
 
         protected static IElement CreateNullNode(IHtmlDocument doc)

@@ -1,3 +1,4 @@
+using bstcs.Util;
 using AngleSharp.Dom;
 using System.Collections.Generic;
 using System.Linq;

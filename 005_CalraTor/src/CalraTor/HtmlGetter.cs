@@ -1,8 +1,8 @@
 using bstcs.Util;
 using System.Net;
-using AngleSharp.Parser.Html;
+using AngleSharp.Html.Parser;
 using AngleSharp.Dom;
-using AngleSharp.Dom.Html;
+using AngleSharp.Html.Dom;
 using System.Text;
 using System.IO;
 
