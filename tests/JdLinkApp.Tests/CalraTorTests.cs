@@ -4,9 +4,6 @@ using Newtonsoft.Json.Linq;
 using ScrapySharp.Extensions;
 using System.Collections.Generic;
 using System.Linq;
-using System.Net;
-using System.Text;
-using System.Threading.Tasks;
 using Xunit;
 
 namespace JdLinkApp.Tests
@@ -124,19 +121,10 @@ namespace JdLinkApp.Tests
         [Fact]
         public void HtmlGetter_GetHtml_ReadsPageFromLocalServer()
         {
-            var listener = new HttpListener();
-            string url = "http://127.0.0.1:" + (18000 + System.Environment.TickCount % 1000) + "/";
-            listener.Prefixes.Add(url);
-            listener.Start();
-            var serve = Task.Run(() =>
+            using (var server = new LocalServer(new Dictionary<string, string> { ["/p.html"] = Html }))
             {
-                var ctx = listener.GetContext();
-                byte[] body = Encoding.UTF8.GetBytes(Html);
-                ctx.Response.OutputStream.Write(body, 0, body.Length);
-                ctx.Response.Close();
-            });
-            try { Assert.Equal(Html, HtmlGetter.GetHtml(url + "p.html")); }
-            finally { serve.Wait(5000); listener.Close(); }
+                Assert.Equal(Html, HtmlGetter.GetHtml(server.Url + "p.html"));
+            }
         }
 
         [Fact]
