@@ -38,7 +38,7 @@ namespace bstcs.Util
     // 用异常跳到 finally 的流程控制
     public class GotoFinally : Exception { }
 
-    public static partial class StringEx
+    public static partial class StringExtensions_IsTrue
     {
         public static bool IsTrue(this string str)
         {
