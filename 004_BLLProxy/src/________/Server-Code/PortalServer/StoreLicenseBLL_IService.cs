@@ -1,4 +1,3 @@
-using bstcs.TaobaoApi;
 using bstwcf;
 using DataCollect.Models;
 using System.ServiceModel;
