@@ -7,6 +7,7 @@ using DataCollect.Helper;
 using DataCollect.Models;
 using PortalServer;
 using System;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.ServiceModel;
@@ -149,7 +150,7 @@ namespace JdLinkApp.Tests
             Assert.Equal(2057, model.nSoftId);
             Assert.Equal(Dns.GetHostName(), model.sComputerName);
             Assert.Equal(ShieldHelper.CheckNumId(), model.sNumId);
-            Assert.Matches("^[0-9]{16}$", model.sNumId);
+            Assert.Equal(MacHelperEx.GetMac(), model.sMacId);
             Assert.Equal(Environment.CurrentDirectory, model.sDirectory);
             model = ClientLicenseHelper.GetClientLicenseModel("LIC-1", "a@b.cn");
             Assert.Equal("LIC-1", model.sLicense);
@@ -242,7 +243,18 @@ namespace JdLinkApp.Tests
         [Fact]
         public void AutoLicenseBuilder_RefusedByHost()
         {
-            Assert.Equal("", AutoLicenseBuilder.Get(2057));
+            var output = new StringWriter();
+            TextWriter oldOut = Console.Out;
+            Console.SetOut(output);
+            try
+            {
+                Assert.Equal("", AutoLicenseBuilder.Get(2057));
+            }
+            finally
+            {
+                Console.SetOut(oldOut);
+            }
+            Assert.Equal("", output.ToString()); // 无异常输出: 请求到达替身主机并被拒绝
         }
     }
 }
