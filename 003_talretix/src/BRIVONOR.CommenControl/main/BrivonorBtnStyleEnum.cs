@@ -2,7 +2,7 @@ using System.ComponentModel;
 
 namespace dalmetia
 {
-    public enum BrivonorBtnStyleEnum
+    public enum BstBtnStyleEnum
     {
         [Description("空样式")]
         Empty = 0,

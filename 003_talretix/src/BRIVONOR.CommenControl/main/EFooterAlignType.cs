@@ -22,6 +22,16 @@ namespace dalmetia
         /// <summary>
         /// 与当前Col一致
         /// </summary>
-        eFooterAignSameColumn = 3
+        eFooterAignSameColumn = 3,
+
+        /// <summary>
+        /// 总是居中
+        /// </summary>
+        eFooterAignAlwaySet = 4,
+
+        /// <summary>
+        /// 总是靠右
+        /// </summary>
+        eFooterAlignAlwayFarest = 5
     }
 }

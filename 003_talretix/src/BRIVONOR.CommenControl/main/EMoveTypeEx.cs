@@ -22,6 +22,10 @@ namespace dalmetia
         /// <summary>
         /// 点击的位置在一个步骤的外部
         /// </summary>
-        Outside = 1
+        Outside = 1,
+        /// <summary>
+        /// 移到目标之前
+        /// </summary>
+        Before = 2
     }
 }

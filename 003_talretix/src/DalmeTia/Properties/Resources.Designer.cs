@@ -27,7 +27,10 @@ namespace dalmetia.Properties {
         internal static global::System.Resources.ResourceManager ResourceManager {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return null;
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    resourceMan = new global::System.Resources.ResourceManager("dalmetia.Properties.Resources", typeof(Resources).Assembly);
+                }
+                return resourceMan;
             }
         }
         
@@ -43,6 +46,56 @@ namespace dalmetia.Properties {
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+            }
+        }
+        
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的本地化资源。
+        /// </summary>
+        internal static global::System.Drawing.Bitmap bg {
+            get {
+                object obj = ResourceManager.GetObject("bg", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的本地化资源。
+        /// </summary>
+        internal static global::System.Drawing.Bitmap bluer {
+            get {
+                object obj = ResourceManager.GetObject("bluer", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的本地化资源。
+        /// </summary>
+        internal static global::System.Drawing.Bitmap ButtonA {
+            get {
+                object obj = ResourceManager.GetObject("ButtonA", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的本地化资源。
+        /// </summary>
+        internal static global::System.Drawing.Bitmap ButtonB {
+            get {
+                object obj = ResourceManager.GetObject("ButtonB", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的本地化资源。
+        /// </summary>
+        internal static global::System.Drawing.Bitmap darkbluer {
+            get {
+                object obj = ResourceManager.GetObject("darkbluer", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         

@@ -1,0 +1,137 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using dalmetia.DTOs;
+using DevExpress.XtraEditors;
+using Newtonsoft.Json.Linq;
+
+namespace dalmetia
+{
+    /// <summary>
+    /// 备选流程列表 (SelectDialog 的内容)
+    /// </summary>
+    public class SelectDialogControl : UserControl
+    {
+        public delegate void RateChangedEventHandler(object sender, XtraScrollEventArgs e);
+
+        /// <summary>
+        /// 选择变化时发生
+        /// </summary>
+        public event RateChangedEventHandler RateChanged;
+
+        public List<SelectorItemInfo> ServiceDataSources = new List<SelectorItemInfo>();
+
+        public ProcRespInfo responseInfo = new ProcRespInfo();
+
+        public List<HeaderItemInfo> m_HeaderWrapper = new List<HeaderItemInfo>();
+
+        public int m_ObserverWrapper;
+
+        public Control m_NavigatorWrapper;
+
+        private readonly CheckedListBox m_ListWrapper;
+
+        public SelectDialogControl()
+        {
+            m_ListWrapper = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true, BorderStyle = BorderStyle.None };
+            m_ListWrapper.ItemCheck += (s, e) => RateChanged?.Invoke(this, new XtraScrollEventArgs { OldValue = (int)e.CurrentValue, NewValue = (int)e.NewValue });
+            m_NavigatorWrapper = m_ListWrapper;
+            Controls.Add(m_ListWrapper);
+        }
+
+        /// <summary>
+        /// 用选中的流程刷新列表
+        /// </summary>
+        public bool RefreshData(List<string> data)
+        {
+            if (data == null)
+            {
+                return false;
+            }
+            ServiceDataSources = data.Select(s => new SelectorItemInfo { SELECTOR_ITEM = s }).ToList();
+            m_ListWrapper.Items.Clear();
+            foreach (SelectorItemInfo item in ServiceDataSources)
+            {
+                m_ListWrapper.Items.Add(item.SELECTOR_ITEM, true);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 显示/隐藏注释 (流程名后的说明)
+        /// </summary>
+        public void SetShowMembers(bool isShow)
+        {
+            for (int i = 0; i < m_ListWrapper.Items.Count && i < ServiceDataSources.Count; i++)
+            {
+                var page = responseInfo.inxPagin.FirstOrDefault(p => p.PROC_NAME == ServiceDataSources[i].SELECTOR_ITEM);
+                m_ListWrapper.Items[i] = isShow && page != null ? page.PROC_NAME + "  (" + page.WF_NAME + ")" : ServiceDataSources[i].SELECTOR_ITEM;
+            }
+            var form = FindForm();
+            if (form != null)
+            {
+                form.Enabled = true;
+            }
+        }
+    }
+}
+
+namespace dalmetia.DTOs
+{
+    public class SelectorItemInfo
+    {
+        public string SELECTOR_ITEM { get; set; }
+    }
+
+    public class HeaderItemInfo
+    {
+        public JToken ATTR_BINDEXPR { get; set; }
+    }
+
+    public class ProcPageInfo
+    {
+        public string WF_NAME { get; set; }
+        public string PROC_NAME { get; set; }
+    }
+
+    public class ProcRespInfo
+    {
+        public List<ProcPageInfo> inxPagin { get; set; } = new List<ProcPageInfo>();
+        public JObject modSchema { get; set; }
+    }
+
+    public class ServiceAndProcRespResult
+    {
+        public List<string> WF_PROCESSES { get; set; }
+        public string WF_SELECT { get; set; }
+    }
+
+    public class DefAlterRESTType
+    {
+        public ServiceAndProcRespResult mostModel = new ServiceAndProcRespResult();
+    }
+
+    public static class DefFilenames
+    {
+        public const string definesProcPageTitle = "流程获取";
+    }
+}
+
+namespace dalmetia
+{
+    public static class StrategyMgr
+    {
+        /// <summary>
+        /// 后台操作的回报: 键 → (操作名, 结果)
+        /// </summary>
+        public static Dictionary<string, Tuple<string, object>> option = new Dictionary<string, Tuple<string, object>>();
+    }
+}
+
+namespace dalmetia.Queues
+{
+    internal static class QueuesNamespace
+    {
+    }
+}
