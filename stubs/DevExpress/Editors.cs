@@ -1,9 +1,11 @@
 // Stand-in for DevExpress.XtraEditors (forms, buttons, labels, text/button/popup editors) on Windows Forms controls
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
+using System.Windows.Forms.VisualStyles;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -48,8 +50,25 @@ namespace DevExpress.XtraEditors
 
     public class SimpleButton : Button
     {
+        private bool m_Pressed;
+
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public IStyleController StyleController { get; set; }
+
+        protected override void OnMouseDown(MouseEventArgs e) { m_Pressed = e.Button == MouseButtons.Left; base.OnMouseDown(e); Invalidate(); }
+        protected override void OnMouseUp(MouseEventArgs e) { m_Pressed = false; base.OnMouseUp(e); Invalidate(); }
+
+        // 自己画文字: 按钮矮于字体行高时也显示 (Mono 的 Button 此时不画文字)
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            var state = !Enabled ? PushButtonState.Disabled : m_Pressed ? PushButtonState.Pressed : Focused || IsDefault ? PushButtonState.Default : PushButtonState.Normal;
+            ButtonRenderer.DrawButton(e.Graphics, ClientRectangle, state);
+            HorzAlignment ha = Appearance.Options.UseTextOptions ? Appearance.TextOptions.HAlignment : HorzAlignment.Center;
+            TextFormatFlags flags = TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis
+                | (ha == HorzAlignment.Near ? TextFormatFlags.Left : ha == HorzAlignment.Far ? TextFormatFlags.Right : TextFormatFlags.HorizontalCenter);
+            Rectangle r = Rectangle.Inflate(ClientRectangle, -3, 0);
+            TextRenderer.DrawText(e.Graphics, Text, Appearance.GetFont(Font), r, Enabled ? ForeColor : SystemColors.GrayText, flags);
+        }
     }
 
     /// <summary>StyleController (LayoutControl 实现)</summary>
@@ -146,12 +165,10 @@ namespace DevExpress.XtraEditors
 
     public class ButtonEdit : TextEdit
     {
-        private readonly FlowLayoutPanel m_ButtonPanel;
+        private readonly List<Button> m_ButtonControls = new List<Button>();
 
         public ButtonEdit()
         {
-            m_ButtonPanel = new FlowLayoutPanel { Dock = DockStyle.Right, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Margin = Padding.Empty, Padding = Padding.Empty, WrapContents = false };
-            Controls.Add(m_ButtonPanel);
             Properties.Buttons.CollectionChanged += (s, e) => UpdateButtons();
             CreateDefaultButtons();
         }
@@ -181,18 +198,38 @@ namespace DevExpress.XtraEditors
 
         protected virtual void OnClickButton(ButtonPressedEventArgs e) => ButtonClick?.Invoke(this, e);
 
-        internal void UpdateButtons()
+        // 编辑框右侧的按钮 (每个可见的 EditorButton 一个)
+        private void UpdateButtons()
         {
-            m_ButtonPanel.Controls.Clear();
+            foreach (Button b in m_ButtonControls) { Controls.Remove(b); b.Dispose(); }
+            m_ButtonControls.Clear();
             foreach (EditorButton b in Properties.Buttons)
             {
                 if (!b.Visible) continue;
-                var btn = new Button { Width = 18, Height = Math.Max(ClientSize.Height, 16), Margin = Padding.Empty, FlatStyle = FlatStyle.Flat, Text = b.Caption ?? (b.Kind == ButtonPredefines.Combo || b.Kind == ButtonPredefines.DropDown ? "▾" : "…"), Cursor = Cursors.Default };
-                btn.FlatAppearance.BorderSize = 0;
                 EditorButton eb = b;
+                string text = b.Caption ?? (b.Kind == ButtonPredefines.Combo || b.Kind == ButtonPredefines.DropDown ? "▾" : b.Kind == ButtonPredefines.Delete ? "×" : "…");
+                var btn = new SimpleButton { Text = text, Width = 18, TabStop = false, Cursor = Cursors.Default };
                 btn.Click += (s, e) => PerformClick(eb);
-                m_ButtonPanel.Controls.Add(btn);
+                m_ButtonControls.Add(btn);
+                Controls.Add(btn);
             }
+            LayoutButtons();
+        }
+
+        private void LayoutButtons()
+        {
+            int x = ClientSize.Width;
+            for (int i = m_ButtonControls.Count - 1; i >= 0; i--)
+            {
+                x -= m_ButtonControls[i].Width;
+                m_ButtonControls[i].SetBounds(x, 0, m_ButtonControls[i].Width, ClientSize.Height);
+            }
+        }
+
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            LayoutButtons();
         }
     }
 
@@ -250,6 +287,9 @@ namespace DevExpress.XtraEditors
 
         protected override object ParseEditValue(string text)
             => DateTime.TryParse(text, out DateTime d) ? (object)d : null;
+
+        protected override string FormatEditValue(object value)
+            => value is DateTime d && string.IsNullOrEmpty(Properties.DisplayFormat.FormatString) ? d.ToShortDateString() : base.FormatEditValue(value);
 
         protected override Control CreatePopupControl() => new MonthCalendar { MaxSelectionCount = 1, SelectionStart = EditValue is DateTime d ? d : DateTime.Today };
         protected override object GetPopupValue(Control popup) => ((MonthCalendar)popup).SelectionStart.Date + DateTime.TimeOfDay;

@@ -268,8 +268,13 @@ namespace DevExpress.XtraSplashScreen
         {
             if (m_FormType == null || IsSplashFormVisible) return;
             m_Form = CreateForm(m_FormType);
-            m_Form.StartPosition = FormStartPosition.CenterParent;
             m_Form.TopMost = true;
+            if (m_Parent != null && !m_Parent.IsDisposed)
+            {
+                m_Form.StartPosition = FormStartPosition.Manual;
+                Rectangle pb = m_Parent.Bounds;
+                m_Form.Location = new Point(pb.Left + (pb.Width - m_Form.Width) / 2, pb.Top + (pb.Height - m_Form.Height) / 2);
+            }
             if (m_Caption != null) Apply(m_Form, "SetCaption", m_Caption, true);
             if (m_Description != null) Apply(m_Form, "SetDescription", m_Description, false);
             if (m_Parent != null && !m_Parent.IsDisposed) m_Form.Show(m_Parent); else m_Form.Show();
@@ -295,8 +300,7 @@ namespace DevExpress.XtraSplashScreen
                 f.StartPosition = FormStartPosition.CenterScreen;
                 info.SplashFormInstance = f;
                 Default = new SplashScreenManager { m_Form = f };
-                f.Shown += (s, e) => info.SplashFormVisible = true;
-                f.FormClosed += (s, e) => info.SplashFormVisible = false;
+                f.HandleCreated += (s, e) => info.SplashFormVisible = true;
                 Application.Run(f);
             }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
