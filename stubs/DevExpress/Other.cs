@@ -174,7 +174,7 @@ namespace DevExpress.XtraRichEdit
 
     public class RichEditControl : RichTextBox
     {
-        public new RichEditAppearance Appearance { get; } = new RichEditAppearance();
+        public RichEditAppearance Appearance { get; } = new RichEditAppearance();
     }
 }
 
