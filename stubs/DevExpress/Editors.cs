@@ -14,14 +14,14 @@ namespace DevExpress.XtraEditors
 {
     public enum FormBorderEffect { Default, None, Shadow, Glow }
 
-    public class FormIconOptions
+    public partial class FormIconOptions
     {
         private readonly Form m_Form;
         internal FormIconOptions(Form form) { m_Form = form; }
         public bool ShowIcon { get => m_Form.ShowIcon; set => m_Form.ShowIcon = value; }
     }
 
-    public class XtraForm : Form
+    public partial class XtraForm : Form
     {
         public XtraForm() { IconOptions = new FormIconOptions(this); }
         public FormBorderEffect FormBorderEffect { get; set; }
@@ -35,20 +35,20 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class XtraUserControl : UserControl { }
+    public partial class XtraUserControl : UserControl { }
 
-    public class XtraScrollEventArgs : EventArgs
+    public partial class XtraScrollEventArgs : EventArgs
     {
         public int NewValue { get; set; }
         public int OldValue { get; set; }
     }
 
-    public class XtraScrollableControl : Panel
+    public partial class XtraScrollableControl : Panel
     {
         public XtraScrollableControl() { AutoScroll = true; }
     }
 
-    public class SimpleButton : Button
+    public partial class SimpleButton : Button
     {
         private bool m_Pressed;
 
@@ -74,9 +74,9 @@ namespace DevExpress.XtraEditors
     /// <summary>StyleController (LayoutControl 实现)</summary>
     public interface IStyleController { }
 
-    public class DropDownButton : SimpleButton { }
+    public partial class DropDownButton : SimpleButton { }
 
-    public class LabelControl : System.Windows.Forms.Label
+    public partial class LabelControl : System.Windows.Forms.Label
     {
         public LabelControl() { AutoSize = true; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -84,9 +84,9 @@ namespace DevExpress.XtraEditors
         public IStyleController StyleController { get; set; }
     }
 
-    public class HyperlinkLabelControl : LabelControl { }
+    public partial class HyperlinkLabelControl : LabelControl { }
 
-    public class TextEdit : TextBox
+    public partial class TextEdit : TextBox
     {
         private object m_EditValue;
         private bool m_Setting;
@@ -158,12 +158,12 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class MemoEdit : TextEdit
+    public partial class MemoEdit : TextEdit
     {
         public MemoEdit() { Multiline = true; ScrollBars = ScrollBars.Vertical; }
     }
 
-    public class ButtonEdit : TextEdit
+    public partial class ButtonEdit : TextEdit
     {
         private readonly List<Button> m_ButtonControls = new List<Button>();
 
@@ -233,7 +233,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class PopupBaseEdit : ButtonEdit
+    public partial class PopupBaseEdit : ButtonEdit
     {
         public event CloseUpEventHandler CloseUp;
         public event ClosedEventHandler Closed;
@@ -274,7 +274,7 @@ namespace DevExpress.XtraEditors
         protected virtual object GetPopupValue(Control popup) => null;
     }
 
-    public class DateEdit : PopupBaseEdit
+    public partial class DateEdit : PopupBaseEdit
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemDateEdit();
         public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)PropertiesCore;
@@ -295,7 +295,7 @@ namespace DevExpress.XtraEditors
         protected override object GetPopupValue(Control popup) => ((MonthCalendar)popup).SelectionStart.Date + DateTime.TimeOfDay;
     }
 
-    public class ComboBoxEdit : PopupBaseEdit
+    public partial class ComboBoxEdit : PopupBaseEdit
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemComboBox();
         public new RepositoryItemComboBox Properties => (RepositoryItemComboBox)PropertiesCore;
@@ -312,7 +312,7 @@ namespace DevExpress.XtraEditors
         protected override object GetPopupValue(Control popup) => ((ListBox)popup).SelectedItem;
     }
 
-    public class MRUEdit : ComboBoxEdit
+    public partial class MRUEdit : ComboBoxEdit
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMRUEdit();
         public new RepositoryItemMRUEdit Properties => (RepositoryItemMRUEdit)PropertiesCore;
@@ -323,9 +323,9 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class TreeListLookUpEdit : PopupBaseEdit { }
+    public partial class TreeListLookUpEdit : PopupBaseEdit { }
 
-    public class ColorPickEdit : PopupBaseEdit
+    public partial class ColorPickEdit : PopupBaseEdit
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemColorPickEdit();
         public new RepositoryItemColorPickEdit Properties => (RepositoryItemColorPickEdit)PropertiesCore;
@@ -362,7 +362,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class SpinEdit : TextEdit
+    public partial class SpinEdit : TextEdit
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemSpinEdit();
         public new RepositoryItemSpinEdit Properties => (RepositoryItemSpinEdit)PropertiesCore;
@@ -395,13 +395,13 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class CheckEdit : CheckBox
+    public partial class CheckEdit : CheckBox
     {
         public RepositoryItemCheckEdit Properties { get; } = new RepositoryItemCheckEdit();
         public object EditValue { get => Checked; set => Checked = value is bool b ? b : Convert.ToBoolean(value ?? false); }
     }
 
-    public class PictureEdit : PictureBox
+    public partial class PictureEdit : PictureBox
     {
         private RepositoryItemPictureEdit m_Properties;
         public RepositoryItemPictureEdit Properties
@@ -424,13 +424,13 @@ namespace DevExpress.XtraEditors
         public object EditValue { get => Image; set => Image = value as Image; }
     }
 
-    public class ProgressBarControl : ProgressBar
+    public partial class ProgressBarControl : ProgressBar
     {
         public RepositoryItemProgressBar Properties { get; } = new RepositoryItemProgressBar();
         public object EditValue { get => Value; set => Value = Math.Max(Minimum, Math.Min(Maximum, Convert.ToInt32(value ?? 0))); }
     }
 
-    public class CheckedListBoxControl : CheckedListBox { }
-    public class ListBoxControl : ListBox { }
-    public class SplitContainerControl : SplitContainer { }
+    public partial class CheckedListBoxControl : CheckedListBox { }
+    public partial class ListBoxControl : ListBox { }
+    public partial class SplitContainerControl : SplitContainer { }
 }

@@ -17,7 +17,7 @@ using Newtonsoft.Json.Linq;
 
 namespace DevExpress.XtraGrid
 {
-    public class GridControl : UserControl, ISupportInitialize
+    public partial class GridControl : UserControl, ISupportInitialize
     {
         public const int AutoFilterRowHandle = -2147483646;
         public const int InvalidRowHandle = -2147483648;
@@ -65,7 +65,7 @@ namespace DevExpress.XtraGrid
         public void EndInit() => RefreshDataSource();
     }
 
-    public class ViewRepositoryCollection : System.Collections.ObjectModel.Collection<BaseView>
+    public partial class ViewRepositoryCollection : System.Collections.ObjectModel.Collection<BaseView>
     {
         public void AddRange(BaseView[] views) { foreach (var v in views) Add(v); }
     }
@@ -83,19 +83,19 @@ namespace DevExpress.XtraGrid.Repository
 
 namespace DevExpress.XtraGrid.Columns
 {
-    public class OptionsColumn
+    public partial class OptionsColumn
     {
         public bool ReadOnly { get; set; }
         public bool AllowEdit { get; set; } = true;
         public bool FixedWidth { get; set; }
     }
 
-    public class GridSummaryItem
+    public partial class GridSummaryItem
     {
         public SummaryItemType SummaryType { get; set; } = SummaryItemType.None;
     }
 
-    public class GridColumn
+    public partial class GridColumn
     {
         private bool m_Visible;
         private int m_VisibleIndex = -1;
@@ -136,7 +136,7 @@ namespace DevExpress.XtraGrid.Columns
         public override string ToString() => Caption ?? FieldName;
     }
 
-    public class GridColumnCollection : IEnumerable<GridColumn>
+    public partial class GridColumnCollection : IEnumerable<GridColumn>
     {
         private readonly ColumnView m_View;
         private readonly List<GridColumn> m_List = new List<GridColumn>();
@@ -159,7 +159,7 @@ namespace DevExpress.XtraGrid.Columns
 
 namespace DevExpress.XtraGrid.Views.Base
 {
-    public abstract class BaseView : Component, ISupportInitialize
+    public abstract partial class BaseView : Component, ISupportInitialize
     {
         private GridControl m_GridControl;
         private int m_UpdateCount;
@@ -190,7 +190,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public void EndInit() { if (m_UpdateCount > 0) m_UpdateCount--; Rebind(); }
     }
 
-    public class ValidateRowEventArgs : EventArgs
+    public partial class ValidateRowEventArgs : EventArgs
     {
         public ValidateRowEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; }
         public int RowHandle { get; }
@@ -200,7 +200,7 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void ValidateRowEventHandler(object sender, ValidateRowEventArgs e);
 
-    public class InvalidRowExceptionEventArgs : EventArgs
+    public partial class InvalidRowExceptionEventArgs : EventArgs
     {
         public InvalidRowExceptionEventArgs(string errorText) { ErrorText = errorText; }
         public string ErrorText { get; set; }
@@ -208,7 +208,7 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void InvalidRowExceptionEventHandler(object sender, InvalidRowExceptionEventArgs e);
 
-    public class CustomDrawEventArgs : EventArgs
+    public partial class CustomDrawEventArgs : EventArgs
     {
         public CustomDrawEventArgs(Graphics g, Rectangle bounds, AppearanceObject appearance) { Graphics = g; Bounds = bounds; Appearance = appearance; }
         public Graphics Graphics { get; }
@@ -219,7 +219,7 @@ namespace DevExpress.XtraGrid.Views.Base
     public delegate void CustomDrawEventHandler(object sender, CustomDrawEventArgs e);
 
     /// <summary>列视图: 行即数据源 (JArray, IList, DataTable) 的行, 行号即其下标</summary>
-    public class ColumnView : BaseView
+    public partial class ColumnView : BaseView
     {
         private bool m_Binding;
 
@@ -389,25 +389,25 @@ namespace DevExpress.XtraGrid.Views.Base
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
-    public class GridOptionsView
+    public partial class GridOptionsView
     {
         public bool ShowGroupPanel { get; set; } = true;
         public bool ColumnAutoWidth { get; set; } = true;
         public bool ShowIndicator { get; set; } = true;
     }
-    public class GridOptionsSelection { public bool CellSelect { get; set; } }
-    public class GridOptionsBehavior { public DefaultBoolean AlignGroupSummaryInGroupRow { get; set; } }
-    public class GridOptionsDetail { public bool EnableMasterViewMode { get; set; } = true; }
-    public class GridViewAppearances { public AppearanceObject FocusedRow { get; } = new AppearanceObject(); public AppearanceObject Empty { get; } = new AppearanceObject(); }
+    public partial class GridOptionsSelection { public bool CellSelect { get; set; } }
+    public partial class GridOptionsBehavior { public DefaultBoolean AlignGroupSummaryInGroupRow { get; set; } }
+    public partial class GridOptionsDetail { public bool EnableMasterViewMode { get; set; } = true; }
+    public partial class GridViewAppearances { public AppearanceObject FocusedRow { get; } = new AppearanceObject(); public AppearanceObject Empty { get; } = new AppearanceObject(); }
 
-    public class IndicatorObjectInfoArgs
+    public partial class IndicatorObjectInfoArgs
     {
         public int RowHandle { get; set; }
         public string DisplayText { get; set; }
         public Rectangle Bounds { get; set; }
     }
 
-    public class RowIndicatorCustomDrawEventArgs : EventArgs
+    public partial class RowIndicatorCustomDrawEventArgs : EventArgs
     {
         public RowIndicatorCustomDrawEventArgs(IndicatorObjectInfoArgs info) { Info = info; }
         public IndicatorObjectInfoArgs Info { get; }
@@ -416,9 +416,9 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
     public delegate void RowIndicatorCustomDrawEventHandler(object sender, RowIndicatorCustomDrawEventArgs e);
 
-    public class FooterCellInfoArgs { public Rectangle Bounds { get; set; } }
+    public partial class FooterCellInfoArgs { public Rectangle Bounds { get; set; } }
 
-    public class FooterCellCustomDrawEventArgs : EventArgs
+    public partial class FooterCellCustomDrawEventArgs : EventArgs
     {
         public FooterCellCustomDrawEventArgs(GridColumn column, FooterCellInfoArgs info) { Column = column; Info = info; }
         public GridColumn Column { get; }
@@ -427,7 +427,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
     public delegate void FooterCellCustomDrawEventHandler(object sender, FooterCellCustomDrawEventArgs e);
 
-    public class GridView : ColumnView
+    public partial class GridView : ColumnView
     {
         private int m_IndicatorWidth = -1;
         private DataGridView m_Hooked;
@@ -491,24 +491,24 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 
 namespace DevExpress.XtraGrid.Views.Tile
 {
-    public class TileView : ColumnView { }
+    public partial class TileView : ColumnView { }
 }
 
 namespace DevExpress.XtraGrid.Views.BandedGrid
 {
-    public class BandedGridColumn : GridColumn
+    public partial class BandedGridColumn : GridColumn
     {
         public GridBand OwnerBand { get; internal set; }
     }
 
-    public class BandedGridColumnCollection : GridColumnCollection
+    public partial class BandedGridColumnCollection : GridColumnCollection
     {
         internal BandedGridColumnCollection(ColumnView view) : base(view) { }
         public new BandedGridColumn this[string fieldName] => base[fieldName] as BandedGridColumn;
         public new BandedGridColumn Add() => (BandedGridColumn)base.Add();
     }
 
-    public class GridBandColumnCollection : IEnumerable<BandedGridColumn>
+    public partial class GridBandColumnCollection : IEnumerable<BandedGridColumn>
     {
         private readonly GridBand m_Band;
         private readonly List<BandedGridColumn> m_List = new List<BandedGridColumn>();
@@ -521,7 +521,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         IEnumerator IEnumerable.GetEnumerator() => m_List.GetEnumerator();
     }
 
-    public class GridBand
+    public partial class GridBand
     {
         private bool m_Visible = true;
         public GridBand() { Columns = new GridBandColumnCollection(this); }
@@ -535,13 +535,13 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public GridBandCollection Children { get; } = new GridBandCollection();
     }
 
-    public class GridBandCollection : System.Collections.ObjectModel.Collection<GridBand>
+    public partial class GridBandCollection : System.Collections.ObjectModel.Collection<GridBand>
     {
         public GridBand Add() { var b = new GridBand(); Add(b); return b; }
         public new GridBand Add(GridBand band) { base.Add(band); return band; }
     }
 
-    public class BandedGridView : GridView
+    public partial class BandedGridView : GridView
     {
         public GridBandCollection Bands { get; } = new GridBandCollection();
         public new BandedGridColumnCollection Columns => (BandedGridColumnCollection)base.Columns;

@@ -31,16 +31,16 @@ namespace DevExpress.XtraLayout
 {
     public enum SizeConstraintsType { Default, SupportHorzAlignment, Custom }
 
-    public class RowDefinition { }
+    public partial class RowDefinition { }
 
-    public class OptionsFocus
+    public partial class OptionsFocus
     {
         public bool AllowFocusTabbedGroups { get; set; } = true;
         public bool AllowFocusGroups { get; set; } = true;
         public bool AllowFocusControlOnActivatedTab { get; set; } = true;
     }
 
-    public abstract class BaseLayoutItem : Component, ISupportInitialize
+    public abstract partial class BaseLayoutItem : Component, ISupportInitialize
     {
         private LayoutVisibility m_Visibility;
         private string m_Text;
@@ -79,7 +79,7 @@ namespace DevExpress.XtraLayout
         public void EndInit() { }
     }
 
-    public abstract class LayoutItem : BaseLayoutItem
+    public abstract partial class LayoutItem : BaseLayoutItem
     {
         /// <summary>最外层的组</summary>
         public LayoutItem Root
@@ -93,7 +93,7 @@ namespace DevExpress.XtraLayout
         }
     }
 
-    public class LayoutControlItem : LayoutItem
+    public partial class LayoutControlItem : LayoutItem
     {
         private Control m_Control;
         private bool m_Enabled = true;
@@ -128,11 +128,11 @@ namespace DevExpress.XtraLayout
         }
     }
 
-    public class EmptySpaceItem : BaseLayoutItem { }
+    public partial class EmptySpaceItem : BaseLayoutItem { }
 
-    public class SimpleSeparator : BaseLayoutItem { }
+    public partial class SimpleSeparator : BaseLayoutItem { }
 
-    public class LayoutGroupItemCollection : IEnumerable<BaseLayoutItem>
+    public partial class LayoutGroupItemCollection : IEnumerable<BaseLayoutItem>
     {
         private readonly LayoutControlGroup m_Group;
         private readonly List<BaseLayoutItem> m_List = new List<BaseLayoutItem>();
@@ -165,7 +165,7 @@ namespace DevExpress.XtraLayout
         IEnumerator IEnumerable.GetEnumerator() => m_List.GetEnumerator();
     }
 
-    public class LayoutControlGroup : LayoutItem
+    public partial class LayoutControlGroup : LayoutItem
     {
         internal LayoutControl Control;
 
@@ -187,7 +187,7 @@ namespace DevExpress.XtraLayout
         internal override void Attach() { foreach (var i in Items) i.Attach(); }
     }
 
-    public class LayoutControl : Panel, ISupportInitialize, IStyleController
+    public partial class LayoutControl : Panel, ISupportInitialize, IStyleController
     {
         private LayoutControlGroup m_Root;
 

@@ -11,9 +11,9 @@ using DevExpress.Utils.Drawing;
 
 namespace DevExpress.XtraTab
 {
-    public class XtraTabPage : TabPage { }
+    public partial class XtraTabPage : TabPage { }
 
-    public class XtraTabControl : TabControl, ISupportInitialize
+    public partial class XtraTabControl : TabControl, ISupportInitialize
     {
         private DefaultBoolean m_ShowTabHeader = DefaultBoolean.Default;
 
@@ -46,7 +46,7 @@ namespace DevExpress.XtraTab
         public void BeginInit() { }
         public void EndInit() { }
 
-        public class XtraTabPageCollection : IEnumerable<XtraTabPage>
+        public partial class XtraTabPageCollection : IEnumerable<XtraTabPage>
         {
             private readonly TabControl.TabPageCollection m_Pages;
             internal XtraTabPageCollection(TabControl owner) { m_Pages = owner.TabPages; }
@@ -65,14 +65,14 @@ namespace DevExpress.XtraTab
 
 namespace DevExpress.XtraBars
 {
-    public class ItemClickEventArgs : EventArgs
+    public partial class ItemClickEventArgs : EventArgs
     {
         public ItemClickEventArgs(BarItem item) { Item = item; }
         public BarItem Item { get; }
     }
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
-    public class BarItem : Component
+    public partial class BarItem : Component
     {
         public string Caption { get; set; }
         public int Id { get; set; }
@@ -81,14 +81,14 @@ namespace DevExpress.XtraBars
         public void PerformClick() => ItemClick?.Invoke(this, new ItemClickEventArgs(this));
     }
 
-    public class BarButtonItem : BarItem { }
+    public partial class BarButtonItem : BarItem { }
 
-    public class BarDockControl : Control
+    public partial class BarDockControl : Control
     {
         public BarManager Manager { get; set; }
     }
 
-    public class BarManager : Component, ISupportInitialize
+    public partial class BarManager : Component, ISupportInitialize
     {
         public BarManager() { }
         public BarManager(IContainer container) { container?.Add(this); }
@@ -100,13 +100,13 @@ namespace DevExpress.XtraBars
         public void EndInit() { }
     }
 
-    public class BarItemCollection : List<BarItem>
+    public partial class BarItemCollection : List<BarItem>
     {
         public new void AddRange(IEnumerable<BarItem> items) => base.AddRange(items);
     }
 
     /// <summary>右键菜单: 用 ContextMenuStrip 显示各项</summary>
-    public class PopupMenu : Component, ISupportInitialize
+    public partial class PopupMenu : Component, ISupportInitialize
     {
         public PopupMenu() { }
         public PopupMenu(IContainer container) { container?.Add(this); }
@@ -130,12 +130,12 @@ namespace DevExpress.XtraBars
         public void EndInit() { }
     }
 
-    public class PopupControlContainer : Panel { }
+    public partial class PopupControlContainer : Panel { }
 }
 
 namespace DevExpress.XtraTreeList.Columns
 {
-    public class TreeListColumn
+    public partial class TreeListColumn
     {
         public string Caption { get; set; }
         public string FieldName { get; set; }
@@ -144,7 +144,7 @@ namespace DevExpress.XtraTreeList.Columns
 
 namespace DevExpress.XtraTreeList.Nodes
 {
-    public class TreeListNode
+    public partial class TreeListNode
     {
         public object Tag { get; set; }
     }
@@ -152,7 +152,7 @@ namespace DevExpress.XtraTreeList.Nodes
 
 namespace DevExpress.XtraTreeList
 {
-    public class TreeList : UserControl { }
+    public partial class TreeList : UserControl { }
 }
 
 namespace DevExpress.XtraTreeList.ViewInfo
@@ -167,12 +167,12 @@ namespace DevExpress.XtraTreeList.ExportToXls
 
 namespace DevExpress.XtraRichEdit
 {
-    public class RichEditAppearance
+    public partial class RichEditAppearance
     {
         public AppearanceObject Text { get; } = new AppearanceObject();
     }
 
-    public class RichEditControl : RichTextBox
+    public partial class RichEditControl : RichTextBox
     {
         public RichEditAppearance Appearance { get; } = new RichEditAppearance();
     }
@@ -185,13 +185,13 @@ namespace DevExpress.XtraRichEdit.API.Native
 
 namespace DevExpress.XtraNavBar
 {
-    public class NavBarControl : Control { }
+    public partial class NavBarControl : Control { }
 }
 
 namespace DevExpress.XtraWaitForm
 {
     /// <summary>等待面板: 标题 + 描述 + 滚动的进度条</summary>
-    public class ProgressPanel : UserControl
+    public partial class ProgressPanel : UserControl
     {
         private string m_Caption = "", m_Description = "";
         private readonly ProgressBar m_Bar = new ProgressBar { Style = ProgressBarStyle.Marquee, Height = 6 };
@@ -229,7 +229,7 @@ namespace DevExpress.XtraWaitForm
 namespace DevExpress.XtraSplashScreen
 {
     /// <summary>在单独界面线程上显示的等待窗体的信息</summary>
-    public class FormExtInfo
+    public partial class FormExtInfo
     {
         public FormExtInfo(Type formType) { FormType = formType; }
         public Type FormType { get; }
@@ -241,7 +241,7 @@ namespace DevExpress.XtraSplashScreen
     }
 
     /// <summary>等待窗体管理: 创建给定类型的窗体, 设置标题/描述, 显示和关闭</summary>
-    public class SplashScreenManager : Component
+    public partial class SplashScreenManager : Component
     {
         private readonly Form m_Parent;
         private readonly Type m_FormType;

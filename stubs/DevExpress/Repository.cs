@@ -10,7 +10,7 @@ using DevExpress.XtraEditors.Mask;
 
 namespace DevExpress.XtraEditors.Repository
 {
-    public class RepositoryItem : Component, ISupportInitialize
+    public partial class RepositoryItem : Component, ISupportInitialize
     {
         private bool m_ReadOnly;
         private bool m_AllowFocused = true;
@@ -45,46 +45,46 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public class RepositoryItemTextEdit : RepositoryItem
+    public partial class RepositoryItemTextEdit : RepositoryItem
     {
         private string m_NullValuePrompt;
         public MaskProperties Mask { get; } = new MaskProperties();
         public string NullValuePrompt { get => m_NullValuePrompt; set { m_NullValuePrompt = value; OnChanged(); } }
     }
 
-    public class RepositoryItemButtonEdit : RepositoryItemTextEdit
+    public partial class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public event ButtonPressedEventHandler ButtonPressed;
         internal void RaiseButtonPressed(object sender, ButtonPressedEventArgs e) => ButtonPressed?.Invoke(sender, e);
     }
 
-    public class RepositoryItemPopupBase : RepositoryItemButtonEdit { }
+    public partial class RepositoryItemPopupBase : RepositoryItemButtonEdit { }
 
-    public class RepositoryItemDateEdit : RepositoryItemPopupBase { }
+    public partial class RepositoryItemDateEdit : RepositoryItemPopupBase { }
 
-    public class RepositoryItemComboBox : RepositoryItemPopupBase
+    public partial class RepositoryItemComboBox : RepositoryItemPopupBase
     {
         public bool AutoComplete { get; set; } = true;
         public List<object> Items { get; } = new List<object>();
     }
 
-    public class RepositoryItemMRUEdit : RepositoryItemComboBox { }
+    public partial class RepositoryItemMRUEdit : RepositoryItemComboBox { }
 
-    public class RepositoryItemPopupContainerEdit : RepositoryItemPopupBase
+    public partial class RepositoryItemPopupContainerEdit : RepositoryItemPopupBase
     {
         public bool ImmediatePopup { get; set; }
     }
 
-    public class RepositoryItemColorPickEdit : RepositoryItemPopupBase
+    public partial class RepositoryItemColorPickEdit : RepositoryItemPopupBase
     {
         public System.Drawing.Color AutomaticColor { get; set; }
         public bool ShowMoreColorsButton { get; set; } = true;
     }
 
-    public class RepositoryItemSpinEdit : RepositoryItemButtonEdit { }
+    public partial class RepositoryItemSpinEdit : RepositoryItemButtonEdit { }
 
-    public class RepositoryItemCheckEdit : RepositoryItem
+    public partial class RepositoryItemCheckEdit : RepositoryItem
     {
         public event QueryCheckStateByValueEventHandler QueryCheckStateByValue;
 
@@ -98,26 +98,26 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public class RepositoryItemPictureEdit : RepositoryItem
+    public partial class RepositoryItemPictureEdit : RepositoryItem
     {
         private PictureSizeMode m_SizeMode;
         public bool ShowMenu { get; set; } = true;
         public PictureSizeMode SizeMode { get => m_SizeMode; set { m_SizeMode = value; OnChanged(); } }
     }
 
-    public class RepositoryItemProgressBar : RepositoryItem
+    public partial class RepositoryItemProgressBar : RepositoryItem
     {
         public bool ShowTitle { get; set; }
         public bool PercentView { get; set; } = true;
         public event CustomDisplayTextEventHandler CustomDisplayText;
     }
 
-    public class RepositoryItemHypertextLabel : RepositoryItem
+    public partial class RepositoryItemHypertextLabel : RepositoryItem
     {
         public event OpenLinkEventHandler OpenLink;
     }
 
-    public class RepositoryItemCollection : System.Collections.ObjectModel.Collection<RepositoryItem>
+    public partial class RepositoryItemCollection : System.Collections.ObjectModel.Collection<RepositoryItem>
     {
         public void AddRange(RepositoryItem[] items) { foreach (var i in items) Add(i); }
     }
@@ -130,7 +130,7 @@ namespace DevExpress.XtraEditors.Controls
     public enum PictureSizeMode { Clip, Stretch, Zoom, Squeeze, StretchHorizontal, StretchVertical }
     public enum PopupCloseMode { Normal, Cancel, Immediate, CloseUpKey, ButtonClick }
 
-    public class EditorButton
+    public partial class EditorButton
     {
         public EditorButton() { }
         public EditorButton(ButtonPredefines kind) { Kind = kind; }
@@ -141,7 +141,7 @@ namespace DevExpress.XtraEditors.Controls
         public bool Visible { get => m_Visible; set { m_Visible = value; Changed?.Invoke(this, EventArgs.Empty); } }
     }
 
-    public class EditorButtonCollection : IEnumerable
+    public partial class EditorButtonCollection : IEnumerable
     {
         private readonly List<EditorButton> m_List = new List<EditorButton>();
         internal event EventHandler CollectionChanged;
@@ -157,21 +157,21 @@ namespace DevExpress.XtraEditors.Controls
         public IEnumerator GetEnumerator() => m_List.GetEnumerator();
     }
 
-    public class ButtonPressedEventArgs : EventArgs
+    public partial class ButtonPressedEventArgs : EventArgs
     {
         public ButtonPressedEventArgs(EditorButton button) { Button = button; }
         public EditorButton Button { get; }
     }
     public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
 
-    public class ClosedEventArgs : EventArgs
+    public partial class ClosedEventArgs : EventArgs
     {
         public ClosedEventArgs(PopupCloseMode mode) { CloseMode = mode; }
         public PopupCloseMode CloseMode { get; }
     }
     public delegate void ClosedEventHandler(object sender, ClosedEventArgs e);
 
-    public class CloseUpEventArgs : EventArgs
+    public partial class CloseUpEventArgs : EventArgs
     {
         public CloseUpEventArgs(object value) { Value = value; }
         public object Value { get; set; }
@@ -179,7 +179,7 @@ namespace DevExpress.XtraEditors.Controls
     }
     public delegate void CloseUpEventHandler(object sender, CloseUpEventArgs e);
 
-    public class QueryCheckStateByValueEventArgs : EventArgs
+    public partial class QueryCheckStateByValueEventArgs : EventArgs
     {
         public QueryCheckStateByValueEventArgs(object value) { Value = value; }
         public object Value { get; }
@@ -188,14 +188,14 @@ namespace DevExpress.XtraEditors.Controls
     }
     public delegate void QueryCheckStateByValueEventHandler(object sender, QueryCheckStateByValueEventArgs e);
 
-    public class CustomDisplayTextEventArgs : EventArgs
+    public partial class CustomDisplayTextEventArgs : EventArgs
     {
         public object Value { get; set; }
         public string DisplayText { get; set; }
     }
     public delegate void CustomDisplayTextEventHandler(object sender, CustomDisplayTextEventArgs e);
 
-    public class OpenLinkEventArgs : EventArgs
+    public partial class OpenLinkEventArgs : EventArgs
     {
         public object EditValue { get; set; }
     }
@@ -206,7 +206,7 @@ namespace DevExpress.XtraEditors.Mask
 {
     public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric, RegEx, Regular, Simple, Custom }
 
-    public class MaskProperties
+    public partial class MaskProperties
     {
         public string EditMask { get; set; }
         public MaskType MaskType { get; set; }

@@ -8,7 +8,7 @@ namespace DevExpress.Utils
     public enum DefaultBoolean { True, False, Default }
     public enum HorzAlignment { Default, Near, Center, Far }
 
-    public class AppearanceOptions
+    public partial class AppearanceOptions
     {
         public bool UseBackColor { get; set; }
         public bool UseForeColor { get; set; }
@@ -16,12 +16,12 @@ namespace DevExpress.Utils
         public bool UseTextOptions { get; set; }
     }
 
-    public class TextOptions
+    public partial class TextOptions
     {
         public HorzAlignment HAlignment { get; set; }
     }
 
-    public class AppearanceObject
+    public partial class AppearanceObject
     {
         public Color BackColor { get; set; }
         public Color ForeColor { get; set; }
@@ -40,12 +40,12 @@ namespace DevExpress.Utils
         }
     }
 
-    public class FormatInfo
+    public partial class FormatInfo
     {
         public string FormatString { get; set; }
     }
 
-    public class ToolTipController : Component { }
+    public partial class ToolTipController : Component { }
 }
 
 namespace DevExpress.Utils.Drawing
