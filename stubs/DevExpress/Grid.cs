@@ -340,6 +340,7 @@ namespace DevExpress.XtraGrid.Views.Base
             DataGridView g = Grid;
             if (g == null || IsUpdating || m_Binding) return;
             m_Binding = true;
+            int focused = g.CurrentCell?.RowIndex ?? -1;
             try
             {
                 List<GridColumn> cols = VisibleColumns;
@@ -370,6 +371,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 g.Invalidate();
             }
             finally { m_Binding = false; }
+            FocusedRowHandle = focused; // 刷新后焦点仍在原行
         }
 
         internal virtual void ApplyViewOptions(DataGridView g) { }

@@ -1,0 +1,104 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using dalmetia;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTab;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace JdLinkApp.Tests
+{
+    public class DalmetiaDialogsTests
+    {
+        static T Find<T>(Control root, string name) where T : Control => (T)root.Controls.Find(name, true).Single();
+
+        /// <summary>模态对话框打开后, 在其消息循环里对它做 act; 失败或 5 秒后仍开着则关掉它, 由 Check 报出</summary>
+        static void WhenShown<T>(Action<T> act) where T : Form
+        {
+            var timer = new Timer { Interval = 50 };
+            DateTime start = DateTime.Now;
+            T form = null;
+            timer.Tick += (s, e) =>
+            {
+                if (form == null)
+                {
+                    form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                    if (form == null) return;
+                    try { act(form); } catch (Exception ex) { s_Failure = ex; form.Close(); }
+                }
+                else if (!form.Visible || form.IsDisposed) timer.Dispose();
+                else if (DateTime.Now - start > TimeSpan.FromSeconds(5)) { s_Failure = new TimeoutException(typeof(T).Name); timer.Dispose(); form.Close(); }
+            };
+            timer.Start();
+        }
+
+        [ThreadStatic] static Exception s_Failure;
+
+        static void Check()
+        {
+            Exception ex = s_Failure;
+            s_Failure = null;
+            if (ex != null) throw new Exception("dialog: " + ex.Message, ex);
+        }
+
+        [Fact]
+        public void FrmGridColumnConf_ShowsHidesValidatesAndReportsChanges()
+        {
+            DalmetiaFormsTests.RunSta(() =>
+            {
+                var spec = JArray.Parse("[{visible:true,caption:'名称',display_name:'名称',field_name:'name'}," +
+                                        "{visible:false,caption:'价格',display_name:'价格',field_name:'price'}," +
+                                        "{visible:true,caption:'店铺',display_name:'店铺',field_name:'shop'}]");
+                int resumed = 0;
+                using (var conf = new FrmGridColumnConf())
+                {
+                    conf.Setting(spec);
+                    conf.ResumeAction = () => resumed++;
+                    Assert.Null(conf.GetUserConf());
+                    conf.Show();
+                    Application.DoEvents();
+                    var grid = Find<GridControl>(conf, "gridControl1");
+                    var view = (GridView)grid.MainView;
+                    // 显示的列排在前面
+                    Assert.Equal(new[] { "name", "shop", "price" }, Enumerable.Range(0, view.RowCount).Select(i => (string)view.GetRowCellValue(i, "field_name")));
+
+                    // F8 隐藏当前行
+                    view.FocusedRowHandle = 1;
+                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(Keys.F8) });
+                    Assert.False((bool)view.GetRowCellValue(1, "visible"));
+
+                    // 列名与别的描述冲突、描述为空: 确定不关闭
+                    view.SetRowCellValue(1, "field_name", "NAME");
+                    Find<SimpleButton>(conf, "btnOk").PerformClick();
+                    Assert.True(conf.Visible);
+                    view.SetRowCellValue(1, "field_name", "shop");
+                    view.SetRowCellValue(1, "caption", "");
+                    Find<SimpleButton>(conf, "btnOk").PerformClick();
+                    Assert.True(conf.Visible);
+                    view.SetRowCellValue(1, "caption", "店铺");
+
+                    // 右键菜单: 新增一行 (不显示), 删除它
+                    var items = (BarButtonItem)typeof(FrmGridColumnConf).GetField("barBtnNew", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(conf);
+                    items.PerformClick();
+                    Assert.Equal(4, view.RowCount);
+                    Assert.False((bool)view.GetRowCellValue(3, "visible"));
+                    ((BarButtonItem)typeof(FrmGridColumnConf).GetField("barBtnDelete", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(conf)).PerformClick();
+                    Assert.Equal(3, view.RowCount);
+
+                    JArray changed = conf.GetUserConf();
+                    Assert.False((bool)changed.Single(o => (string)o["field_name"] == "shop")["visible"]);
+
+                    Find<SimpleButton>(conf, "btnReset").PerformClick();
+                    Assert.Equal(1, resumed);
+                    Find<SimpleButton>(conf, "btnOk").PerformClick();
+                    Assert.False(conf.Visible);
+                }
+            });
+        }
+    }
+}
