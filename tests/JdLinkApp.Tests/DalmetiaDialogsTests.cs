@@ -100,5 +100,41 @@ namespace JdLinkApp.Tests
                 }
             });
         }
+
+        [Fact]
+        public void FrmMultiStepDialog_NextEndsWithOk_TabHelpersFollowPages()
+        {
+            DalmetiaFormsTests.RunSta(() =>
+            {
+                using (var steps = new FrmMultiStepDialog())
+                {
+                    var first = new XtraForm { Text = "第一步" };
+                    var second = new XtraForm { Text = "第二步" };
+                    steps.AddTabPageList(first, second);
+                    var tabs = Find<XtraTabControl>(steps, "xtraTabControl1");
+                    Assert.True(tabs.IsFirstPageEx());
+                    Assert.Same(first, tabs.GetIfc<XtraForm>());
+                    Assert.Same(second, tabs.GetIfc<Form>(1));
+                    Assert.False(tabs.GotoPreviousPageEx());
+                    Assert.True(tabs.GotoNextPageEx());
+                    Assert.True(tabs.IsLastPageEx());
+                    Assert.False(tabs.GotoNextPageEx());
+                    Assert.Same(second, tabs.GetIfc<XtraForm>());
+                    tabs.SetTabHeaderVisibleEx(false);
+                    Assert.False(tabs.GetTabHeaderVisibleEx());
+                    Assert.False(steps.TabHeaderVisibleEx);
+                    tabs.GotoPreviousPageEx();
+
+                    WhenShown<FrmMultiStepDialog>(f =>
+                    {
+                        Find<SimpleButton>(f, "btnNext").PerformClick();
+                        Assert.Equal(1, tabs.SelectedTabPageIndex);
+                        Find<SimpleButton>(f, "btnNext").PerformClick();
+                    });
+                    Assert.Equal(DialogResult.OK, steps.ShowDialog());
+                    Check();
+                }
+            });
+        }
     }
 }

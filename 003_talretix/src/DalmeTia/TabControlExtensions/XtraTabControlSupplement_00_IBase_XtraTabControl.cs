@@ -10,13 +10,13 @@ namespace dalmetia
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void SetTabHeaderVisibleEx(this XtraTabControl key, bool createreg)
         {
-            
+            key.ShowTabHeader = createreg ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool GetTabHeaderVisibleEx(this XtraTabControl reference)
         {
-            return true;
+            return reference.ShowTabHeader != DevExpress.Utils.DefaultBoolean.False;
         }
     }
 }

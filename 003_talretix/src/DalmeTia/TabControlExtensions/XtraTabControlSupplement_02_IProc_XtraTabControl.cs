@@ -9,7 +9,16 @@ namespace dalmetia
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static T GetIfc<T>(this XtraTabControl key, int mincol = -1) where T : class
         {
-            return default(T);
+            // mincol < 0: 当前选中页; 否则为页序号
+            XtraTabPage page = mincol < 0 ? key.SelectedTabPage : key.TabPages[mincol];
+            if (page == null)
+                return null;
+            foreach (System.Windows.Forms.Control ctrl in page.Controls)
+            {
+                if (ctrl is T)
+                    return ctrl as T;
+            }
+            return null;
         }
     }
 }

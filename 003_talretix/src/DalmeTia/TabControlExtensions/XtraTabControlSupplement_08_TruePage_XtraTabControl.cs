@@ -10,12 +10,18 @@ namespace dalmetia
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool GotoPreviousPageEx(this XtraTabControl info)
         {
+            if (info.IsFirstPageEx())
+                return false;
+            info.SelectedTabPageIndex--;
             return true;
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool GotoNextPageEx(this XtraTabControl item)
         {
+            if (item.IsLastPageEx())
+                return false;
+            item.SelectedTabPageIndex++;
             return true;
         }
 
@@ -24,14 +30,14 @@ namespace dalmetia
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool IsFirstPageEx(this XtraTabControl ident)
         {
-            return true;
+            return ident.SelectedTabPageIndex <= 0;
         }
 
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool IsLastPageEx(this XtraTabControl param)
         {
-            return true;
+            return param.SelectedTabPageIndex >= param.TabPages.Count - 1;
         }
 
     }
