@@ -232,7 +232,8 @@ namespace DevExpress.XtraLayout
                 Font font = item.AppearanceItemCaption.GetFont(Font);
                 Size sz = TextRenderer.MeasureText(item.Text, font);
                 int x = Math.Max(0, c.Left - item.TextToControlDistance - sz.Width);
-                var r = new Rectangle(x, c.Top, c.Left - x, Math.Max(c.Height, sz.Height));
+                var r = item.TextLocation == DevExpress.Utils.Locations.Top ? new Rectangle(c.Left, c.Top - sz.Height - 2, c.Width, sz.Height)
+                    : new Rectangle(x, c.Top, c.Left - x, Math.Max(c.Height, sz.Height));
                 TextRenderer.DrawText(e.Graphics, item.Text, font, r, ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
             }
         }

@@ -136,5 +136,26 @@ namespace JdLinkApp.Tests
                 }
             });
         }
+
+        [Fact]
+        public void FrmContentDialog_ReturnsTextOrLines_NullOnCancel()
+        {
+            DalmetiaFormsTests.RunSta(() =>
+            {
+                WhenShown<FrmContentDialog>(f =>
+                {
+                    Assert.Equal("关键词", f.Text);
+                    Assert.Equal("a", Find<MemoEdit>(f, "_ParserWrapper").Text);
+                    Find<MemoEdit>(f, "_ParserWrapper").Text = "手机\r\n\r\n电脑\n";
+                    Find<SimpleButton>(f, "m_GlobalWrapper").PerformClick();
+                });
+                Assert.Equal(new[] { "手机", "电脑" }, FrmContentDialog.GetInputList("关键词", "每行一个", "a"));
+                Check();
+
+                WhenShown<FrmContentDialog>(f => Find<SimpleButton>(f, "resolverWrapper").PerformClick());
+                Assert.Null(FrmContentDialog.GetInputText("关键词", "每行一个"));
+                Check();
+            });
+        }
     }
 }

@@ -71,6 +71,7 @@ namespace dalmetia
 
             internal void LogoutMethod(string strValue)
             {
+                m_SerializerStub = strValue;
             }
 
             static SaveContext()
@@ -138,14 +139,21 @@ namespace dalmetia
 
         public FrmContentDialog()
         {
+            FindVisitor();
+            CountVisitor();
         }
 
         private void StopVisitor(object sender, EventArgs e)
         {
+            base.DialogResult = DialogResult.Cancel;
         }
 
         private void ConnectVisitor()
         {
+            this.Text = CrossPageData.Title;
+            classWrapper.Text = CrossPageData.TipText;
+            classWrapper.TextVisible = !string.IsNullOrEmpty(CrossPageData.TipText);
+            _ParserWrapper.Text = CrossPageData.Content;
         }
 
         private void CompareVisitor(object sender, EventArgs e)
@@ -163,12 +171,34 @@ namespace dalmetia
 
         public static string GetInputText(string title, string tipText, string content = "")
         {
-            return null;
+            SaveContext context = new SaveContext();
+            using (FrmContentDialog dialog = new FrmContentDialog())
+            {
+                dialog.CrossPageData = new SCrossPageData
+                {
+                    Title = title,
+                    TipText = tipText,
+                    Content = content,
+                    RefreshPageAction = context.LogoutMethod
+                };
+                dialog.ConnectVisitor();
+                if (dialog.ShowDialog() != DialogResult.OK)
+                {
+                    return null;
+                }
+                dialog.CrossPageData.RefreshPageAction(dialog._ParserWrapper.Text);
+            }
+            return context.m_SerializerStub;
         }
 
         public static col::List<string> GetInputList(string title, string tipText, string content = "")
         {
-            return null;
+            string text = GetInputText(title, tipText, content);
+            if (text == null)
+            {
+                return null;
+            }
+            return new col::List<string>(text.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries));
         }
 
         protected override void Dispose(bool disposing)
@@ -182,6 +212,101 @@ namespace dalmetia
 
         private void FindVisitor()
         {
+            this.m_ValWrapper = new Container();
+            this.broadcasterWrapper = new LayoutControl();
+            this._ParserWrapper = new MemoEdit();
+            this.resolverWrapper = new SimpleButton();
+            this.m_GlobalWrapper = new SimpleButton();
+            this.proxyWrapper = new LayoutControlGroup();
+            this.classWrapper = new LayoutControlItem();
+            this.m_SchemaWrapper = new LayoutControlItem();
+            this._IndexerWrapper = new LayoutControlItem();
+            this._MapperWrapper = new EmptySpaceItem();
+            ((ISupportInitialize)(this.broadcasterWrapper)).BeginInit();
+            this.broadcasterWrapper.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // broadcasterWrapper
+            // 
+            this.broadcasterWrapper.Controls.Add(this._ParserWrapper);
+            this.broadcasterWrapper.Controls.Add(this.m_GlobalWrapper);
+            this.broadcasterWrapper.Controls.Add(this.resolverWrapper);
+            this.broadcasterWrapper.Dock = DockStyle.Fill;
+            this.broadcasterWrapper.Name = "broadcasterWrapper";
+            this.broadcasterWrapper.Root = this.proxyWrapper;
+            this.broadcasterWrapper.Size = new System.Drawing.Size(404, 281);
+            // 
+            // _ParserWrapper
+            // 
+            this._ParserWrapper.Location = new System.Drawing.Point(12, 32);
+            this._ParserWrapper.Name = "_ParserWrapper";
+            this._ParserWrapper.Size = new System.Drawing.Size(380, 205);
+            this._ParserWrapper.StyleController = this.broadcasterWrapper;
+            this._ParserWrapper.TabIndex = 0;
+            // 
+            // m_GlobalWrapper
+            // 
+            this.m_GlobalWrapper.Location = new System.Drawing.Point(236, 247);
+            this.m_GlobalWrapper.Name = "m_GlobalWrapper";
+            this.m_GlobalWrapper.Size = new System.Drawing.Size(75, 22);
+            this.m_GlobalWrapper.StyleController = this.broadcasterWrapper;
+            this.m_GlobalWrapper.TabIndex = 1;
+            this.m_GlobalWrapper.Text = "确定";
+            // 
+            // resolverWrapper
+            // 
+            this.resolverWrapper.Location = new System.Drawing.Point(317, 247);
+            this.resolverWrapper.Name = "resolverWrapper";
+            this.resolverWrapper.Size = new System.Drawing.Size(75, 22);
+            this.resolverWrapper.StyleController = this.broadcasterWrapper;
+            this.resolverWrapper.TabIndex = 2;
+            this.resolverWrapper.Text = "取消";
+            // 
+            // proxyWrapper
+            // 
+            this.proxyWrapper.GroupBordersVisible = false;
+            this.proxyWrapper.Items.AddRange(new BaseLayoutItem[] {
+            this.classWrapper,
+            this._MapperWrapper,
+            this.m_SchemaWrapper,
+            this._IndexerWrapper});
+            this.proxyWrapper.Name = "proxyWrapper";
+            this.proxyWrapper.TextVisible = false;
+            // 
+            // classWrapper
+            // 
+            this.classWrapper.Control = this._ParserWrapper;
+            this.classWrapper.Name = "classWrapper";
+            this.classWrapper.TextLocation = DevExpress.Utils.Locations.Top;
+            // 
+            // _MapperWrapper
+            // 
+            this._MapperWrapper.Name = "_MapperWrapper";
+            // 
+            // m_SchemaWrapper
+            // 
+            this.m_SchemaWrapper.Control = this.m_GlobalWrapper;
+            this.m_SchemaWrapper.Name = "m_SchemaWrapper";
+            this.m_SchemaWrapper.TextVisible = false;
+            // 
+            // _IndexerWrapper
+            // 
+            this._IndexerWrapper.Control = this.resolverWrapper;
+            this._IndexerWrapper.Name = "_IndexerWrapper";
+            this._IndexerWrapper.TextVisible = false;
+            // 
+            // FrmContentDialog
+            // 
+            this.CancelButton = this.resolverWrapper;
+            this.ClientSize = new System.Drawing.Size(404, 281);
+            this.Controls.Add(this.broadcasterWrapper);
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "FrmContentDialog";
+            this.StartPosition = FormStartPosition.CenterParent;
+            ((ISupportInitialize)(this.broadcasterWrapper)).EndInit();
+            this.broadcasterWrapper.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
 
         private void CountVisitor()
