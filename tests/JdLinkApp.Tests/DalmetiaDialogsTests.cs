@@ -157,5 +157,44 @@ namespace JdLinkApp.Tests
                 Check();
             });
         }
+
+        [Fact]
+        public void TipDialogs_AnswerByButton_CloseThemselvesOnTime()
+        {
+            Assert.True(DialogResult.Yes.IsTrue());
+            Assert.True(DialogResult.Cancel.IsFalse());
+            Assert.False(DialogResult.OK.IsFalse());
+            DalmetiaFormsTests.RunSta(() =>
+            {
+                using (var tip = new RichTipDialog())
+                {
+                    WhenShown<RichTipDialog>(f =>
+                    {
+                        Assert.Equal("保存成功?", Find<LabelControl>(f, "m_TextVisitor").Text);
+                        Find<SimpleButton>(f, "descriptorVisitor").PerformClick();
+                    });
+                    Assert.True(tip.Setting("保存成功?"));
+                    Check();
+                }
+                using (var tip = new RichTipDialog())
+                {
+                    WhenShown<RichTipDialog>(f => Assert.False(Find<SimpleButton>(f, "descriptorVisitor").Visible));
+                    // 只有关闭按钮: 到时自己关闭
+                    Assert.False(tip.Setting("已保存", (int)EDialogButtonResult.eCloseButtonSelect));
+                    Check();
+                }
+                using (var display = new DisplayDialog())
+                {
+                    WhenShown<DisplayDialog>(f => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(Find<LabelControl>(f, "queueWrapper"), new object[] { EventArgs.Empty }));
+                    Assert.True(display.Setting("开始获取数据"));
+                    Check();
+                }
+                using (var display = new DisplayDialog())
+                {
+                    Assert.False(display.Setting("获取完成", (int)EDialogButtonResult.eCloseButtonSelect));
+                }
+            });
+        }
     }
 }

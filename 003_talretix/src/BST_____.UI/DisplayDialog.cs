@@ -31,27 +31,76 @@ namespace dalmetia
 
         public DisplayDialog()
         {
+            _BaseWrapper = new Container();
+            _InvocationWrapper = new Timer(_BaseWrapper);
+            queueWrapper = new LabelControl();
+            m_RegWrapper = new LayoutControl();
+            m_ThreadWrapper = new LayoutControlGroup();
+            m_MappingWrapper = new LayoutControlItem();
+            ((ISupportInitialize)m_RegWrapper).BeginInit();
+            m_RegWrapper.SuspendLayout();
+            SuspendLayout();
+            _InvocationWrapper.Interval = 1000;
+            _InvocationWrapper.Tick += ForgotVisitor;
+            queueWrapper.AutoSize = false;
+            queueWrapper.Location = new Point(12, 12);
+            queueWrapper.Name = "queueWrapper";
+            queueWrapper.Size = new Size(360, 66);
+            queueWrapper.StyleController = m_RegWrapper;
+            queueWrapper.TextAlign = ContentAlignment.MiddleCenter;
+            queueWrapper.Click += LogoutVisitor;
+            m_RegWrapper.Controls.Add(queueWrapper);
+            m_RegWrapper.Dock = DockStyle.Fill;
+            m_RegWrapper.Name = "m_RegWrapper";
+            m_RegWrapper.Root = m_ThreadWrapper;
+            m_ThreadWrapper.GroupBordersVisible = false;
+            m_ThreadWrapper.Items.AddRange(new BaseLayoutItem[] { m_MappingWrapper });
+            m_ThreadWrapper.TextVisible = false;
+            m_MappingWrapper.Control = queueWrapper;
+            m_MappingWrapper.TextVisible = false;
+            ClientSize = new Size(384, 90);
+            Controls.Add(m_RegWrapper);
+            FormBorderStyle = FormBorderStyle.FixedToolWindow;
+            KeyPreview = true;
+            Name = "DisplayDialog";
+            StartPosition = FormStartPosition.Manual;
+            Text = "提示";
+            ((ISupportInitialize)m_RegWrapper).EndInit();
+            m_RegWrapper.ResumeLayout(false);
+            ResumeLayout(false);
+            LoginVisitor();
         }
 
         public bool Setting(string key, int mode = 2)
         {
-            return true;
+            queueWrapper.Text = key;
+            // eCloseButtonSelect: 只作显示, 到时自动关闭; 否则等用户点击消息确认
+            if (mode == (int)EDialogButtonResult.eCloseButtonSelect)
+            {
+                Shown += InitVisitor;
+            }
+            return ShowDialog() == DialogResult.OK;
         }
 
         private void InitVisitor(object sender, EventArgs e)
         {
+            _InvocationWrapper.Enabled = true;
         }
 
         private void LogoutVisitor(object sender, EventArgs e)
         {
+            base.DialogResult = DialogResult.OK;
         }
 
         private void ForgotVisitor(object sender, EventArgs e)
         {
+            _InvocationWrapper.Enabled = false;
+            base.DialogResult = DialogResult.Cancel;
         }
 
         public void SetFontSize(float size)
         {
+            m_RegWrapper.Font = new Font(m_RegWrapper.Font.Name, size);
         }
 
         protected override void Dispose(bool disposing)

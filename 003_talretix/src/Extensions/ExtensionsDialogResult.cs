@@ -17,7 +17,7 @@ namespace dalmetia
         /// <returns>返回true</returns>
         public static bool IsTrue(this DialogResult key)
         {
-            return true;
+            return key == DialogResult.OK || key == DialogResult.Yes;
         }
 
         /// <summary>
@@ -27,7 +27,7 @@ namespace dalmetia
         /// <returns>返回true</returns>
         public static bool IsFalse(this DialogResult task)
         {
-            return true;
+            return !task.IsTrue();
         }
     }
 }

@@ -93,6 +93,7 @@ namespace dalmetia
             this.descriptorVisitor.StyleController = this._IdentifierVisitor;
             this.descriptorVisitor.TabIndex = 0;
             this.descriptorVisitor.Text = "确定";
+            this.descriptorVisitor.DialogResult = System.Windows.Forms.DialogResult.OK;
             // 
             // m_SystemVisitor
             // 
@@ -102,6 +103,7 @@ namespace dalmetia
             this.m_SystemVisitor.StyleController = this._IdentifierVisitor;
             this.m_SystemVisitor.TabIndex = 1;
             this.m_SystemVisitor.Text = "关闭";
+            this.m_SystemVisitor.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             // 
             // _CollectionVisitor
             // 
@@ -162,6 +164,7 @@ namespace dalmetia
             this.Controls.Add(this._IdentifierVisitor);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.KeyPreview = true;
+            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ViewVisitor);
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "RichTipDialog";

@@ -86,7 +86,15 @@ namespace dalmetia
 
         public bool Setting(string spec, int tokenY = 2)
         {
-            return true;
+            this.m_TextVisitor.Text = spec;
+            // 按钮: eConfirmButtonSelect 只显示确定, eCloseButtonSelect 只显示关闭 (到时自动关闭), 其余两个都显示
+            this.issuerVisitor.Visibility = tokenY == (int)EDialogButtonResult.eCloseButtonSelect
+                ? DevExpress.XtraLayout.Utils.LayoutVisibility.Never : DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
+            this._WriterVisitor.Visibility = tokenY == (int)EDialogButtonResult.eConfirmButtonSelect
+                ? DevExpress.XtraLayout.Utils.LayoutVisibility.Never : DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
+            if (tokenY == (int)EDialogButtonResult.eCloseButtonSelect)
+                this.Shown += PopVisitor;
+            return this.ShowDialog() == DialogResult.OK;
         }
 
         private void EnableVisitor(object def, EventArgs result)
@@ -113,6 +121,7 @@ namespace dalmetia
         private void CreateVisitor(object task, EventArgs col)
         {
             this._MockVisitor.Enabled = false;
+            RateVisitor();
         }
 
         private void PopVisitor(object first, EventArgs ord)
