@@ -196,5 +196,25 @@ namespace JdLinkApp.Tests
                 }
             });
         }
+
+        [Fact]
+        public void ImageDialog_ShowsImage_EscCloses()
+        {
+            DalmetiaFormsTests.RunSta(() =>
+            {
+                using (var bmp = new System.Drawing.Bitmap(40, 30))
+                using (var dlg = new ImageDialog { Title = "主图", ImageObj = bmp, ImageName = "a.jpg" })
+                {
+                    WhenShown<ImageDialog>(f =>
+                    {
+                        Assert.Same(bmp, Find<PictureEdit>(f, "pictureBox1").Image);
+                        typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { new KeyPressEventArgs((char)27) });
+                    });
+                    dlg.ShowDialog();
+                    Check();
+                    Assert.Equal("主图", dlg.Text);
+                }
+            });
+        }
     }
 }
