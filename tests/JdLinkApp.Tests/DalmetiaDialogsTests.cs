@@ -216,5 +216,23 @@ namespace JdLinkApp.Tests
                 }
             });
         }
+
+        [Fact]
+        public void SelectDialog_OkHandsBackPageData_ThatStillRefreshesAfterDispose()
+        {
+            DalmetiaFormsTests.RunSta(() =>
+            {
+                var dlg = new SelectDialog();
+                WhenShown<SelectDialog>(f => Find<SimpleButton>(f, "_TemplateWrapper").PerformClick());
+                Assert.Equal(DialogResult.OK, dlg.ShowDialog());
+                Check();
+                // 确定后对话框已自行释放, 页数据仍交给调用方
+                Assert.True(dlg.IsDisposed);
+                Assert.Equal("流程获取", dlg.CrossPageData.sCaption);
+                Assert.Empty((JArray)dlg.CrossPageData.JsonData["WF_PROCESSES"]);
+                Assert.True(dlg.CrossPageData.RefreshPageAction(new System.Collections.Generic.List<string> { "流程A", "流程B" }));
+                Assert.False(dlg.CrossPageData.RefreshPageAction(null));
+            });
+        }
     }
 }
