@@ -120,6 +120,7 @@ namespace DevExpress.XtraBars
             foreach (BarItem item in ItemLinks)
             {
                 BarItem bi = item;
+                if (bi.Visibility == BarItemVisibility.Never) continue;
                 menu.Items.Add(bi.Caption, null, (s, e) => bi.PerformClick());
             }
             menu.Closed += (s, e) => menu.BeginInvoke(new Action(menu.Dispose));

@@ -21,7 +21,7 @@ namespace dalmetia
         public static bool SetProperty(this BarButtonItem first,
             Object visitor, Object temp)
         {
-            return true;
+            return BarItemExtensions.SetProperty(first, visitor, temp);
         }
 
         /// <summary>
@@ -34,7 +34,7 @@ namespace dalmetia
         public static Object GetProperty( this BarButtonItem v,
             Object vis, Object temp =null)
         {
-            return null;
+            return BarItemExtensions.GetProperty(v, vis, temp);
         }
 
         /// <summary>
@@ -46,7 +46,7 @@ namespace dalmetia
         public static bool ExistProperty(this BarButtonItem instance ,
             Object ivk)
         {
-            return true;
+            return BarItemExtensions.ExistProperty(instance, ivk);
         }
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace dalmetia
         public static bool RemoveProperty(this BarButtonItem res,
            Object visitor)
         {
-            return true;
+            return BarItemExtensions.RemoveProperty(res, visitor);
         }
         
         /// <summary>
@@ -68,7 +68,7 @@ namespace dalmetia
         /// <param name="verifyord">可见为true,不可见为false</param>
         public static void SetVisible(this BarButtonItem spec , bool verifyord)
         {
-          
+            spec.Visibility = verifyord ? BarItemVisibility.Always : BarItemVisibility.Never;
         }
     }
 }

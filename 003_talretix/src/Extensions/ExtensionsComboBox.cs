@@ -25,6 +25,7 @@ namespace dalmetia
         public static void AddNames(this DevExpress.XtraEditors.ComboBoxEdit asset,
             List<string> cust)
         {
+            asset.Properties.AddNames(cust);
         }
 
 
@@ -38,7 +39,7 @@ namespace dalmetia
         public static void AddItems<T>(this DevExpress.XtraEditors.ComboBoxEdit spec,
             List< T> token)
         {
-
+            spec.Properties.AddItems(token);
         }
 
         /// <summary>
@@ -51,7 +52,7 @@ namespace dalmetia
         public static MyComboItem AddItem(this DevExpress.XtraEditors.ComboBoxEdit v,
             string ivk, object control)
         {
-            return null;
+            return v.Properties.AddItem(ivk, control);
         }
 
         /// <summary>
@@ -63,6 +64,7 @@ namespace dalmetia
         public static void AddItems(this DevExpress.XtraEditors.ComboBoxEdit info,
             JArray selection, int meantag =0)
         {
+            info.Properties.AddItems(selection, meantag);
         }
 
         #endregion
@@ -76,7 +78,7 @@ namespace dalmetia
         /// <returns>返回与下拉列表项对应的数据对象</returns>
         public static object GetUserData( this DevExpress.XtraEditors.ComboBoxEdit setup)
         {
-           return null;
+           return (setup.SelectedItem as MyComboItem)?.Value;
         }
 
         /// <summary>
@@ -88,7 +90,8 @@ namespace dalmetia
         /// <returns>返回类型指定的数据</returns>
         public static T GetUserData<T>( this DevExpress.XtraEditors.ComboBoxEdit first )
         {
-            return default(T);
+            object data = first.GetUserData();
+            return data is T ? (T)data : default(T);
         }
 
 
@@ -99,7 +102,7 @@ namespace dalmetia
         /// <returns>返回选中项</returns>
         public static string GetUserText(this DevExpress.XtraEditors.ComboBoxEdit instance)
         {
-            return null;
+            return instance.SelectedItem == null ? instance.Text : instance.SelectedItem.ToString();
         }
 
 
@@ -115,7 +118,8 @@ namespace dalmetia
         public static void SetDataSourceEx(this DevExpress.XtraEditors.ComboBoxEdit init,
             IList<MyComboItem> col, int rowrule = 0)
         {
-            
+            init.Properties.SetDataSourceEx(col);
+            init.SelectedIndex = rowrule < col.Count ? rowrule : -1;
         }
 
 
@@ -127,6 +131,9 @@ namespace dalmetia
         /// <returns>是不是已添加的项</returns>
         public static bool SelectItemByText(this DevExpress.XtraEditors.ComboBoxEdit reference, string col)
         {
+            int index = reference.Properties.Items.FindIndex(o => o != null && o.ToString() == col);
+            if (index < 0) return false;
+            reference.SelectedIndex = index;
             return true;
         }
 
@@ -138,6 +145,9 @@ namespace dalmetia
         /// <returns>该值的下拉列表项是否已添加</returns>
         public static bool SelectItemByValue(this DevExpress.XtraEditors.ComboBoxEdit first, object second)
         {
+            int index = first.Properties.Items.FindIndex(o => o is MyComboItem && Equals(((MyComboItem)o).Value, second));
+            if (index < 0) return false;
+            first.SelectedIndex = index;
             return true;
         }
 

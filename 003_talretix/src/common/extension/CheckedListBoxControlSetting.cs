@@ -8,6 +8,7 @@ namespace dalmetia
                 .MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void Setting(DevExpress.XtraEditors.CheckedListBoxControl spec, int connectionHigh = 24)
         {
+            spec.ItemHeight = connectionHigh;
         }
         [System.Runtime.CompilerServices
                 .MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

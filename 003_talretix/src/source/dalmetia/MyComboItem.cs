@@ -56,11 +56,12 @@ namespace dalmetia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return _text;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _text = value;
             }
         }
 
@@ -69,11 +70,12 @@ namespace dalmetia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return _value;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _value = value;
             }
         }
 
@@ -86,12 +88,14 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public MyComboItem(string reference, object ivk)
         {
+            _text = reference;
+            _value = ivk;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
-            return null;
+            return _text;
         }
     }
 }

@@ -18,11 +18,14 @@ namespace dalmetia
     {
         public static bool SetProperty(this RepositoryItemTextEdit res, object selection, object dic)
         {
+            if (!BarItemExtensions.IsName(selection)) return false;
+            BarItemExtensions.Bag(res.Tag, o => res.Tag = o)[selection] = dic;
             return (true);
         }
         public static object GetProperty(this RepositoryItemTextEdit edit, object ord, object state = null)
         {
-            return (null);
+            System.Collections.Hashtable ht = BarItemExtensions.Bag(edit.Tag, o => edit.Tag = o);
+            return (BarItemExtensions.IsName(ord) && ht.Contains(ord) ? ht[ord] : state);
         }
 
         internal static object CancelStrategy(int last)
