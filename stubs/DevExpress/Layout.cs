@@ -233,6 +233,7 @@ namespace DevExpress.XtraLayout
                 Size sz = TextRenderer.MeasureText(item.Text, font);
                 int x = Math.Max(0, c.Left - item.TextToControlDistance - sz.Width);
                 var r = new Rectangle(x, c.Top, c.Left - x, Math.Max(c.Height, sz.Height));
+                if (item.AppearanceItemCaption.Options.UseBackColor) using (var b = new SolidBrush(item.AppearanceItemCaption.BackColor)) e.Graphics.FillRectangle(b, r);
                 TextRenderer.DrawText(e.Graphics, item.Text, font, r, ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
             }
         }

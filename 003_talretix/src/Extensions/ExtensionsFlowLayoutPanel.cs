@@ -19,20 +19,26 @@ namespace dalmetia
         /// <param name="v">流式布置的Panel控件（扩展）</param>
         public static void BetterSupportScroll(this FlowLayoutPanel v)
         {
-
+            v.Scroll += (s, e) => UpdateStub(s, e);
+            v.ControlAdded += (s, e) => ResolveStub(s, e);
+            v.ControlRemoved += (s, e) => ResolveStub(s, e);
         }
 
 
+        // 拖动滚动条时立即把滚动位置设为新值
         private static void UpdateStub(object item, object ord)
         {
-
+            ScrollEventArgs e = (ScrollEventArgs)ord;
+            ScrollProperties bar = e.ScrollOrientation == ScrollOrientation.VerticalScroll
+                ? (ScrollProperties)((FlowLayoutPanel)item).VerticalScroll : ((FlowLayoutPanel)item).HorizontalScroll;
+            bar.Value = e.NewValue;
         }
 
 
+        // 内含部件变动后重新布局, 以调整滚动条
         private static void ResolveStub(object instance , object pred)
         {
-
-
+            ((FlowLayoutPanel)instance).PerformLayout();
         }
 
 
@@ -44,6 +50,12 @@ namespace dalmetia
          /// <param name="panel">流式布置的Panel控件</param>
          public static void ResetBestHeight(this FlowLayoutPanel panel, int map_min = 20)
         {
+            int bottom = 0;
+            foreach (Control control in panel.Controls)
+            {
+                if (control.Visible) bottom = System.Math.Max(bottom, control.Bottom + control.Margin.Bottom);
+            }
+            panel.Height = System.Math.Max(map_min, bottom + panel.Padding.Vertical);
         }
     }
 }

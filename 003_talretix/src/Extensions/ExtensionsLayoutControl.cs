@@ -15,7 +15,7 @@ namespace dalmetia
         public static bool IsTrue(this System.Drawing.Color instance,
             System.Drawing.Color result)
         {
-            return true;
+            return instance.ToArgb() == result.ToArgb();
             }
 
         

@@ -8,9 +8,13 @@ namespace dalmetia
     {
         public static void SetNewMaxWidth(this LayoutControlItem item, int width)
         {
+            item.SizeConstraintsType = SizeConstraintsType.Custom;
+            item.MaxSize = new System.Drawing.Size(width, item.MaxSize.Height);
         }
         public static void SetNewMinWidth(this LayoutControlItem item, int width)
         {
+            item.SizeConstraintsType = SizeConstraintsType.Custom;
+            item.MinSize = new System.Drawing.Size(width, item.MinSize.Height);
         }
     }
 }

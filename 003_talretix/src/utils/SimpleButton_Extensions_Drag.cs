@@ -25,6 +25,7 @@ Delegate task_publisherWrapper = new DragEventHandler(
                     pool(_SchemeWrapper);
                 }
             });
+task.AllowDrop = true;
 task.DragEnter += (DragEventHandler)task_publisherWrapper;
 }
 [MethodImpl(MethodImplOptions.NoInlining)]
@@ -41,6 +42,7 @@ Delegate first_paramWrapper = new DragEventHandler(
                     tag(task);
                 }
             });
+first.AllowDrop = true;
 first.DragEnter += (DragEventHandler)first_paramWrapper;
 }
 [MethodImpl(MethodImplOptions.NoInlining)]

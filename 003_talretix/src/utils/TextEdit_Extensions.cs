@@ -40,6 +40,7 @@ Delegate config_visitorWrapper = new DragEventHandler(
                     proc(moveFile);
                 }
             });
+config.AllowDrop = true;
 config.DragEnter += (DragEventHandler)config_visitorWrapper;
 }
 [MethodImpl(MethodImplOptions.NoInlining)]

@@ -6,14 +6,14 @@ namespace dalmetia
     {
         public static void SetBackColorEx(this EmptySpaceItem last, System.Drawing.Color counter)
         {
-            last.AppearanceItemCaption.BackColor = default(System.Drawing.Color);
-            last.AppearanceItemCaption.Options.UseBackColor = false;
+            last.AppearanceItemCaption.BackColor = counter;
+            last.AppearanceItemCaption.Options.UseBackColor = true;
         }
 
         public static void SetBackColorEx(this LayoutControlItem v, System.Drawing.Color token)
         {
-            v.AppearanceItemCaption.BackColor = default(System.Drawing.Color);
-            v.AppearanceItemCaption.Options.UseBackColor = false;
+            v.AppearanceItemCaption.BackColor = token;
+            v.AppearanceItemCaption.Options.UseBackColor = true;
         }
 
         public static void SetBackImage(this LayoutControl first, System.Drawing.Image vis)

@@ -23,11 +23,12 @@ namespace dalmetia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return _formHost;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _formHost = value;
             }
         }
 
@@ -36,11 +37,12 @@ namespace dalmetia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return _activatedAction;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _activatedAction = value;
             }
         }
 
@@ -49,11 +51,12 @@ namespace dalmetia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return _enterAction;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _enterAction = value;
             }
         }
 
@@ -62,11 +65,12 @@ namespace dalmetia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return _escAction;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _escAction = value;
             }
         }
 
@@ -75,17 +79,22 @@ namespace dalmetia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return _otherAction;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _otherAction = value;
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public KeyPressBinder(Form var1)
         {
+            _formHost = var1;
+            _formHost.KeyPreview = true;
+            _formHost.KeyPress += Form_KeyPress;
+            _formHost.Activated += Form_Activated;
         }
 
         static KeyPressBinder()
@@ -135,11 +144,26 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Form_KeyPress(object sender, KeyPressEventArgs e)
         {
+            if (e.KeyChar == (char)Keys.Enter && _enterAction != null)
+            {
+                _enterAction();
+                e.Handled = true;
+            }
+            else if (e.KeyChar == (char)Keys.Escape && _escAction != null)
+            {
+                _escAction();
+                e.Handled = true;
+            }
+            else
+            {
+                _otherAction?.Invoke(e);
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Form_Activated(object sender, EventArgs e)
         {
+            _activatedAction?.Invoke();
         }
     }
 }

@@ -81,6 +81,10 @@ namespace dalmetia
                     layoutControl.BackColor = layoutControl.BackColor;
                     Setting(layoutControl, containsord);
                 }
+                else if (item is DevExpress.XtraEditors.TextEdit textEdit)
+                {
+                    textEdit.Properties.ReadOnly = !containsord;
+                }
             }
         }
 
@@ -98,6 +102,10 @@ namespace dalmetia
                 {
                     layoutControl.BackColor = layoutControl.BackColor;
                     SettingReadOnly(layoutControl, iscaller);
+                }
+                else if (item is DevExpress.XtraEditors.TextEdit textEdit)
+                {
+                    textEdit.Properties.ReadOnly = iscaller;
                 }
             }
         }

@@ -6,6 +6,14 @@ namespace dalmetia
     {
         public static void Setting(TableLayoutPanel v, int custPosition = 2, bool hasfilter = false)
         {
+            // 列数与等宽列, 是否显示单元格边框
+            v.ColumnCount = custPosition;
+            v.ColumnStyles.Clear();
+            for (int i = 0; i < custPosition; i++)
+            {
+                v.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f / custPosition));
+            }
+            v.CellBorderStyle = hasfilter ? TableLayoutPanelCellBorderStyle.Single : TableLayoutPanelCellBorderStyle.None;
         }
         static TableLayoutPanelSetting()
         {

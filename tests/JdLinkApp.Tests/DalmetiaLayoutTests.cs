@@ -1,0 +1,115 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using dalmetia;
+using DevExpress.XtraEditors;
+using DevExpress.XtraLayout;
+using DevExpress.XtraLayout.Utils;
+using Xunit;
+
+namespace JdLinkApp.Tests
+{
+    public class DalmetiaLayoutTests
+    {
+        // 调用控件受保护的 OnXxx, 模拟用户操作
+        private static void On(Control c, string name, EventArgs e)
+        {
+            c.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
+        }
+
+        // 窗体里放一个填满的布局控件
+        private static void WithLayout(Action<Form, LayoutControl> act)
+        {
+            DalmetiaFormsTests.RunSta(() =>
+            {
+                using (var form = new Form { Size = new Size(600, 300) })
+                {
+                    var layout = new LayoutControl { Dock = DockStyle.Fill };
+                    form.Controls.Add(layout);
+                    act(form, layout);
+                }
+            });
+        }
+
+        [Fact]
+        public void LayoutControl_FactoryLinesAndHelpers()
+        {
+            WithLayout((form, layout) =>
+            {
+                var factory = new LayoutControlDynamicFactoryEx(layout);
+                LineEditEx name = factory.NewLineEditEx("名称", "txtName", 200);
+                SimpleButton query = factory.NewSimpeButton("查询", "btnQuery");
+                int clicks = 0;
+                query.Click += (s, e) => clicks++;
+                Assert.True(factory.AutoLineOrdered(name, query));
+                Assert.False(factory.AutoLineOrdered(name, new TextEdit()));
+                form.Show();
+                Application.DoEvents();
+
+                Assert.Equal(name.Top, query.Top);
+                Assert.True(query.Left >= name.Right);
+                Assert.True(factory.PerformClick("btnQuery"));
+                Assert.Equal(1, clicks);
+                Assert.False(factory.SetEnabled("none", false));
+                Assert.Same(layout.GetLayoutItem(name), layout.FindLayoutItemEx<LayoutControlItem>("txtName"));
+
+                layout.GetLayoutItem(name).SetBackColorEx(Color.Red);
+                Assert.True(layout.GetLayoutItem(name).AppearanceItemCaption.BackColor.IsTrue(Color.FromArgb(255, 0, 0)));
+                Assert.False(Color.Red.IsTrue(Color.Blue));
+                LayoutControlSetting.SettingReadOnly(layout);
+                Assert.True(name.Properties.ReadOnly);
+
+                Assert.True(layout.RemoveControlEx(query));
+                Assert.Null(layout.FindControlEx<SimpleButton>("btnQuery"));
+                Assert.False(layout.RemoveControlEx(query));
+            });
+        }
+
+        [Fact]
+        public void LayoutControl_TableCells()
+        {
+            WithLayout((form, layout) =>
+            {
+                layout.SetLayoutModeEx(LayoutMode.Table);
+                layout.Root.CreateTableCellDefines(2, 2, 30);
+                LayoutControlItem item = layout.Root.NewDefaultItem(new SimpleButton { Name = "b" });
+                form.Show();
+                item.SetNewMaxWidth(50);
+                item.SetCellPositionEx(1, 1);
+                Application.DoEvents();
+                Assert.Equal(new Rectangle(layout.ClientSize.Width / 2, 30, 50, 30), item.Control.Bounds);
+            });
+        }
+
+        [Fact]
+        public void InputBinders_EnterEscAndDrop()
+        {
+            DalmetiaFormsTests.RunSta(() =>
+            {
+                using (var form = new Form())
+                {
+                    var log = new List<string>();
+                    var binder = new KeyPressBinder(form) { EnterAction = () => log.Add("enter"), OtherAction = e => log.Add("other " + e.KeyChar) };
+                    var edit = new TextEdit { Text = "abc" };
+                    edit.BindEvent_EnterDoSomething(t => log.Add("edit " + t));
+                    var memo = new MemoEdit();
+                    memo.BindEvent_DragFile(f => f.EndsWith(".txt"), f => log.Add("drop " + f));
+                    form.Controls.AddRange(new Control[] { edit, memo });
+                    form.Show();
+
+                    var enter = new KeyPressEventArgs('\r');
+                    On(form, "OnKeyPress", enter);
+                    Assert.True(enter.Handled);
+                    On(form, "OnKeyPress", new KeyPressEventArgs('\x1b'));   // 未设置 EscAction 时交给 OtherAction
+                    On(edit, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+                    var data = new DataObject(DataFormats.FileDrop, new[] { "a.txt", "b.png" });
+                    On(memo, "OnDragDrop", new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                    Assert.Equal(new[] { "enter", "other \x1b", "edit abc", "drop a.txt" }, log);
+                    Assert.True(memo.AllowDrop);
+                }
+            });
+        }
+    }
+}
