@@ -234,6 +234,7 @@ namespace DevExpress.XtraLayout
                 int x = Math.Max(0, c.Left - item.TextToControlDistance - sz.Width);
                 var r = item.TextLocation == DevExpress.Utils.Locations.Top ? new Rectangle(c.Left, c.Top - sz.Height - 2, c.Width, sz.Height)
                     : new Rectangle(x, c.Top, c.Left - x, Math.Max(c.Height, sz.Height));
+                if (item.AppearanceItemCaption.Options.UseBackColor) using (var b = new SolidBrush(item.AppearanceItemCaption.BackColor)) e.Graphics.FillRectangle(b, r);
                 TextRenderer.DrawText(e.Graphics, item.Text, font, r, ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
             }
         }
