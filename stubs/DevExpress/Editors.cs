@@ -139,13 +139,13 @@ namespace DevExpress.XtraEditors
         protected virtual string FormatEditValue(object value)
         {
             if (value == null) return "";
-            string format = PropertiesCore.DisplayFormat.FormatString;
+            string format = DisplayFormatString;
             if (!string.IsNullOrEmpty(format) && value is IFormattable f)
                 return format.Contains("{") ? string.Format(format, value) : f.ToString(format, CultureInfo.CurrentCulture);
             return value.ToString();
         }
 
-        protected virtual object ParseEditValue(string text) => text;
+        protected virtual object ParseEditValue(string text) => ParseMasked(text);
 
         protected virtual void OnEditValueChanged() => EditValueChanged?.Invoke(this, EventArgs.Empty);
 
@@ -185,6 +185,7 @@ namespace DevExpress.XtraEditors
         /// <summary>按下一个按钮: 先 ButtonPressed, 再 ButtonClick</summary>
         public void PerformClick(EditorButton button)
         {
+            if (!button.Enabled) return;
             var e = new ButtonPressedEventArgs(button);
             OnButtonPressed(e);
             OnClickButton(e);
@@ -304,6 +305,7 @@ namespace DevExpress.XtraEditors
         {
             if (Properties.Items.Count == 0) return null;
             var list = new ListBox { Width = Math.Max(Width, 80), IntegralHeight = true, BorderStyle = BorderStyle.None };
+            list.Height = list.ItemHeight * Math.Min(Properties.DropDownRows, Properties.Items.Count) + 2;
             foreach (object o in Properties.Items) list.Items.Add(o);
             list.SelectedItem = EditValue;
             list.Click += (s, e) => ((ToolStripDropDown)list.Parent).Close();
@@ -372,11 +374,11 @@ namespace DevExpress.XtraEditors
         public decimal Value
         {
             get => EditValue == null ? 0m : Convert.ToDecimal(EditValue, CultureInfo.InvariantCulture);
-            set => EditValue = value;
+            set => EditValue = Properties.Fit(value);
         }
 
         protected override object ParseEditValue(string text)
-            => decimal.TryParse(text, NumberStyles.Number, CultureInfo.CurrentCulture, out decimal d) ? (object)d : null;
+            => decimal.TryParse(text, NumberStyles.Number, CultureInfo.CurrentCulture, out decimal d) ? (object)Properties.Fit(d) : null;
 
         protected override void OnEditValueChanged()
         {

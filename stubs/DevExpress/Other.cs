@@ -114,8 +114,13 @@ namespace DevExpress.XtraBars
         public BarManager Manager { get; set; }
         public string Name { get; set; }
 
+        public event CancelEventHandler BeforePopup;
+
         public void ShowPopup(Point screenPoint)
         {
+            var ce = new CancelEventArgs();
+            BeforePopup?.Invoke(this, ce);
+            if (ce.Cancel) return;
             var menu = new ContextMenuStrip();
             foreach (BarItem item in ItemLinks)
             {

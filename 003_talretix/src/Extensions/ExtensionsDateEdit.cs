@@ -18,7 +18,9 @@ namespace dalmetia
         /// <returns>返回日期字符串</returns>
         public static string GetDateStringEx(this DateEdit instance)
         {
-            return null;
+            System.DateTime date = instance.DateTime;
+            string format = instance.Properties.DisplayFormat.FormatString;
+            return (string.IsNullOrEmpty(format) || format.Contains("{")) ? string.Format(format ?? "{0}", date) : date.ToString(format);
         }
 
         /// <summary>
@@ -28,6 +30,7 @@ namespace dalmetia
         /// <param name="second">日期字符串</param>
         public static void SetDateStringEx(this DateEdit key, string second)
         {
+            key.EditValue = System.DateTime.TryParse(second, out System.DateTime date) ? (object)date : null;
         }
                
         #endregion
@@ -39,6 +42,9 @@ namespace dalmetia
         /// <param name="task">日期编辑框对象</param>
         public static void SettingStdDateFormat(this DateEdit task)
         {
+            task.Properties.DisplayFormat.FormatString = "yyyy-MM-dd";
+            task.Properties.Mask.EditMask = "yyyy-MM-dd";
+            task.Properties.Mask.UseMaskAsDisplayFormat = true;
         }
 
         /// <summary>
@@ -48,7 +54,7 @@ namespace dalmetia
         /// <param name="outputcounter">是（true）,否（false）</param>
         public static void ReadOnly(this DateEdit reference, bool outputcounter)
         {
-
+            reference.Properties.ReadOnly = outputcounter;
         }
 
         #endregion

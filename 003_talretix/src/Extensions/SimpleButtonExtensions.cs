@@ -7,6 +7,10 @@ namespace dalmetia
 	{
 		public static bool SetLayoutItemVisible(this SimpleButton btn, LayoutControl layoutControl, bool visible)
 		{
+			LayoutControlItem item = layoutControl.FindLayoutItemByControlEx(btn);
+			if (item == null)
+				return false;
+			item.Visibility = visible ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
 			return true;
 		}
 	}

@@ -6,6 +6,7 @@ namespace dalmetia
 	{
 		public static void Setting(this SplitContainerControl split)
 		{
+			split.FixedPanel = SplitFixedPanel.Panel1;
 		}
 	}
 }

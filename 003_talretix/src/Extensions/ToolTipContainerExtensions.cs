@@ -6,6 +6,7 @@ namespace dalmetia
 	{
 		public static void ShowHintEx(this ToolTipController toolTipController, string hintContent, string title = "温馨提示")
 		{
+			toolTipController.ShowHint(hintContent, title);
 		}
 	}
 }

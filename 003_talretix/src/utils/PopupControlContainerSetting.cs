@@ -8,6 +8,7 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
 public void Setting(PopupControlContainer asset)
 {
+asset.Visible = false;
 }
 [MethodImpl(MethodImplOptions.NoInlining)]
  static PopupControlContainerSetting() {

@@ -14,6 +14,7 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
 public static bool Setting(RichEditControl spec)
 {
+spec.ReadOnly = true;
 return true;
 }
 [MethodImpl(MethodImplOptions.NoInlining)]

@@ -8,7 +8,9 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
 public static void Setting(SpinEdit init)
 {
-
+init.Properties.IsFloatValue = false;
+init.Properties.MinValue = 0;
+init.Properties.MaxValue = int.MaxValue;
 }
 [MethodImpl(MethodImplOptions.NoInlining)]
  static SpinEditSetting() {

@@ -8,6 +8,7 @@ namespace dalmetia
                 .MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void SetXPStyle(this DevExpress.XtraEditors.CheckEdit asset)
         {
+            asset.Properties.LookAndFeel.UseWindowsXPTheme = true;
         }
     }
 }

@@ -20,6 +20,7 @@ namespace dalmetia
     {
         public static void SetSmartInput(this RepositoryItemTextEdit res)
         {
+            res.Enter += new PopupHandler { _ExpressionMethod = res }.DestroyBridge;
         }
         static RepositoryItemTextEdit_Extensions()
         {
@@ -45,6 +46,9 @@ namespace dalmetia
         {
             internal void DestroyBridge(object sender, EventArgs e)
             {
+                //进入编辑框时全选, 直接输入即替换
+                if (!_ExpressionMethod.ReadOnly)
+                    (sender as TextEdit)?.SelectAll();
             }
             public RepositoryItemTextEdit _ExpressionMethod;
 

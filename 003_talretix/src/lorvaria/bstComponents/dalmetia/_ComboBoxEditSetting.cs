@@ -8,6 +8,9 @@ namespace dalmetia
 
         public static void Setting(ComboBoxEdit i, bool outputconnection = true , int rule_high=20 )
         {
+            //只能选择, 不能输入; 下拉显示的行数
+            i.Properties.TextEditStyle = outputconnection ? DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor : DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
+            i.Properties.DropDownRows = rule_high;
 
             //调用服务授权
             dalmetia.Polices.AttrServerPolicy.AddAuthentication();

@@ -10,6 +10,8 @@ namespace dalmetia
 
         public static void Setting(DevExpress.XtraEditors.DropDownButton key)
         {
+            //点击按钮本身也弹出下拉菜单
+            key.Click += (s, e) => key.ShowDropDown();
             //调用服务授权
             dalmetia.Polices.AttrServerPolicy.AddAuthentication();
 

@@ -10,6 +10,7 @@ namespace dalmetia
 
         public static void SetMouseWhellToScrollableControl(Form def, DevExpress.XtraEditors.XtraScrollableControl cfg)
         {
+            def.MouseWheel += (s, e) => cfg.AutoScrollPosition = new System.Drawing.Point(-cfg.AutoScrollPosition.X, -cfg.AutoScrollPosition.Y - e.Delta);
             dalmetia.Polices.AttrServerPolicy.AddAuthentication();
         }
 

@@ -12,6 +12,10 @@ namespace dalmetia
         /// <param name="vis"></param>
         public static void BeUsedAsDecimal(this TextEdit first, int vis = 3)
         {
+            first.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+            first.Properties.Mask.EditMask = "n" + vis.ToString();
+            first.Properties.Mask.UseMaskAsDisplayFormat = true;
+            first.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
         }
 
         /// <summary>
@@ -20,6 +24,9 @@ namespace dalmetia
         /// <param name="textEdit"></param>
         public static void BeUsedAsInt32Num(this TextEdit textEdit)
         {
+            textEdit.BeUsedAsDecimal(0);
+            textEdit.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
+            textEdit.EditValue = 0m;
         }
 
         /// <summary>
@@ -27,6 +34,7 @@ namespace dalmetia
         /// </summary>
         public static void BeUsedAsInt64Num(this TextEdit i)
         {
+            i.BeUsedAsInt32Num();
         }
     }
 }

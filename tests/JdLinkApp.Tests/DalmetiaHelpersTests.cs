@@ -1,0 +1,107 @@
+using System;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using dalmetia;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using Xunit;
+using static JdLinkApp.Tests.DalmetiaFormsTests;
+
+namespace JdLinkApp.Tests
+{
+    public class DalmetiaHelpersTests
+    {
+        [Fact]
+        public void Settings_SetUpTheirControls()
+        {
+            RunSta(() =>
+            {
+                using (var form = new Form { Size = new Size(300, 200) })
+                {
+                    var combo = new ComboBoxEdit();
+                    var spin = new SpinEdit();
+                    var mru = new MRUEdit();
+                    var drop = new DropDownButton();
+                    var scroll = new XtraScrollableControl { Dock = DockStyle.Fill };
+                    scroll.Controls.Add(new Panel { Height = 2000 });
+                    form.Controls.AddRange(new Control[] { combo, spin, mru, drop, scroll });
+                    ComboBoxEditSetting.Setting(combo, true, 12);
+                    SpinEditSetting.Setting(spin);
+                    MRUEditSetting.Setting(mru);
+                    DropDownButtonSetting.Setting(drop);
+                    FormSetting.SetMouseWhellToScrollableControl(form, scroll);
+                    form.Show();
+                    Application.DoEvents();
+
+                    Assert.True(combo.ReadOnly);
+                    Assert.Equal(12, combo.Properties.DropDownRows);
+                    spin.Value = 2.7m;
+                    Assert.Equal(2m, spin.Value);
+                    spin.Value = -3;
+                    Assert.Equal(0m, spin.Value);
+                    mru.EditValue = "a";
+                    Assert.False(mru.Properties.Buttons[0].Visible || mru.Properties.Buttons[1].Visible);
+
+                    bool popped = false;
+                    var menu = new DevExpress.XtraBars.PopupMenu();
+                    menu.BeforePopup += (s, e) => { popped = true; e.Cancel = true; };
+                    drop.DropDownControl = menu;
+                    drop.PerformClick();
+                    Assert.True(popped);
+
+                    typeof(Control).GetMethod("OnMouseWheel", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(form, new object[] { new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120) });
+                    Assert.Equal(-120, scroll.AutoScrollPosition.Y);
+                }
+            });
+        }
+
+        [Fact]
+        public void EditorExtensions_FormatAndRouteInput()
+        {
+            RunSta(() =>
+            {
+                using (var form = new Form())
+                {
+                    var num = new TextEdit();
+                    var date = new DateEdit();
+                    var btn = new ButtonEdit();
+                    btn.Properties.Buttons.Add(new EditorButton(ButtonPredefines.Delete));
+                    form.Controls.AddRange(new Control[] { num, date, btn });
+                    form.Show();
+
+                    num.BeUsedAsDecimal(2);
+                    num.EditValue = 1234.5m;
+                    Assert.Equal(1234.5m.ToString("n2"), num.Text);
+                    num.BeUsedAsInt32Num();
+                    num.Text = "";
+                    Assert.Equal(0m, num.EditValue);
+
+                    date.SettingStdDateFormat();
+                    date.SetDateStringEx("2026/12/10");
+                    Assert.Equal("2026-12-10", date.GetDateStringEx());
+                    date.SetDateStringEx("不是日期");
+                    Assert.Null(date.EditValue);
+
+                    string done = "";
+                    btn.BindOpenAction(() => done += "open;", () => done += "clear;");
+                    btn.PerformClickEx();
+                    btn.PerformClickEx(ButtonPredefines.Delete);
+                    btn.SetReadOnlyEx(true);
+                    btn.PerformClickEx();
+                    Assert.Equal("open;clear;", done);
+                    Assert.True(btn.ReadOnly);
+
+                    var layout = new DevExpress.XtraLayout.LayoutControl();
+                    var ok = new SimpleButton();
+                    var item = new DevExpress.XtraLayout.LayoutControlItem { Control = ok };
+                    layout.Root.Items.Add(item);
+                    Assert.True(ok.SetLayoutItemVisible(layout, false));
+                    Assert.Equal(DevExpress.XtraLayout.Utils.LayoutVisibility.Never, item.Visibility);
+                    Assert.False(new SimpleButton().SetLayoutItemVisible(layout, true));
+                }
+            });
+        }
+    }
+}
