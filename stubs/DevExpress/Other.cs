@@ -28,7 +28,7 @@ namespace DevExpress.XtraTab
         public int TabPageWidth
         {
             get => ItemSize.Width;
-            set { if (value > 0) { SizeMode = TabSizeMode.Fixed; ItemSize = new Size(value, ItemSize.Height); } }
+            set { if (value > 0) { SizeMode = TabSizeMode.Fixed; ItemSize = new Size(value, ItemSize.Height > 0 ? ItemSize.Height : Font.Height + 7); } }
         }
 
         /// <summary>隐藏页头时页仍在, 只是不显示标签</summary>
@@ -39,7 +39,7 @@ namespace DevExpress.XtraTab
             {
                 m_ShowTabHeader = value;
                 if (value == DefaultBoolean.False) { Appearance = TabAppearance.FlatButtons; ItemSize = new Size(0, 1); SizeMode = TabSizeMode.Fixed; }
-                else { Appearance = TabAppearance.Normal; SizeMode = TabSizeMode.Normal; ItemSize = Size.Empty; }
+                else if (Appearance == TabAppearance.FlatButtons) { Appearance = TabAppearance.Normal; SizeMode = TabSizeMode.Normal; ItemSize = new Size(0, Font.Height + 7); }
             }
         }
 

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using dalmetia;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
+using Newtonsoft.Json.Linq;
 using Xunit;
 using static JdLinkApp.Tests.DalmetiaFormsTests;
 
@@ -100,6 +101,48 @@ namespace JdLinkApp.Tests
                     Assert.True(ok.SetLayoutItemVisible(layout, false));
                     Assert.Equal(DevExpress.XtraLayout.Utils.LayoutVisibility.Never, item.Visibility);
                     Assert.False(new SimpleButton().SetLayoutItemVisible(layout, true));
+                }
+            });
+        }
+
+        [Fact]
+        public void RichEdit_AppendsColouredTextAndClearsIt()
+        {
+            RunSta(() =>
+            {
+                using (var form = new Form())
+                {
+                    var rich = new DevExpress.XtraRichEdit.RichEditControl { Dock = DockStyle.Fill };
+                    form.Controls.Add(rich);
+                    form.Show();
+                    rich.AddText("红", Color.Red);
+                    rich.AddLine("行");
+                    rich.AddLog("日志");
+                    Assert.StartsWith("红行\n", rich.Text);
+                    Assert.Matches(@"\d\d:\d\d:\d\d 日志\n$", rich.Text);
+                    rich.Select(0, 1);
+                    Assert.Equal(Color.Red.ToArgb(), rich.SelectionColor.ToArgb());
+                    rich.ClearForeColor();
+                    rich.Select(0, 1);
+                    Assert.Equal(rich.ForeColor.ToArgb(), rich.SelectionColor.ToArgb());
+                }
+            });
+        }
+
+        [Fact]
+        public void Skin_FromSkinList_ChangesOpenForms()
+        {
+            Assert.Contains("Darkroom", SkinConfig.SkinJson.Values<string>());
+            RunSta(() =>
+            {
+                using (var form = new XtraForm())
+                {
+                    form.Show();
+                    SkinHelperEx.SkinSetting("Darkroom");
+                    Application.DoEvents();
+                    Assert.Equal(Color.FromArgb(45, 45, 48).ToArgb(), form.BackColor.ToArgb());
+                    SkinHelperEx.SkinSetting();
+                    Assert.Equal(SystemColors.Control.ToArgb(), form.BackColor.ToArgb());
                 }
             });
         }

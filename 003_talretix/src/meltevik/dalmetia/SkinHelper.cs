@@ -22,7 +22,7 @@ namespace dalmetia
 
         public static void SkinSetting(string i="Lilian")
         {
-            
+            UserLookAndFeel.Default.SetSkinStyle(i);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

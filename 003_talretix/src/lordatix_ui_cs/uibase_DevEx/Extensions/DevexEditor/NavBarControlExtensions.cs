@@ -6,11 +6,12 @@ namespace dalmetia
     {
         public static void ShowIt(this NavBarControl i)
         {
-            
+            i.Visible = true;
         }
 
         public static void HideIt(this NavBarControl spec)
         {
+            spec.Visible = false;
         }
     }
 }
