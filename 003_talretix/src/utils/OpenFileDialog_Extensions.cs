@@ -10,12 +10,16 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
 public static (bool ok, string fileName) OpenOneExcel(this OpenFileDialog task)
 {
-return (default(bool), default(string));
+task.Filter = IODialogHelper.GetFilterString(IODialogHelper.EFilterType.eFilterXLSX, IODialogHelper.EFilterType.eFilterXLS);
+task.Multiselect = false;
+return task.ShowDialog() == DialogResult.OK ? (true, task.FileName) : (false, null);
 }
 [MethodImpl(MethodImplOptions.NoInlining)]
 public static (bool ok, List<string> fileList) OpenMultiExcel(this OpenFileDialog setup)
 {
-return (default(bool), default(List<string>));
+setup.Filter = IODialogHelper.GetFilterString(IODialogHelper.EFilterType.eFilterXLSX, IODialogHelper.EFilterType.eFilterXLS);
+setup.Multiselect = true;
+return setup.ShowDialog() == DialogResult.OK ? (true, new List<string>(setup.FileNames)) : (false, new List<string>());
 }
 [MethodImpl(MethodImplOptions.NoInlining)]
  static OpenFileDialog_Extensions() {
