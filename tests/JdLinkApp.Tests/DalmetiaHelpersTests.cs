@@ -172,5 +172,33 @@ namespace JdLinkApp.Tests
                 timer.Dispose();
             });
         }
+
+        private class InitForm : XtraForm
+        {
+            public string User;
+            private void AutoInit(string userId) { User = userId; }
+            public int Count() => 3;
+        }
+
+        [Fact]
+        public void FormExtensions_InvokeDefinedMethodsAndCloseOnEsc()
+        {
+            RunSta(() =>
+            {
+                using (var form = new InitForm())
+                {
+                    Assert.True(form.ExeAutoInitIfDefined("u1"));
+                    Assert.Equal("u1", form.User);
+                    Assert.Equal(3, form.ExeMethodIfDefined<int>("Count", "标题"));
+                    Assert.False(form.IsDefinedMethod("NoSuch"));
+                    Assert.False(new XtraForm().ExeAutoInitIfDefined());
+
+                    form.SetEscExist();
+                    form.Show();
+                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { new KeyEventArgs(Keys.Escape) });
+                    Assert.True(form.IsDisposed || !form.Visible);
+                }
+            });
+        }
     }
 }

@@ -12,13 +12,20 @@ namespace dalmetia
 		/// <returns></returns>
 		public static bool IsDefinedMethod(this XtraForm form,string strMethodName)
 		{
-			return true;
+			return FindMethod(form, strMethodName) != null;
 		}
 
 		public static bool ExeAutoInitIfDefined(this XtraForm form, string UserID = "")
 		{
-
+			if (!form.IsDefinedMethod("AutoInit"))
+				return false;
+			form.ExeMethodIfDefined<object>("AutoInit", UserID);
 			return true;
+		}
+
+		private static System.Reflection.MethodInfo FindMethod(XtraForm form, string strMethodName)
+		{
+			return form.GetType().GetMethod(strMethodName, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
 		}
 
 		/// <summary>
@@ -31,7 +38,12 @@ namespace dalmetia
 		/// <returns></returns>
 		public static T ExeMethodIfDefined<T>(this XtraForm form, string strMethodName,string strTitle )
 		{
-			return default(T);
+			var method = FindMethod(form, strMethodName);
+			if (method == null)
+				return default(T);
+			//方法带一个参数时传入 strTitle
+			object result = method.Invoke(form, method.GetParameters().Length == 1 ? new object[] { strTitle } : null);
+			return result is T ? (T)result : default(T);
 		}
 	}
 }
