@@ -1,4 +1,6 @@
 using System;
+using System.ComponentModel;
+using System.Linq;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
@@ -200,5 +202,49 @@ namespace JdLinkApp.Tests
                 }
             });
         }
+
+        [Fact]
+        public void FontImages_DrawIconCharOnPadding()
+        {
+            using (Bitmap image = FontImages.GetImage((FontIcons)'W', 32, Color.White, Color.Red))
+            {
+                Assert.Equal(new Size(32, 32), image.Size);
+                Assert.Equal(Color.White.ToArgb(), image.GetPixel(0, 0).ToArgb());
+                bool drawn = false;
+                for (int x = 0; x < 32 && !drawn; x++)
+                    for (int y = 0; y < 32 && !drawn; y++)
+                        drawn = image.GetPixel(x, y).R > 200 && image.GetPixel(x, y).G < 80;
+                Assert.True(drawn);
+            }
+        }
+
+        private class Holder
+        {
+            [TypeConverter(typeof(OptionValuesTypeConvertor))]
+            [OptionCollection("内销", "外销")]
+            public dcosys.Dept Sale { get; set; }
+        }
+
+        private class Context : ITypeDescriptorContext
+        {
+            public object Instance { get; set; }
+            public IContainer Container => null;
+            public PropertyDescriptor PropertyDescriptor => null;
+            public void OnComponentChanged() { }
+            public bool OnComponentChanging() => true;
+            public object GetService(Type serviceType) => null;
+        }
+
+        [Fact]
+        public void OptionValues_ListAttributeOptionsThenEmpty()
+        {
+            var values = new OptionValuesTypeConvertor().GetStandardValues(new Context { Instance = new Holder() });
+            Assert.Equal(new[] { "内销", "外销", "(空)", "" }, values.Cast<CustomNameOption>().Select(o => o.Name));
+        }
     }
+}
+
+namespace dcosys
+{
+    public class Dept : dalmetia.EntityBase { }
 }
