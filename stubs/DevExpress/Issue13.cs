@@ -149,7 +149,7 @@ namespace DevExpress.XtraEditors
             base.WndProc(ref m);
             if (m.Msg != 0x000F || !Properties.ShowTitle) return;
             using (Graphics g = CreateGraphics())
-                TextRenderer.DrawText(g, Properties.GetDisplayText(Value), Font, ClientRectangle, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+                TextRenderer.DrawText(g, Properties.GetDisplayText(Value), Font, ClientRectangle, SystemColors.ControlText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
         }
     }
 
