@@ -95,7 +95,7 @@ namespace DevExpress.XtraEditors
             get
             {
                 var p = PropertiesCore as RepositoryItemTextEdit;
-                return p != null && p.Mask.UseMaskAsDisplayFormat && !string.IsNullOrEmpty(p.Mask.EditMask) ? p.Mask.EditMask : PropertiesCore.DisplayFormat.FormatString;
+                return p != null && p.Mask.UseMaskAsDisplayFormat && (p.Mask.MaskType == MaskType.Numeric || p.Mask.MaskType == MaskType.DateTime) ? p.Mask.EditMask : PropertiesCore.DisplayFormat.FormatString;
             }
         }
 

@@ -43,6 +43,7 @@ namespace dalmetia
         public static void SettingStdDateFormat(this DateEdit task)
         {
             task.Properties.DisplayFormat.FormatString = "yyyy-MM-dd";
+            task.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTime;
             task.Properties.Mask.EditMask = "yyyy-MM-dd";
             task.Properties.Mask.UseMaskAsDisplayFormat = true;
         }
