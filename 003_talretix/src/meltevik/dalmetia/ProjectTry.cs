@@ -21,6 +21,17 @@ namespace dalmetia
 
         public static bool TrySafeCall(Action res, Action<string> vis = null, bool deletestate = false)
         {
+            try
+            {
+                res();
+            }
+            catch (Exception ex)
+            {
+                if (vis != null)
+                    vis(ex.Message);
+                return false;
+            }
+
             return true;
         }
 
@@ -56,7 +67,16 @@ namespace dalmetia
 
         public static T TrySafeCall<T>(Func<T> reference, Action<string> connection = null, bool isthird = false)
         {
-            return default(T);
+            try
+            {
+                return reference();
+            }
+            catch (Exception ex)
+            {
+                if (connection != null)
+                    connection(ex.Message);
+                return default(T);
+            }
         }
 
         ///<summary>
@@ -91,7 +111,17 @@ namespace dalmetia
 
         public static bool TrySafeCall_tryN(int keymin, Action visitor, Action<string> temp = null, int insert_DEF2At = 3)
         {
-            return true;
+            for (int i = 0; i < insert_DEF2At; i++)
+            {
+                if (TrySafeCall(visitor, temp))
+                    return true;
+                else
+                {
+                    System.Threading.Thread.Sleep(keymin * 1000);
+                }
+            }
+
+            return false;
         }
 
 
@@ -130,6 +160,17 @@ namespace dalmetia
 
         public static T TrySafeCall_tryN<T>(int key_High, Func<T> map, Action<string> res = null, int start_value2 = 3)
         {
+            for (int i = 0; i < start_value2; i++)
+            {
+                T dotorder = default(T);
+
+                if ((dotorder = TrySafeCall(map, res)) != null)
+                    return dotorder;
+                else
+                {
+                    System.Threading.Thread.Sleep(key_High * 1000);
+                }
+            }
             return default(T);
         }
 
