@@ -34,6 +34,21 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void DoLockedTask(this ButtonEdit info, Action cfg)
         {
+            if (info.InvokeRequired)
+                info.Invoke(new Action(() => info.Properties.ReadOnly = true));
+            else
+                info.Properties.ReadOnly = true;
+            try
+            {
+                cfg();
+            }
+            finally
+            {
+                if (info.InvokeRequired)
+                    info.Invoke(new Action(() => info.Properties.ReadOnly = false));
+                else
+                    info.Properties.ReadOnly = false;
+            }
         }
 
         internal static void ChangeRules()
@@ -55,21 +70,26 @@ namespace dalmetia
                 }
             });
 
-            await connection();
-
-            await Task.Run(() =>
+            try
             {
-                if (first.InvokeRequired)
+                await connection();
+            }
+            finally
+            {
+                await Task.Run(() =>
                 {
-                    //同步
-                    first.Invoke(new Action(() => first.Properties.ReadOnly = false));
-                }
-                else
-                {
-                    //异步
-                    first.Properties.ReadOnly = false;
-                }
-            });
+                    if (first.InvokeRequired)
+                    {
+                        //同步
+                        first.Invoke(new Action(() => first.Properties.ReadOnly = false));
+                    }
+                    else
+                    {
+                        //异步
+                        first.Properties.ReadOnly = false;
+                    }
+                });
+            }
         }
     }
 }

@@ -36,6 +36,21 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void DoLockedTask(this LayoutControl setup, Action selection)
         {
+            if (setup.InvokeRequired)
+                setup.Invoke(new Action(() => setup.Enabled = false));
+            else
+                setup.Enabled = false;
+            try
+            {
+                selection();
+            }
+            finally
+            {
+                if (setup.InvokeRequired)
+                    setup.Invoke(new Action(() => setup.Enabled = true));
+                else
+                    setup.Enabled = true;
+            }
         }
 
         internal static void ViewRules()
@@ -55,18 +70,24 @@ namespace dalmetia
                     first.Enabled = false;
                 }
             });
-            await col();
-            await Task.Run(() =>
+            try
             {
-                if (first.InvokeRequired)
-                {//同步
-                    first.Invoke(new Action(() => first.Enabled = true));
-                }
-                else
-                {//异步
-                    first.Enabled = true;
-                }
-            });
+                await col();
+            }
+            finally
+            {
+                await Task.Run(() =>
+                {
+                    if (first.InvokeRequired)
+                    {//同步
+                        first.Invoke(new Action(() => first.Enabled = true));
+                    }
+                    else
+                    {//异步
+                        first.Enabled = true;
+                    }
+                });
+            }
         }
     }
 }

@@ -34,12 +34,41 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void DoLockedTask(this SimpleButton spec, Action connection)
         {
+            if (spec.InvokeRequired)
+                spec.Invoke(new Action(() => spec.Enabled = false));
+            else
+                spec.Enabled = false;
+            try
+            {
+                connection();
+            }
+            finally
+            {
+                if (spec.InvokeRequired)
+                    spec.Invoke(new Action(() => spec.Enabled = true));
+                else
+                    spec.Enabled = true;
+            }
         }
 
 
         public static async Task DoLockedTaskAsync(this SimpleButton info, Func<Task> connection)
         {
-            await connection();
+            if (info.InvokeRequired)
+                info.Invoke(new Action(() => info.Enabled = false));
+            else
+                info.Enabled = false;
+            try
+            {
+                await connection();
+            }
+            finally
+            {
+                if (info.InvokeRequired)
+                    info.Invoke(new Action(() => info.Enabled = true));
+                else
+                    info.Enabled = true;
+            }
         }
     }
 }
