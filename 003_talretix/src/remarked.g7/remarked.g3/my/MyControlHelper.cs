@@ -23,7 +23,7 @@ namespace dalmetia
 
         /// <param name="meaninit">毫秒</param>
         [MethodImpl(MethodImplOptions.NoInlining)] public static void Wait(int meaninit)
-          { }
+          { ThreadWaiting.WaitMs(meaninit); }
 
         [MethodImpl(MethodImplOptions.NoInlining)] public static Size MeasureText(string task, Font ivk)
         { Size size = default(Size); return size;}

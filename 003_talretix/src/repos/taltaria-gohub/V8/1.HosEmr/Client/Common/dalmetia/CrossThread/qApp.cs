@@ -1,3 +1,5 @@
+using System;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace dalmetia
@@ -14,6 +16,19 @@ namespace dalmetia
     {
         public static void WaitMs(int milliseconds, bool isWait = true, bool useWaitCursor = false, int interval = 500)
         {
+            if (useWaitCursor)
+                Cursor.Current = Cursors.WaitCursor;
+            DateTime dtEnd = DateTime.Now.AddMilliseconds(milliseconds);
+            do
+            {
+                Application.DoEvents();
+                int nLeft = (int)(dtEnd - DateTime.Now).TotalMilliseconds;
+                if (isWait && nLeft > 0)
+                    Thread.Sleep(Math.Min(interval, nLeft));
+            }
+            while (DateTime.Now < dtEnd);
+            if (useWaitCursor)
+                Cursor.Current = Cursors.Default;
         }
     }
 }
