@@ -34,6 +34,7 @@ namespace dalmetia
 
             try
             {
+                manager.ShowWaitForm();
                 manager.SetWaitFormCaption(strCaption);
                 manager.SetWaitFormDescription(strDesc);
                 act?.Invoke(main);
@@ -65,6 +66,7 @@ namespace dalmetia
 
             try
             {
+                manager.ShowWaitForm();
                 manager.SetWaitFormCaption(strCaption);
                 manager.SetWaitFormDescription(strDesc);
                 if (act != null)
@@ -95,6 +97,7 @@ namespace dalmetia
             var ssm = new SSM();
             ssm.myScreenManager = manager;
 
+            manager.ShowWaitForm();
             manager.SetWaitFormCaption(strCaption);
             manager.SetWaitFormDescription(strDesc);
             return ssm;

@@ -25,6 +25,7 @@ namespace dalmetia
         }
         private async void OnFormLoad(object sender, EventArgs e)
         {
+            if (null == this.CrossPageData) return; // 由 SplashScreenManager 打开, 由它关闭
             if (null != this.CrossPageData)
             {
                 SetCaption(this.CrossPageData.sCaption);
