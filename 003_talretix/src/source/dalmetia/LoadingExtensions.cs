@@ -70,6 +70,8 @@ namespace dalmetia
             };
             mahPleaseWaitForm.processPanel.StateInitial();
             splashScreenManager.ShowWaitForm();
+            splashScreenManager.SetWaitFormCaption(visitor);
+            splashScreenManager.SetWaitFormDescription(dir);
             var1.Activate();
             return splashScreenManager;
         }
