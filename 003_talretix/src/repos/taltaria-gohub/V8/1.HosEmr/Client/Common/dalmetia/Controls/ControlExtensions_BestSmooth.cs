@@ -7,6 +7,16 @@ namespace dalmetia
     {
         public static void DoBestSmooth(this Control control, Action action)
         {
+            control.SuspendLayout();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                control.ResumeLayout(true);
+                control.Invalidate(true);
+            }
         }
 
     }
