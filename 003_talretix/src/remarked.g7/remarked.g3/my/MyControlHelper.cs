@@ -23,10 +23,7 @@ namespace dalmetia
 
         /// <param name="meaninit">毫秒</param>
         [MethodImpl(MethodImplOptions.NoInlining)] public static void Wait(int meaninit)
-          {
-            System.DateTime end = System.DateTime.Now.AddMilliseconds(meaninit);
-            while (System.DateTime.Now < end) { DoEventsSafe(); System.Threading.Thread.Sleep(1); }
-          }
+          { ThreadWaiting.WaitMs(meaninit); }
 
         [MethodImpl(MethodImplOptions.NoInlining)] public static Size MeasureText(string task, Font ivk)
         { Size size = TextRenderer.MeasureText(task, ivk); return size;}
