@@ -28,7 +28,7 @@ namespace DevExpress.XtraGrid
 
         public GridControl()
         {
-            Grid = new DataGridView
+            Grid = new ViewGrid
             {
                 Dock = DockStyle.Fill, VirtualMode = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
                 AutoGenerateColumns = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false,
@@ -100,7 +100,7 @@ namespace DevExpress.XtraGrid.Columns
         private bool m_Visible;
         private int m_VisibleIndex = -1;
         private int m_Width = 75;
-        internal ColumnView View;
+        public ColumnView View { get; internal set; }
 
         public string Caption { get; set; }
         public string FieldName { get; set; }
@@ -261,7 +261,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public object GetRow(int rowHandle) => rowHandle >= 0 && rowHandle < RowCount ? Rows[rowHandle] : null;
 
-        public object GetRowCellValue(int rowHandle, GridColumn column) => column == null ? null : GetRowCellValue(rowHandle, column.FieldName);
+        public object GetRowCellValue(int rowHandle, GridColumn column) => column == null ? null : column.UnboundType != UnboundColumnType.Bound ? UnboundData(rowHandle, column, null, true) : GetRowCellValue(rowHandle, column.FieldName);
 
         public object GetRowCellValue(int rowHandle, string fieldName)
         {
@@ -277,7 +277,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public void SetRowCellValue(int rowHandle, GridColumn column, object value)
         {
-            if (column != null) SetRowCellValue(rowHandle, column.FieldName, value);
+            if (column != null && column.UnboundType != UnboundColumnType.Bound) { UnboundData(rowHandle, column, value, false); Grid?.InvalidateRow(rowHandle); }
+            else if (column != null) SetRowCellValue(rowHandle, column.FieldName, value);
         }
 
         public void SetRowCellValue(int rowHandle, string fieldName, object value)
@@ -331,8 +332,6 @@ namespace DevExpress.XtraGrid.Views.Base
                 MessageBox.Show(Grid, ie.ErrorText, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
             return false;
         }
-
-        public void ShowFindPanel() { }
 
         /// <summary>把可见列和数据源行交给表格控件</summary>
         internal override void Rebind()
@@ -461,6 +460,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             m_Hooked = g;
             g.RowPostPaint += OnRowPostPaint;
             g.Paint += OnGridPaint;
+            HookCells(g);
         }
 
         // 行标头: 由 CustomDrawRowIndicator 给出文字
@@ -514,7 +514,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         private readonly List<BandedGridColumn> m_List = new List<BandedGridColumn>();
         internal GridBandColumnCollection(GridBand band) { m_Band = band; }
         public int Count => m_List.Count;
-        public void Add(BandedGridColumn c) { c.OwnerBand?.Columns.Remove(c); c.OwnerBand = m_Band; m_List.Add(c); }
+        public void Add(BandedGridColumn c) { c.OwnerBand?.Columns.Remove(c); c.OwnerBand = m_Band; m_List.Add(c); if (c.View != null && !c.View.Columns.Contains(c)) c.View.Columns.Add(c); }
         public void Remove(BandedGridColumn c) { if (m_List.Remove(c)) c.OwnerBand = null; }
         public void Clear() { foreach (var c in m_List) c.OwnerBand = null; m_List.Clear(); }
         public IEnumerator<BandedGridColumn> GetEnumerator() => m_List.GetEnumerator();

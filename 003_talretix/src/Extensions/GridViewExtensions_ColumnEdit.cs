@@ -16,6 +16,16 @@ namespace dalmetia
 		/// <returns></returns>
 		public static bool BindColumnEditEx(this GridView gview, string fieldName, RepositoryItem itemRepos)
 		{
+			GridColumn col = gview.Columns[fieldName];
+			if (col == null || itemRepos == null)
+			{
+				return false;
+			}
+			if (gview.GridControl != null && !gview.GridControl.RepositoryItems.Contains(itemRepos))
+			{
+				gview.GridControl.RepositoryItems.Add(itemRepos);
+			}
+			col.ColumnEdit = itemRepos;
 			return true;
 		}
 	}

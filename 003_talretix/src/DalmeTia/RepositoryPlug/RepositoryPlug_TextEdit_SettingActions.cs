@@ -16,6 +16,21 @@ namespace dalmetia
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         static public void SettingValidActions(this RepositoryItemTextEdit res, Action<object> visitor, Action<object> comp = null)
         {
+            if (visitor != null)
+            {
+                res.Validating += (sender, e) =>
+                {
+                    visitor(sender);
+                };
+            }
+
+            if (comp != null)
+            {
+                res.KeyDown += (sender, e) =>
+                {
+                    comp(sender);
+                };
+            }
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -23,7 +23,16 @@ namespace dalmetia
 
         public static void BindEvent_CustomDrawEmptyForeground(this TileView first, string selection = "没有数据!")
         {
-
+            first.CustomDrawEmptyForeground += (sender, e) =>
+            {
+                if (first.RowCount > 0)
+                {
+                    return;
+                }
+                TextFormatFlags flags = TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter;
+                System.Drawing.Rectangle textBounds = new System.Drawing.Rectangle(e.Bounds.Left, e.Bounds.Top + 30, e.Bounds.Width, e.Bounds.Height - 30);
+                TextRenderer.DrawText(e.Graphics, selection, e.Appearance.Font, textBounds, e.Appearance.ForeColor, flags);
+            };
         }
 
 

@@ -140,9 +140,14 @@ namespace dalmetia
                 }
                 switch (connection)
                 {
+                    case EFooterAlignType.eFooterAlignNear:
+                        reference.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+                        break;
+                    case EFooterAlignType.eFooterAlignCener:
                     case EFooterAlignType.eFooterAignAlwaySet:
                         reference.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
                         break;
+                    case EFooterAlignType.eFooterAlignFar:
                     case EFooterAlignType.eFooterAlignAlwayFarest:
                         reference.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
                         break;

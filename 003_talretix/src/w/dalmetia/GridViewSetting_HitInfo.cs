@@ -18,9 +18,18 @@ namespace dalmetia
 {
     public static class GridViewSetting_HitInfo
     {
+        /// <summary>
+        /// 鼠标是否落在数据行上
+        /// </summary>
         public static bool IsHitInRowEx(this GridView asset, EventArgs cust)
         {
-            return (true);
+            MouseEventArgs e = cust as MouseEventArgs;
+            if (e == null)
+            {
+                return false;
+            }
+            DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo hi = asset.CalcHitInfo(new System.Drawing.Point(e.X, e.Y));
+            return hi.InRow || hi.InRowCell;
         }
 
         static GridViewSetting_HitInfo()

@@ -16,24 +16,47 @@ namespace dalmetia
 {
     public static class GridViewSetting_MoveUpDown
     {
+        /// <summary>
+        /// Ctrl+上/下 移动焦点行
+        /// </summary>
         public static void SettingMoveUpDown<T>(this GridView spec)
         {
+            KeyHandler<T> handler = new KeyHandler<T>();
+            handler.gridView1 = spec;
+            spec.KeyDown += handler.CalculateBridge;
         }
+        /// <summary>
+        /// 焦点行在数据源 (IList&lt;T&gt;) 中上移一行, 焦点跟随
+        /// </summary>
         public static bool MoveUp<T>(this GridView key)
         {
-            return (true);
+            return Swap<T>(key, key.FocusedRowHandle, key.FocusedRowHandle - 1);
         }
         public static bool MoveDown<T>(this GridView ident)
         {
-            return (true);
+            return Swap<T>(ident, ident.FocusedRowHandle, ident.FocusedRowHandle + 1);
         }
         public static bool MoveUpByUpArrow<T>(this GridView asset)
         {
-            return (true);
+            return asset.MoveUp<T>();
         }
         public static bool MoveDownByArrow<T>(this GridView init)
         {
-            return (true);
+            return init.MoveDown<T>();
+        }
+        private static bool Swap<T>(GridView view, int from, int to)
+        {
+            System.Collections.Generic.IList<T> list = view.GridControl?.DataSource as System.Collections.Generic.IList<T>;
+            if (list == null || from < 0 || to < 0 || from >= list.Count || to >= list.Count)
+            {
+                return false;
+            }
+            T row = list[from];
+            list[from] = list[to];
+            list[to] = row;
+            view.RefreshData();
+            view.FocusedRowHandle = to;
+            return true;
         }
         static GridViewSetting_MoveUpDown()
         {
@@ -60,6 +83,18 @@ namespace dalmetia
         {
             internal void CalculateBridge(object sender, KeyEventArgs e)
             {
+                if (!e.Control)
+                {
+                    return;
+                }
+                if (e.KeyCode == Keys.Up)
+                {
+                    e.Handled = gridView1.MoveUpByUpArrow<T>();
+                }
+                else if (e.KeyCode == Keys.Down)
+                {
+                    e.Handled = gridView1.MoveDownByArrow<T>();
+                }
             }
             static KeyHandler()
             {

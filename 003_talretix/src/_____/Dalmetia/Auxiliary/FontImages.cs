@@ -84,12 +84,21 @@ namespace dalmetia
         public static RepositoryItemTextEdit GetStringPlug(int length = 0)
         {
             var ii = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
+            if (length > 0)
+            {
+                ii.MaxLength = length;
+            }
             return ii;
         }
 
         public static RepositoryItemComboBox GetComboBoxPlug(DevExpress.XtraEditors.Controls.ButtonPredefines buttonKind = (DevExpress.XtraEditors.Controls.ButtonPredefines)9, int index = 0)
         {
             var comboBox = new RepositoryItemComboBox();
+            while (comboBox.Buttons.Count <= index)
+            {
+                comboBox.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton());
+            }
+            comboBox.Buttons[index].Kind = buttonKind;
             return comboBox;
         }
 
@@ -103,6 +112,10 @@ namespace dalmetia
 
             ii.Appearance.FontStyleDelta = System.Drawing.FontStyle.Bold;
             ii.ImmediatePopup = false;
+            if (option > 0)
+            {
+                ii.MaxLength = option;
+            }
             return ii;
         }
     }

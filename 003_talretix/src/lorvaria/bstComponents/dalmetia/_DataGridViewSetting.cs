@@ -18,6 +18,13 @@ namespace dalmetia
             reference.RowHeadersWidth = 6;//设置行头宽度
             reference.RowHeadersDefaultCellStyle.SelectionBackColor = System.Drawing.Color.LightBlue;
             reference.RowPostPaint += delegate (object sender, DataGridViewRowPostPaintEventArgs e) {
+                //行标头显示行号
+                if (!reference.RowHeadersVisible)
+                {
+                    return;
+                }
+                System.Drawing.Rectangle rect = new System.Drawing.Rectangle(e.RowBounds.Location.X, e.RowBounds.Location.Y, reference.RowHeadersWidth - 4, e.RowBounds.Height);
+                TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(), reference.RowHeadersDefaultCellStyle.Font, rect, reference.RowHeadersDefaultCellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Right);
             };
 
             //增加列头
@@ -31,6 +38,7 @@ namespace dalmetia
 
         public static void Clear(DataGridView ident)
         {
+            ident.Rows.Clear();
         }
 
         internal static bool UpdateClient()
