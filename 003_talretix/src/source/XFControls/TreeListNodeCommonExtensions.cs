@@ -1,39 +1,76 @@
 using DevExpress.XtraTreeList.Nodes;
+using System;
+using System.Collections;
 using System.Runtime.CompilerServices;
 namespace dalmetia
 {
     public static class TreeListNodeExtensions
     {
+        // 节点的属性保存在 Tag 中的 Hashtable 里
+        private static Hashtable Bag(TreeListNode node)
+        {
+            if (!(node.Tag is Hashtable))
+            {
+                node.Tag = new Hashtable();
+            }
+            return (Hashtable)node.Tag;
+        }
+        private static bool IsEmptyKey(object key)
+        {
+            return key == null || (key is string && (string)key == string.Empty);
+        }
         public static bool SetOnlyProperty(this TreeListNode node, object obj)
         {
-            return true;
+            return node.SetProperty("only", obj);
         }
         public static object GetOnlyProperty(this TreeListNode node, object val = null)
         {
-            return null;
+            return node.GetProperty("only", val);
         }
         public static bool SetProperty(this TreeListNode node, object key, object obj)
         {
+            if (IsEmptyKey(key))
+            {
+                return false;
+            }
+            Bag(node)[key] = obj;
             return true;
         }
         public static object GetProperty(this TreeListNode node, object key, object val = null)
         {
-            return null;
+            if (IsEmptyKey(key) || !Bag(node).Contains(key))
+            {
+                return val;
+            }
+            return Bag(node)[key];
         }
         public static bool ExistProperty(this TreeListNode node, object val)
         {
-            return true;
+            return !IsEmptyKey(val) && Bag(node).Contains(val);
         }
         public static bool RemoveProperty(this TreeListNode node, object key)
         {
+            if (IsEmptyKey(key))
+            {
+                return false;
+            }
+            Bag(node).Remove(key);
             return true;
         }
         public static void PrintUserData(this TreeListNode node)
         {
+            foreach (DictionaryEntry de in Bag(node))
+            {
+                Console.WriteLine("--> key={0}, value={1}", de.Key, de.Value);
+            }
         }
+        /// <summary>
+        /// 节点的键值: 树表 KeyFieldName 列的值, 没有时为节点的 Id
+        /// </summary>
         public static int GetKeyId(this TreeListNode node)
         {
-            return 0;
+            object v = node.GetValue(node.TreeList.KeyFieldName);
+            return v == null || v is DBNull ? node.Id : Convert.ToInt32(v);
         }
     }
 }

@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
@@ -17,9 +19,41 @@ namespace dalmetia
 {
     public class TableConf
     {
+        /// <summary>
+        /// 按 JSON 列规格 (ColumnConf 的键) 给数据表加列 (类型见 ColumnType), 给表格加列
+        /// </summary>
         public static bool Create(JArray info, DataTable b, GridView comp)
         {
-            return (true);
+            if (info == null)
+            {
+                return false;
+            }
+            foreach (JObject o in info.OfType<JObject>())
+            {
+                string field = (string)o[ColumnConf.FieldName] ?? (string)o[ColumnConf.Name];
+                if (string.IsNullOrEmpty(field))
+                {
+                    continue;
+                }
+                if (b != null && !b.Columns.Contains(field))
+                {
+                    string type = ((string)o[ColumnConf.DataTypeName] ?? ColumnType.TypeString).ToLower();
+                    b.Columns.Add(field, type == ColumnType.TypeInt32 ? typeof(int) : type == ColumnType.TypeBool ? typeof(bool) : typeof(string));
+                }
+                if (comp == null)
+                {
+                    continue;
+                }
+                GridColumn col = comp.Columns[field] ?? comp.Columns.Add();
+                col.FieldName = field;
+                col.Name = (string)o[ColumnConf.Name] ?? field;
+                col.Caption = (string)o[ColumnConf.Caption] ?? field;
+                int width = (int?)o[ColumnConf.Width] ?? col.Width;
+                width = Math.Max(width, (int?)o[ColumnConf.MinWidth] ?? 0);
+                col.Width = Math.Min(width, (int?)o[ColumnConf.MaxWidth] ?? int.MaxValue);
+                col.Visible = (bool?)o[ColumnConf.Visible] ?? true;
+            }
+            return true;
         }
 
         private static TableConf DisableStrategy;

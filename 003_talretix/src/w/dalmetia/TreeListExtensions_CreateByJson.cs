@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid;
@@ -18,9 +19,48 @@ namespace dalmetia
 {
     public static class TreeListExtensions_CreateByJson
     {
+        /// <summary>
+        /// 按 JSON 规格建立树表的列 (与 CreateBandedViewByJson 同样的键); "_checkselected_" 打开节点勾选框
+        /// </summary>
         public static bool CreateByJson(this TreeList value, JArray second, Action template = null, System.Action<TreeListColumn, int> t2 = null)
         {
-            return (true);
+            if (second.Count > 0)
+            {
+                value.BeginUpdate();
+
+                value.IndicatorWidth = 55;
+                value.OptionsView.ShowIndicator = true;
+                value.OptionsView.ShowCheckBoxes = second.OfType<JObject>().Any(ColumnJsonHelper.m_RegistryMethod.StartBridge);
+
+                foreach (JObject o in second.OfType<JObject>().Where(ColumnJsonHelper.m_RegistryMethod.AssetBridge))
+                {
+                    TreeListColumn column = value.Columns.Add();
+                    column.Name = column.FieldName = ColumnJsonHelper.m_RegistryMethod.WriteBridge(o);
+                    column.Caption = (string)o["caption"] ?? column.Name;
+                    column.Width = (int?)o["width"] ?? column.Width;
+                    string align = ((string)o["align"] ?? "").Trim().ToLower();
+                    column.AppearanceCell.TextOptions.HAlignment = align == "center" ? HorzAlignment.Center : align == "right" || align == "far" ? HorzAlignment.Far : HorzAlignment.Near;
+                    // 必填或标签列可编辑, "colbacklight: all" 的列不可编辑
+                    column.OptionsColumn.ReadOnly = o.Property("required") == null && o.Property("createby") == null;
+                    column.OptionsColumn.AllowEdit = ((string)o["colbacklight"] ?? "").IndexOf("all") < 0;
+                    column.Visible = true;
+                    if (o["index"] != null)
+                    {
+                        column.VisibleIndex = (int)o["index"] - 1;
+                    }
+                    if (o["summary"] != null)
+                    {
+                        t2?.Invoke(column, (int)o["summary"]);
+                    }
+                    if (template != null && ColumnJsonHelper.m_RegistryMethod.AddBridge(column))
+                    {
+                        template();
+                    }
+                }
+
+                value.EndUpdate();
+            }
+            return true;
         }
 
         private static bool ForgotStub(this object setup, object col, Action control = null, System.Action<TreeListColumn, int> attr2 = null)
@@ -63,21 +103,21 @@ namespace dalmetia
             }
             internal bool AssetBridge(JObject o)
             {
-                return (true);
+                return o.Property("name") != null && !StartBridge(o);
             }
             internal string WriteBridge(JObject o)
             {
-                return (null);
+                return o.Property("name").Value.ToString();
             }
 
             internal bool AddBridge(TreeListColumn o)
             {
-                return (true);
+                return o.Name != "s_id" && o.Name != "xh";
             }
 
             internal bool StartBridge(JObject o)
             {
-                return (true);
+                return (string)o["name"] == "_checkselected_";
             }
 
             internal static void ValidateAlgo()
