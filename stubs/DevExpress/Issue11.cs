@@ -19,6 +19,11 @@ namespace DevExpress.Data
 namespace DevExpress.XtraEditors.Repository
 {
     public partial class RepositoryItemTextEdit { public int MaxLength { get; set; } }
+
+    public partial class RepositoryItemHypertextLabel
+    {
+        internal void RaiseOpenLink(object sender, XtraEditors.Controls.OpenLinkEventArgs e) { if (!ReadOnly) OpenLink?.Invoke(sender, e); }
+    }
 }
 
 namespace DevExpress.XtraGrid
@@ -167,6 +172,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.CellValuePushed += (s, e) => footer.Invalidate();
             g.CellFormatting += OnCellFormatting;
             g.EditingControlShowing += OnEditingControlShowing;
+            // 链接单元格: 单击文字引发 OpenLink (替身不打开链接)
+            g.CellContentClick += (s, e) =>
+            {
+                if (e.RowIndex < 0 || !((g.Columns[e.ColumnIndex].Tag as GridColumn)?.ColumnEdit is RepositoryItemHypertextLabel hl)) return;
+                hl.RaiseOpenLink(g, new XtraEditors.Controls.OpenLinkEventArgs { EditValue = GetRowCellValue(e.RowIndex, (GridColumn)g.Columns[e.ColumnIndex].Tag) });
+            };
             g.CellEndEdit += (s, e) =>
             {
                 var c = (GridColumn)g.Columns[e.ColumnIndex].Tag;
@@ -235,6 +246,16 @@ namespace DevExpress.XtraGrid.Views.Grid
             tb.MaxLength = m_EditItem != null && m_EditItem.MaxLength > 0 ? m_EditItem.MaxLength : 32767;
             tb.KeyDown -= OnEditKeyDown;
             tb.KeyDown += OnEditKeyDown;
+            // 按钮编辑框: 编辑框右侧每个可见按钮一个, 按下引发 ButtonPressed
+            foreach (Button old in tb.Controls.OfType<Button>().ToList()) { tb.Controls.Remove(old); old.Dispose(); }
+            if (!(m_EditItem is RepositoryItemButtonEdit be)) return;
+            foreach (XtraEditors.Controls.EditorButton eb in be.Buttons)
+            {
+                if (!eb.Visible) continue;
+                var b = new Button { Text = eb.Caption ?? "…", Width = 18, Dock = DockStyle.Right, TabStop = false, Cursor = Cursors.Default };
+                b.Click += (s, a) => be.RaiseButtonPressed(tb, new XtraEditors.Controls.ButtonPressedEventArgs(eb));
+                tb.Controls.Add(b);
+            }
         }
 
         private void OnEditKeyDown(object sender, KeyEventArgs e) => m_EditItem?.RaiseKeyDown(sender, e);

@@ -22,7 +22,7 @@ namespace JdLinkApp.Tests
 
         // 引发控件的受保护事件方法 (OnKeyDown, OnMouseDown ...)
         internal static void Raise(Control c, string method, EventArgs e)
-            => typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
+            => c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
 
         internal static Color Pixel(Control c, Rectangle cell)
         {
@@ -160,9 +160,20 @@ namespace JdLinkApp.Tests
                 var view = new GridView();
                 var gc = new GridControl { MainView = view };
                 var items = new List<Item> { new Item { Name = "a" } };
-                var c = view.Columns.Add();
-                c.FieldName = "Name";
-                c.Visible = true;
+                foreach (string f in new[] { "Name", "Qty", "Name" })
+                {
+                    var c = view.Columns.Add();
+                    c.FieldName = f;
+                    c.Visible = true;
+                }
+                var pressed = new List<object>();
+                var button = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
+                button.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton());
+                button.SettingActions(o => pressed.Add(o), null);
+                view.Columns[1].ColumnEdit = button;
+                var link = new DevExpress.XtraEditors.Repository.RepositoryItemHypertextLabel();
+                link.SettingActions(() => pressed.Add(link));
+                view.Columns[2].ColumnEdit = link;
                 var plug = RepositoryPlug.GetStringPlug(3);
                 var valid = new List<object>();
                 plug.SettingValidActions(o => valid.Add(o));
@@ -178,6 +189,16 @@ namespace JdLinkApp.Tests
                     dgv.EndEdit();
                     Assert.Equal("xyz", items[0].Name);
                     Assert.Single(valid);
+
+                    // 按钮列: 编辑框右侧的按钮引发 ButtonPressed; 链接列: 单击引发 OpenLink, 之后只读
+                    dgv.CurrentCell = dgv.Rows[0].Cells[1];
+                    dgv.BeginEdit(false);
+                    dgv.EditingControl.Controls.OfType<Button>().Single().PerformClick();
+                    dgv.EndEdit();
+                    Assert.IsAssignableFrom<TextBox>(pressed[0]);
+                    Raise(dgv, "OnCellContentClick", new DataGridViewCellEventArgs(2, 0));
+                    Raise(dgv, "OnCellContentClick", new DataGridViewCellEventArgs(2, 0));
+                    Assert.Equal(2, pressed.Count);
                     view.InitStd();
                     Assert.True(view.IsFindPanelVisible);
                 }
