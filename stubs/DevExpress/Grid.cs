@@ -106,7 +106,8 @@ namespace DevExpress.XtraGrid.Columns
         public string FieldName { get; set; }
         public string Name { get; set; }
         public object Tag { get; set; }
-        public RepositoryItem ColumnEdit { get; set; }
+        private RepositoryItem m_ColumnEdit;
+        public RepositoryItem ColumnEdit { get => m_ColumnEdit; set { m_ColumnEdit = value; View?.Rebind(); } }
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         public GridSummaryItem SummaryItem { get; } = new GridSummaryItem();
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
