@@ -79,12 +79,17 @@ namespace dalmetia
             }
         }
 
+        // 打开颜色选择
         private void simpleButton1_Click(object sender, EventArgs e)
         {
+            colorPickEdit1.PerformClick(colorPickEdit1.Properties.Buttons[0]);
         }
 
+        // 外边的控件只用于表现所选的颜色
         private void colorPickEdit1_ColorChanged(object sender, EventArgs e)
         {
+            simpleButton1.BackColor = colorPickEdit1.Color;
+            Invalidate();
         }
 
         protected override void Dispose(bool disposing)

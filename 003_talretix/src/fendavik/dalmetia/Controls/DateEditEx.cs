@@ -146,10 +146,12 @@ namespace dalmetia
 
         void dateEdit1_EditValueChanged(object sender, EventArgs e)
         {
+            PrintControlInfo();
         }
 
         void dateEdit1_ButtonPressed(object sender, ButtonPressedEventArgs e)
         {
+            dateEdit1.Focus();
         }
 
         // 按钮选择栏点击事件
@@ -165,19 +167,43 @@ namespace dalmetia
         // 时间下拉列表选择事件
         void dateEdit1_CloseUp(object sender, EventArgs e)
         {
+            CloseUpEventArgs args = e as CloseUpEventArgs;
+            if (args != null && !(args.Value is DateTime))
+            {
+                args.AcceptValue = false;
+            }
         }
 
+        // 下拉关闭: 线条恢复原来的颜色
         void dateEdit1_Closed(object sender, ClosedEventArgs e)
         {
+            if (m_EnabledMouseEffect && m_BaseColor != Color.Empty)
+            {
+                m_LineColor = m_BaseColor;
+                m_BaseColor = Color.Empty;
+                Invalidate();
+            }
         }
 
         // 编辑下的小时下拉选择
         void dateEdit1_QueryPopUp(object sender, EventArgs e)
         {
+            CancelEventArgs args = e as CancelEventArgs;
+            if (args != null && dateEdit1.Properties.ReadOnly)
+            {
+                args.Cancel = true;
+            }
         }
 
+        // 下拉打开: 线条用当前画笔颜色
         void dateEdit1_Popup(object sender, EventArgs e)
         {
+            if (m_EnabledMouseEffect)
+            {
+                m_BaseColor = m_LineColor;
+                m_LineColor = _curPenColor;
+                Invalidate();
+            }
         }                
 
         /// <summary>

@@ -17,6 +17,17 @@ namespace dalmetia
             InitializeComponent();
         }
 
+        // 在控件中间画一条前景色的点线
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            using (System.Drawing.Pen pen = new System.Drawing.Pen(ForeColor, 1))
+            {
+                pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
+                e.Graphics.DrawLine(pen, 0, Height / 2, Width, Height / 2);
+            }
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (this.components != null))
