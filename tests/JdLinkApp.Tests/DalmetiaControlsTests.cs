@@ -80,5 +80,86 @@ namespace JdLinkApp.Tests
                     Assert.Equal(Color.Blue.ToArgb(), b.GetPixel(0, 4).ToArgb());
             });
         }
+
+        [Fact]
+        public void SpinEditEx_ValueShowsAsTextAndRaisesBtnClick()
+        {
+            Shown(new SpinEditEx(), s =>
+            {
+                int clicks = 0;
+                s.BtnClick += (o, e) => clicks++;
+                s.EditValue = 12m;
+                Assert.Equal("12", s.Text);
+                Assert.True(clicks > 0);
+                s.EnabledMouseEffect = false;
+                Assert.Equal(s.SpinEditControl.Height, s.Height);
+            });
+        }
+
+        [Fact]
+        public void StatusButton_KeepsFixedSize_ShowsStatusImage_Clicks()
+        {
+            Shown(new StatusButton(), b =>
+            {
+                int clicks = 0;
+                b.BtnClick += (o, e) => clicks++;
+                b.FixedWidth = 80;
+                b.FixedHeight = 30;
+                Assert.Equal(new Size(80, 30), b.Size);
+                b.ButtonStatus = true;
+                var pic = (PictureEdit)b.Controls[0];
+                Assert.Equal(27, pic.Controls[0].Left);
+                using (Bitmap img = new Bitmap(pic.Image))
+                    Assert.NotEqual(0, img.GetPixel(1, 1).A);
+                b.ButtonStatus = false;
+                Assert.Equal(33, pic.Controls[0].Left);
+                pic.GetType().GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(pic, new object[] { EventArgs.Empty });
+                Assert.Equal(1, clicks);
+            });
+        }
+
+        [Fact]
+        public void StatusImageControlGroup_ActsAsRadioGroup()
+        {
+            Image def = new Bitmap(4, 4), hov = new Bitmap(4, 4), pre = new Bitmap(4, 4);
+            var panel = new FlowLayoutPanel { Dock = DockStyle.Fill };
+            var a = new StatusImageControl { DefaultImage = def, HoveredImage = hov, PressedImage = pre };
+            var b = new StatusImageControl { DefaultImage = def, HoveredImage = hov, PressedImage = pre };
+            panel.Controls.Add(a);
+            panel.Controls.Add(b);
+            object selected = null;
+            StatusImageControlGroup.SetSameGroup((o, e) => selected = o, a, b);
+            Shown(panel, p =>
+            {
+                a.PerformClick();
+                Assert.True(a.Checked);
+                b.PerformClick();
+                Assert.False(a.Checked);
+                Assert.True(b.Checked);
+                Assert.Same(b, selected);
+                Assert.Same(pre, ((PictureEdit)b.Controls[0]).Image);
+                Assert.Same(def, ((PictureEdit)a.Controls[0]).Image);
+            });
+        }
+
+        [Fact]
+        public void StepViewer_StepsWithinBounds_PaintsCurrentStep()
+        {
+            var v = new StepViewer { Size = new Size(400, 100) };
+            v.ListDataSource = new System.Collections.Generic.List<StepEntity> { new StepEntity(0, "甲", ""), new StepEntity(0, "乙", ""), new StepEntity(0, "丙", "") };
+            Shown(v, s =>
+            {
+                Assert.Equal(0, s.PreStep());
+                s.CurrentStep = 2;
+                Assert.Equal(3, s.NextStep());
+                Assert.Equal(3, s.NextStep());
+                Assert.Equal(2, s.PreStep());
+                using (Bitmap b = Snap(s))
+                {
+                    Assert.Equal(Color.FromArgb(64, 93, 151).ToArgb(), b.GetPixel(4 + 30, 30).ToArgb());
+                    Assert.Equal(Color.FromArgb(90, 161, 251).ToArgb(), b.GetPixel(104 + 30, 30).ToArgb());
+                }
+            }, 400, 100);
+        }
     }
 }

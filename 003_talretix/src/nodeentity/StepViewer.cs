@@ -140,6 +140,9 @@ namespace dalmetia
                  polygon[4].Y = (Height + _b_width) / 2;
                 int leftX = polygon[0].X;
                 polygon[0].X -= leftX;
+                polygon[1].X -= leftX;
+                polygon[3].X -= leftX;
+                polygon[4].X -= leftX;
                 polygon[2].X -= leftX-(_b_width / 2);
                 //调整形状防止遮挡
                 if(i==_StepSource.Count)
@@ -176,7 +179,7 @@ namespace dalmetia
                     inner = _Radius;
                     fc = _FontColor;
                 }
-                TextureBrush magicBrush = new TextureBrush(bg, System.Drawing.Drawing2D.WrapMode.Clamp, new RectangleF(0,0,0,0));
+                TextureBrush magicBrush = new TextureBrush(bg, System.Drawing.Drawing2D.WrapMode.Clamp, new RectangleF(0, 0, bg.Width, bg.Height));
                 gr.FillPolygon(magicBrush, polygon);
 
 

@@ -29,10 +29,12 @@ namespace dalmetia
         {
             get
             {
-                return 33;
+                return m_FixedWidth;
             }
             set
             {
+                m_FixedWidth = value;
+                OnArrange();
             }
         }
 
@@ -42,10 +44,12 @@ namespace dalmetia
         {
             get
             {
-                return 33;
+                return m_FixedHeight;
             }
             set
             {
+                m_FixedHeight = value;
+                OnArrange();
 
             }
         }
@@ -106,6 +110,7 @@ namespace dalmetia
 
         private void OnHover()
         {
+            OnArrange();
         }
 
         [Category("自定义"), Description("按钮点击事件")]
@@ -138,8 +143,12 @@ namespace dalmetia
             base.Dispose(disposing);
         }
 
+        /// <summary>
+        /// 按固定的宽度、高度排布按钮
+        /// </summary>
         private void OnArrange()
         {
+            Size = new Size(m_FixedWidth > 0 ? m_FixedWidth : Width, m_FixedHeight > 0 ? m_FixedHeight : Height);
         }
 
         #region BasicEvent
