@@ -113,7 +113,7 @@ namespace JdLinkApp.Tests
                     Assert.NotEqual(0, img.GetPixel(1, 1).A);
                 b.ButtonStatus = false;
                 Assert.Equal(33, pic.Controls[0].Left);
-                pic.GetType().GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(pic, new object[] { EventArgs.Empty });
+                Raise(pic, "OnClick", EventArgs.Empty);
                 Assert.Equal(1, clicks);
             });
         }
@@ -160,6 +160,71 @@ namespace JdLinkApp.Tests
                     Assert.Equal(Color.FromArgb(90, 161, 251).ToArgb(), b.GetPixel(104 + 30, 30).ToArgb());
                 }
             }, 400, 100);
+        }
+
+        static void Raise(Control c, string method, EventArgs e)
+            => typeof(Control).GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(c, new object[] { e });
+
+        [Fact]
+        public void ButtonEditEx_ButtonClicks_WorkStatus_DecimalInput()
+        {
+            Shown(new ButtonEditEx(), b =>
+            {
+                int clicks = 0;
+                b.BtnClick += (o, e) => clicks++;
+                ButtonEdit edit = b.ButtonEditControl;
+                edit.PerformClick(edit.Properties.Buttons[0]);
+                Assert.Equal(1, clicks);
+
+                b.WorkStatus = ButtonEditEx.EWorkStatus.eWorkStatusHalfOpen;
+                Assert.True(edit.ReadOnly);
+                b.WorkStatus = ButtonEditEx.EWorkStatus.eWorkStatusAsLineEit;
+                Assert.False(edit.ReadOnly);
+                Assert.False(edit.Properties.Buttons[0].Visible);
+                b.WorkStatus = ButtonEditEx.EWorkStatus.eWorkStatusDisabled;
+                Assert.False(edit.Enabled);
+
+                b.BeUsedAsDecimal(2);
+                b.Text = "-1.2";
+                edit.SelectionStart = 4;
+                Func<char, bool> accepts = ch => { var e = new KeyPressEventArgs(ch); Raise(edit, "OnKeyPress", e); return !e.Handled; };
+                Assert.True(accepts('3'));
+                Assert.True(accepts('\b'));
+                b.Text = "-1.23";
+                edit.SelectionStart = 5;
+                Assert.False(accepts('4'));
+                Assert.False(accepts('.'));
+                Assert.False(accepts('-'));
+                Assert.False(accepts('x'));
+            });
+        }
+
+        [Fact]
+        public void BstOptionBtn_ClickSelects_StyleColours_MouseEffectNeedsBothEvents()
+        {
+            Shown(new BstOptionBtn { BtnText = "选项" }, b =>
+            {
+                int clicks = 0, effecting = 0;
+                b.BtnClick += (o, e) => clicks++;
+                b.MouseEffecting += (o, e) => effecting++;
+                Assert.Equal(BstBtnStyleEnum.Default, b.Style);
+                Raise(b.lbl, "OnClick", EventArgs.Empty);
+                Assert.True(b.Checked);
+                Assert.Equal(1, clicks);
+                Assert.Equal(BstBtnStyleEnum.Primary, b.Style);
+                Assert.Equal(Color.FromArgb(51, 122, 183), b.lbl.BackColor);
+                b.Checked = false;
+                Assert.Equal(Color.White, b.lbl.BackColor);
+
+                Raise(b.lbl, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 5, 5, 0));
+                Assert.Equal(b.HoverColor, b.lbl.BackColor);
+                Assert.Equal(0, effecting);
+                Raise(b.lbl, "OnMouseLeave", EventArgs.Empty);
+                Assert.Equal(Color.White, b.lbl.BackColor);
+                b.MouseEffected += (o, e) => { };
+                Raise(b.lbl, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 5, 5, 0));
+                Assert.Equal(1, effecting);
+            });
         }
     }
 }

@@ -12,9 +12,20 @@ namespace dalmetia
 	{
 		public ButtonEditEx()
 		{
+			InitializeComponent();
+			DoubleBuffered = true;
+			m_lineColor = System.Drawing.Color.FromArgb(135, 172, 214);
+			m_enabledMouseEffect = true;
+			m_foreColor = m_btnEdit.ForeColor;
+			SetIdeaHeight();
 		}
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
 		}
 	}
 }
