@@ -226,5 +226,62 @@ namespace JdLinkApp.Tests
                 Assert.Equal(1, effecting);
             });
         }
+
+        [Fact]
+        public void CheckCode_NewCodeOfCharCount_OnLoadAndClick()
+        {
+            Shown(new CheckCode(), c =>
+            {
+                Assert.Equal(4, c.CodeString.Length);
+                c.CharCount = 6;
+                string code = c.CodeString;
+                Assert.Matches("^[2-9A-HJ-NP-Z]{6}$", code);
+                var pic = (PictureEdit)c.Controls[0];
+                for (int i = 0; i < 5 && c.CodeString == code; i++) Raise(pic, "OnClick", EventArgs.Empty);
+                Assert.NotEqual(code, c.CodeString);
+                Assert.Equal(c.Size, pic.Image.Size);
+            });
+        }
+
+        [Fact]
+        public void BoardNews_RollsItems_EmptyShowsNotice_ClickRaisesBtnClick()
+        {
+            var board = new BoardNews { SwitchInterval = 30 };
+            board.BoardMsgLst = Newtonsoft.Json.Linq.JArray.Parse("[{id:'a',title:'一'},{id:'b',title:'二'}]");
+            Shown(board, b =>
+            {
+                int clicks = 0;
+                b.BtnClick += (o, e) => clicks++;
+                Assert.Equal("a", b.CurrentBoardId);
+                var seen = new System.Collections.Generic.HashSet<string>();
+                for (int i = 0; i < 40 && seen.Count < 2; i++) { System.Threading.Thread.Sleep(10); Application.DoEvents(); seen.Add(b.CurrentBoardId); }
+                Assert.Contains("b", seen);
+                ((SimpleButton)b.Controls[2]).PerformClick();
+                Assert.Equal(1, clicks);
+                b.BoardMsgLst = new Newtonsoft.Json.Linq.JArray();
+                Assert.Null(b.CurrentBoardId);
+                Assert.True(b.Controls[1].Visible);
+                Assert.False(b.Controls[0].Visible);
+            });
+        }
+
+        [Fact]
+        public void BstTableLayoutControl_RowsOfTitleAndContent_SpansAndClear()
+        {
+            Shown(new BstTableLayoutControl { Dock = DockStyle.Fill }, t =>
+            {
+                var edit = new TextEdit();
+                t.AddCategory("基本");
+                t.AddContent("名称", edit);
+                t.AddHLine();
+                TableLayoutPanel p = t.xTableLayoutPanel;
+                Assert.Equal(3, p.RowCount);
+                Assert.Equal(new TableLayoutPanelCellPosition(1, 1), p.GetPositionFromControl(edit));
+                Assert.Equal(2, p.GetColumnSpan(p.GetControlFromPosition(0, 2)));
+                t.ClearControls();
+                Assert.Equal(0, p.Controls.Count);
+                Assert.Equal(0, p.RowCount);
+            });
+        }
     }
 }

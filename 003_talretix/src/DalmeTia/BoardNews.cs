@@ -23,6 +23,7 @@ namespace dalmetia
 
         public BoardNews()
         {
+            CountCallback();
         }
 
         internal static void OrderRules()
@@ -40,8 +41,13 @@ namespace dalmetia
         [Category("自定义"), Description("消息列表")]
         public jsonmod.JArray BoardMsgLst
         {
-            get { return null; }
-            set { }
+            get { return parameter; }
+            set
+            {
+                parameter = value;
+                setter = 0;
+                ShowCurrent();
+            }
         }
         #endregion
 
@@ -55,8 +61,8 @@ namespace dalmetia
         [Category("自定义"), Description("消息面板的背景色")]
         public Color BackColor2
         {
-            get { return default(Color); }
-            set { }
+            get { return m_Policy.BackColor; }
+            set { m_Policy.BackColor = m_Error.BackColor = value; }
         }
 
         /// <summary>
@@ -65,8 +71,12 @@ namespace dalmetia
         [Category("自定义"), Description("消息切换时间间隔")]
         public int SwitchInterval
         {
-            get { return 0; }
-            set { }
+            get { return _Observer; }
+            set
+            {
+                _Observer = value;
+                _Helper.Interval = value > 0 ? value : 1;
+            }
         }
         #endregion
         #region 公开属性或方法
@@ -75,19 +85,42 @@ namespace dalmetia
         /// </summary>
         public string CurrentBoardId
         {
-            get { return null; }
+            get
+            {
+                if (parameter == null || setter >= parameter.Count) return null;
+                jsonmod.JObject item = parameter[setter] as jsonmod.JObject;
+                return item == null ? null : (string)item["id"];
+            }
         }
         #endregion
 
 
         jsonmod.JArray parameter;
         #region 自定义UI
+        // 控件销毁时停止轮播
         void StopCallback(object i, EventArgs cust)
         {
+            _Helper.Stop();
+            _Worker.Stop();
         }
         int m_Adapter;
+        // 加载后开始轮播
         void ConnectCallback(object param, EventArgs map)
         {
+            ShowCurrent();
+            _Helper.Start();
+        }
+
+        // 显示当前的消息; 没有消息时显示提示
+        void ShowCurrent()
+        {
+            bool empty = parameter == null || parameter.Count == 0;
+            m_Error.Visible = empty;
+            m_Policy.Visible = !empty;
+            if (empty) return;
+            if (setter >= parameter.Count) setter = 0;
+            jsonmod.JToken item = parameter[setter];
+            m_Policy.Text = item is jsonmod.JObject ? (string)item["title"] : item.ToString();
         }
         #region custom events
 
@@ -101,20 +134,36 @@ namespace dalmetia
         {
             add
             {
+                definition = (EventHandler)Delegate.Combine(definition, value);
             }
             remove
             {
+                definition = (EventHandler)Delegate.Remove(definition, value);
             }
         }
         #endregion
+        // 到了切换时间: 换下一条消息，从下方滚入
         void CompareCallback(object task, EventArgs pred)
         {
+            if (parameter == null || parameter.Count < 2) return;
+            setter = (setter + 1) % parameter.Count;
+            ShowCurrent();
+            m_Adapter = m_Policy.Height;
+            m_Policy.Top = m_Adapter;
+            _Worker.Start();
         }
+        // 滚动一步
         void CloneCallback(object asset, EventArgs ivk)
         {
+            m_Adapter = Math.Max(0, m_Adapter - 4);
+            m_Policy.Top = m_Adapter;
+            if (m_Adapter == 0) _Worker.Stop();
         }
+        // 点击消息或按钮
         void FindCallback(object ident, EventArgs token)
         {
+            EventHandler handler = definition;
+            if (handler != null) handler(this, token);
         }
         #endregion
     }

@@ -10,7 +10,7 @@ namespace dalmetia
     {
         public ScrollTableLayoutPanel xTableLayoutPanel
         {
-            get { return null; }
+            get { return _Printer; }
         }
 
         static BstTableLayoutControl()
@@ -50,36 +50,69 @@ namespace dalmetia
 
         #region UI设置模式
 
+        /// <summary>
+        /// 调试时显示单元格边框
+        /// </summary>
         public bool IsDebug
         {
-            get { return true; }
-            set { }
+            get { return _Printer.CellBorderStyle != TableLayoutPanelCellBorderStyle.None; }
+            set { _Printer.CellBorderStyle = value ? TableLayoutPanelCellBorderStyle.Single : TableLayoutPanelCellBorderStyle.None; }
         }
 
         #endregion
         #region 加装行列
         bool order = false;
 
+        /// <summary>
+        /// 加一行: 左边是标题，右边是内容控件
+        /// </summary>
         public void AddContent(string v, Control token)
         {
+            int row = NewRow();
+            _Printer.Controls.Add(new LabelControl { Text = v, Anchor = AnchorStyles.Left }, 0, row);
+            token.Dock = DockStyle.Fill;
+            _Printer.Controls.Add(token, 1, row);
         }
 
 
         public void AddHLine()
         {
+            AddSpanControl(new HLine { Height = 2, ForeColor = System.Drawing.Color.LightGray });
         }
 
 
         public void AddSpanControl(Control spec)
         {
+            int row = NewRow();
+            spec.Dock = DockStyle.Fill;
+            _Printer.Controls.Add(spec, 0, row);
+            _Printer.SetColumnSpan(spec, 2);
         }
 
+        /// <summary>
+        /// 加一个分类标题行(粗体，跨两列); versionresult 为标题上方的留白
+        /// </summary>
         public void AddCategory(string info, int versionresult = 0)
         {
+            LabelControl title = new LabelControl { Text = info, Margin = new Padding(3, 3 + versionresult, 3, 3) };
+            title.Font = new System.Drawing.Font(Font, System.Drawing.FontStyle.Bold);
+            AddSpanControl(title);
         }
 
         public void ClearControls()
         {
+            _Printer.SuspendLayout();
+            _Printer.Controls.Clear();
+            _Printer.RowStyles.Clear();
+            _Printer.RowCount = 0;
+            _Printer.ResumeLayout();
+        }
+
+        // 表格末尾加一个自动高度的行
+        int NewRow()
+        {
+            _Printer.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            return _Printer.RowCount++;
         }
         #endregion
 
@@ -91,6 +124,11 @@ namespace dalmetia
 
         protected override void Dispose(bool isi)
         {
+            if (isi && (m_Predicate != null))
+            {
+                m_Predicate.Dispose();
+            }
+            base.Dispose(isi);
         }
         public BstTableLayoutControl()
         {
@@ -101,6 +139,18 @@ namespace dalmetia
         #region Layout
         void InitCallback(object param, EventArgs map)
         {
+            m_Predicate = new Container();
+            _Printer = new ScrollTableLayoutPanel();
+            SuspendLayout();
+            _Printer.Dock = DockStyle.Fill;
+            _Printer.Name = "_Printer";
+            _Printer.ColumnCount = 2;
+            _Printer.RowCount = 0;
+            _Printer.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
+            _Printer.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+            Controls.Add(_Printer);
+            Name = "BstTableLayoutControl";
+            ResumeLayout(false);
         }
 
         void LogoutCallback()

@@ -10,9 +10,15 @@ namespace dalmetia
     {
         public CheckCode()
         {
+            InitializeComponent();
         }
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
     }
 }
