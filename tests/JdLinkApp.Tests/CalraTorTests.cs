@@ -119,11 +119,15 @@ namespace JdLinkApp.Tests
         }
 
         [Fact]
-        public void HtmlGetter_GetHtml_ReadsPageFromLocalServer()
+        public void HtmlGetter_GetHtml_ReadsPagesInARowFromLocalServer()
         {
-            using (var server = new LocalServer(new Dictionary<string, string> { ["/p.html"] = Html }))
+            var pages = Enumerable.Range(1, 8).ToDictionary(i => "/p" + i + ".html", i => Html + i);
+            using (var server = new LocalServer(pages))
             {
-                Assert.Equal(Html, HtmlGetter.GetHtml(server.Url + "p.html"));
+                for (int i = 1; i <= 8; i++)
+                {
+                    Assert.Equal(Html + i, HtmlGetter.GetHtml(server.Url + "p" + i + ".html")); // 连接用完即还: 同一主机可连续取页
+                }
             }
         }
 

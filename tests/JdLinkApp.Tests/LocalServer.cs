@@ -32,6 +32,7 @@ namespace JdLinkApp.Tests
                     Hits++;
                     foreach (var c in cookies) { ctx.Response.AppendHeader("Set-Cookie", c); }
                     byte[] body = Encoding.UTF8.GetBytes(html);
+                    ctx.Response.ContentLength64 = body.Length; // 如常见服务器: 带长度, 连接保持
                     ctx.Response.OutputStream.Write(body, 0, body.Length);
                     ctx.Response.Close();
                 }

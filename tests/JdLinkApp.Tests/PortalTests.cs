@@ -7,10 +7,14 @@ using DataCollect.Helper;
 using DataCollect.Models;
 using PortalServer;
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
 using System.ServiceModel;
+using System.Text;
+using System.Threading;
 using Xunit;
 
 namespace JdLinkApp.Tests
@@ -239,22 +243,62 @@ namespace JdLinkApp.Tests
                 host.Close();
             }
         }
+    }
 
+    // 如 README 所说启动 PortalHost.exe: 起动后 3 秒内应答授权与数据请求, 客户端挂断不拖垮主机
+    public class PortalHostProcessTests
+    {
         [Fact]
-        public void AutoLicenseBuilder_RefusedByHost()
+        public void HostProcess_AnswersSoonAfterStart_SurvivesClientHangingUp()
         {
-            var output = new StringWriter();
-            TextWriter oldOut = Console.Out;
-            Console.SetOut(output);
-            try
+            var psi = new ProcessStartInfo("mono", "\"" + typeof(PortalHost).Assembly.Location + "\"") { UseShellExecute = false, RedirectStandardOutput = true };
+            using (var p = Process.Start(psi))
             {
-                Assert.Equal("", AutoLicenseBuilder.Get(2057));
+                try
+                {
+                    var started = new ManualResetEventSlim();
+                    p.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains("已启动")) started.Set(); };
+                    p.BeginOutputReadLine();
+                    Assert.True(started.Wait(30000));
+
+                    var output = new StringWriter();
+                    TextWriter oldOut = Console.Out;
+                    Console.SetOut(output);
+                    var watch = Stopwatch.StartNew();
+                    try
+                    {
+                        Assert.Equal("", AutoLicenseBuilder.Get(2057));
+                        AppSetting.GetRef().DeployMode = EDeployMode.Network;
+                        Assert.Equal("广东省", new CityDataCCL().GetCityObj("广州市").sProvince);
+                    }
+                    finally
+                    {
+                        AppSetting.GetRef().DeployMode = EDeployMode.SingleUser;
+                        Console.SetOut(oldOut);
+                    }
+                    Assert.InRange(watch.ElapsedMilliseconds, 0, 3000);
+                    Assert.Equal("", output.ToString()); // 无超时: 拒绝来自主机
+
+                    // 客户端发出授权请求后不等应答就挂断, 接连三次
+                    string host = AppSetting.GetRef().LicenseHost;
+                    for (int i = 0; i < 3; i++)
+                    {
+                        using (var client = new TcpClient(host, PortalHost.LICENSE_PORT))
+                        {
+                            byte[] request = Encoding.ASCII.GetBytes($"POST /do_auth_auto HTTP/1.1\r\nHost: {host}:{PortalHost.LICENSE_PORT}\r\nContent-Length: 0\r\n\r\n");
+                            client.GetStream().Write(request, 0, request.Length);
+                        }
+                        Thread.Sleep(20);
+                    }
+                    Thread.Sleep(1000);
+                    Assert.False(p.HasExited);
+                    Assert.Equal("", AutoLicenseBuilder.Get(2057));
+                }
+                finally
+                {
+                    if (!p.HasExited) p.Kill();
+                }
             }
-            finally
-            {
-                Console.SetOut(oldOut);
-            }
-            Assert.Equal("", output.ToString()); // 无异常输出: 请求到达替身主机并被拒绝
         }
     }
 }

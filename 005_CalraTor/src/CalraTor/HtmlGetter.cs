@@ -12,10 +12,13 @@ namespace calrator
 	{
 		public static string GetHtml(string target_url)
 		{
-		    StreamReader sr = new StreamReader(((HttpWebResponse)((HttpWebRequest)WebRequest.Create(target_url)).GetResponse()).GetResponseStream(), Encoding.UTF8);
+		    using (HttpWebResponse response = (HttpWebResponse)((HttpWebRequest)WebRequest.Create(target_url)).GetResponse())
+		    using (StreamReader sr = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
+		    {
 		    string res_html = sr.ReadToEnd();
 
 		    return res_html;
+		    }
         }
 	}
 }

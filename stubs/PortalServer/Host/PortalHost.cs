@@ -22,6 +22,8 @@ namespace PortalServer
         // 在节点 conf 上打开每个契约 (http://ip:port/<契约名>), 在 licenseHost:9999 上拒绝授权请求
         public PortalHost(ServerConf conf, string licenseHost)
         {
+            ThreadPool.GetMinThreads(out int workers, out int ports);
+            ThreadPool.SetMinThreads(Math.Max(workers, 64), Math.Max(ports, 64)); // 否则线程池添线程很慢, 起动后的请求要排队十几秒
             var binding = new BasicHttpBinding { HostNameComparisonMode = HostNameComparisonMode.Exact };
             foreach (Type bllType in typeof(CityDataBLL).Assembly.GetTypes().Where(t => t.Namespace == "DataCollect.BLL" && t.IsPublic))
             {
@@ -36,6 +38,13 @@ namespace PortalServer
                 }
             }
 
+            // Mono 每秒最多新建 10 个线程池线程, 每个主机的监听各占住两个: 等都占到了再开放授权, 之后的请求不必排队
+            ThreadPool.GetMaxThreads(out int maxWorkers, out ports);
+            for (int busy = 0, end = Environment.TickCount + 10000; busy < 2 * _hosts.Count && Environment.TickCount < end; busy = maxWorkers - workers)
+            {
+                Thread.Sleep(100);
+                ThreadPool.GetAvailableThreads(out workers, out ports);
+            }
             _licenseListener.Prefixes.Add($"http://{licenseHost}:{LICENSE_PORT}/do_auth_auto/");
             _licenseListener.Start();
             new Thread(RefuseLicense) { IsBackground = true }.Start();
@@ -51,9 +60,13 @@ namespace PortalServer
                 try { context = _licenseListener.GetContext(); }
                 catch (Exception) { return; }
                 byte[] body = Encoding.UTF8.GetBytes("{\"code\":-1,\"msg\":\"拒绝: 替身不发放授权\",\"data\":\"\"}");
-                context.Response.ContentType = "application/json";
-                context.Response.OutputStream.Write(body, 0, body.Length);
-                context.Response.Close();
+                try
+                {
+                    context.Response.ContentType = "application/json";
+                    context.Response.OutputStream.Write(body, 0, body.Length);
+                    context.Response.Close();
+                }
+                catch (Exception) { context.Response.Abort(); } // 客户端已挂断: 只丢这一个应答
             }
         }
 
