@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using DevExpress.Utils;
@@ -32,6 +33,13 @@ namespace DevExpress.XtraEditors
         {
             if (InvokeRequired) Invoke(act, arg);
             else act(arg);
+        }
+
+        // Mono 的 ShowDialog 停用所有打开的窗体, 连同放在这个对话框里的子窗体 (TopLevel=false); 如 Windows, 它们应仍可输入
+        protected override void OnLoad(EventArgs e)
+        {
+            if (Modal) foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !f.TopLevel && Contains(f)).ToList()) f.Enabled = true;
+            base.OnLoad(e);
         }
     }
 
@@ -103,6 +111,9 @@ namespace DevExpress.XtraEditors
                 {
                     m_Properties = CreateRepositoryItem();
                     m_Properties.Changed += (s, e) => OnPropertiesChanged();
+                    // 编辑器按设置的水平对齐显示文字
+                    m_Properties.Appearance.TextOptions.Changed += (s, e) => TextAlign = ((TextOptions)s).HAlignment == HorzAlignment.Far ? HorizontalAlignment.Right
+                        : ((TextOptions)s).HAlignment == HorzAlignment.Center ? HorizontalAlignment.Center : HorizontalAlignment.Left;
                 }
                 return m_Properties;
             }

@@ -146,7 +146,7 @@ namespace DevExpress.XtraGrid.Columns
         public int Count => m_List.Count;
         public GridColumn this[int index] => m_List[index];
         /// <summary>按字段名 (或列名) 取列; 没有时为 null</summary>
-        public GridColumn this[string fieldName] => m_List.FirstOrDefault(c => c.FieldName == fieldName) ?? m_List.FirstOrDefault(c => c.Name == fieldName);
+        public GridColumn this[string fieldName] => fieldName == null ? null : m_List.FirstOrDefault(c => c.FieldName == fieldName) ?? m_List.FirstOrDefault(c => c.Name == fieldName);
 
         public GridColumn Add() { var c = m_View.CreateColumn(); Add(c); return c; }
         public void Add(GridColumn column) { column.View = m_View; m_List.Add(column); m_View.Rebind(); }
@@ -357,7 +357,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 g.Columns.Clear();
                 foreach (GridColumn c in cols)
                 {
-                    DataGridViewColumn dc = c.ColumnEdit is RepositoryItemCheckEdit ? (DataGridViewColumn)new DataGridViewCheckBoxColumn { ThreeState = false } : new DataGridViewTextBoxColumn();
+                    DataGridViewColumn dc = c.ColumnEdit is RepositoryItemCheckEdit ? (DataGridViewColumn)new DataGridViewCheckBoxColumn { ThreeState = false }
+                        : c.ColumnEdit is RepositoryItemButtonEdit ? new DataGridViewTextBoxColumn { CellTemplate = new ButtonEditCell() } : new DataGridViewTextBoxColumn();
                     dc.HeaderText = c.Caption ?? c.FieldName;
                     dc.Width = Math.Max(20, c.Width);
                     dc.Tag = c;

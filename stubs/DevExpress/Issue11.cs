@@ -33,6 +33,37 @@ namespace DevExpress.XtraGrid
     {
         protected override bool ProcessDataGridViewKey(KeyEventArgs e) => !e.Handled && base.ProcessDataGridViewKey(e);
     }
+
+    // 按钮编辑列的单元格: 编辑时用 ButtonEdit 作编辑框
+    internal class ButtonEditCell : DataGridViewTextBoxCell
+    {
+        public override Type EditType => typeof(InplaceButtonEdit);
+
+        public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+            => DataGridView.EditingControl.Text = initialFormattedValue?.ToString() ?? "";
+    }
+
+    // 单元格里的 ButtonEdit: 网格的编辑框, 按钮与事件来自列的 RepositoryItemButtonEdit
+    internal class InplaceButtonEdit : XtraEditors.ButtonEdit, IDataGridViewEditingControl
+    {
+        public DataGridView EditingControlDataGridView { get; set; }
+        public object EditingControlFormattedValue { get => Text; set => Text = value?.ToString() ?? ""; }
+        public int EditingControlRowIndex { get; set; }
+        public bool EditingControlValueChanged { get; set; }
+        public Cursor EditingPanelCursor => Cursors.IBeam;
+        public bool RepositionEditingControlOnValueChange => false;
+        public void ApplyCellStyleToEditingControl(DataGridViewCellStyle style) => Font = style.Font;
+        public bool EditingControlWantsInputKey(Keys key, bool dataGridViewWantsInputKey) => !dataGridViewWantsInputKey || (key & Keys.KeyCode) == Keys.Left || (key & Keys.KeyCode) == Keys.Right;
+        public object GetEditingControlFormattedValue(DataGridViewDataErrorContexts context) => Text;
+        public void PrepareEditingControlForEdit(bool selectAll) { if (selectAll) SelectAll(); }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            EditingControlValueChanged = true;
+            EditingControlDataGridView?.NotifyCurrentCellDirty(true);
+        }
+    }
 }
 
 namespace DevExpress.XtraGrid.Columns
@@ -246,19 +277,17 @@ namespace DevExpress.XtraGrid.Views.Grid
             tb.MaxLength = m_EditItem != null && m_EditItem.MaxLength > 0 ? m_EditItem.MaxLength : 32767;
             tb.KeyDown -= OnEditKeyDown;
             tb.KeyDown += OnEditKeyDown;
-            // 按钮编辑框: 编辑框右侧每个可见按钮一个, 按下引发 ButtonPressed
-            foreach (Button old in tb.Controls.OfType<Button>().ToList()) { tb.Controls.Remove(old); old.Dispose(); }
-            if (!(m_EditItem is RepositoryItemButtonEdit be)) return;
-            foreach (XtraEditors.Controls.EditorButton eb in be.Buttons)
-            {
-                if (!eb.Visible) continue;
-                var b = new Button { Text = eb.Caption ?? "…", Width = 18, Dock = DockStyle.Right, TabStop = false, Cursor = Cursors.Default };
-                b.Click += (s, a) => be.RaiseButtonPressed(tb, new XtraEditors.Controls.ButtonPressedEventArgs(eb));
-                tb.Controls.Add(b);
-            }
+            // 按钮编辑框: 按钮取自列的设置, 按下引发列的 ButtonPressed
+            if (!(m_EditItem is RepositoryItemButtonEdit be) || !(tb is XtraEditors.ButtonEdit edit)) return;
+            edit.Properties.Buttons.Clear();
+            foreach (XtraEditors.Controls.EditorButton eb in be.Buttons) edit.Properties.Buttons.Add(eb);
+            edit.ButtonPressed -= OnEditButtonPressed;
+            edit.ButtonPressed += OnEditButtonPressed;
         }
 
         private void OnEditKeyDown(object sender, KeyEventArgs e) => m_EditItem?.RaiseKeyDown(sender, e);
+
+        private void OnEditButtonPressed(object sender, XtraEditors.Controls.ButtonPressedEventArgs e) => (m_EditItem as RepositoryItemButtonEdit)?.RaiseButtonPressed(sender, e);
     }
 }
 

@@ -16,6 +16,7 @@ namespace DevExpress.XtraTab
     public partial class XtraTabControl : TabControl, ISupportInitialize
     {
         private DefaultBoolean m_ShowTabHeader = DefaultBoolean.Default;
+        private int m_TabPageWidth; // 页头再显示时仍用此宽度
 
         public XtraTabControl() { TabPages = new XtraTabPageCollection(this); }
 
@@ -28,7 +29,7 @@ namespace DevExpress.XtraTab
         public int TabPageWidth
         {
             get => ItemSize.Width;
-            set { if (value > 0) { SizeMode = TabSizeMode.Fixed; ItemSize = new Size(value, ItemSize.Height > 0 ? ItemSize.Height : Font.Height + 7); } }
+            set { if (value > 0) { m_TabPageWidth = value; SizeMode = TabSizeMode.Fixed; ItemSize = new Size(value, ItemSize.Height > 0 ? ItemSize.Height : Font.Height + 7); } }
         }
 
         /// <summary>隐藏页头时页仍在, 只是不显示标签</summary>
@@ -39,7 +40,7 @@ namespace DevExpress.XtraTab
             {
                 m_ShowTabHeader = value;
                 if (value == DefaultBoolean.False) { Appearance = TabAppearance.FlatButtons; ItemSize = new Size(0, 1); SizeMode = TabSizeMode.Fixed; }
-                else if (Appearance == TabAppearance.FlatButtons) { Appearance = TabAppearance.Normal; SizeMode = TabSizeMode.Normal; ItemSize = new Size(0, Font.Height + 7); }
+                else if (Appearance == TabAppearance.FlatButtons) { Appearance = TabAppearance.Normal; SizeMode = m_TabPageWidth > 0 ? TabSizeMode.Fixed : TabSizeMode.Normal; ItemSize = new Size(m_TabPageWidth, Font.Height + 7); }
             }
         }
 

@@ -18,7 +18,9 @@ namespace DevExpress.Utils
 
     public partial class TextOptions
     {
-        public HorzAlignment HAlignment { get; set; }
+        private HorzAlignment m_HAlignment;
+        internal event EventHandler Changed;
+        public HorzAlignment HAlignment { get => m_HAlignment; set { m_HAlignment = value; Changed?.Invoke(this, EventArgs.Empty); } }
     }
 
     public partial class AppearanceObject

@@ -110,6 +110,8 @@ namespace JdLinkApp.Tests
                 {
                     var first = new XtraForm { Text = "第一步" };
                     var second = new XtraForm { Text = "第二步" };
+                    var input = new TextBox();
+                    second.Controls.Add(input);
                     steps.AddTabPageList(first, second);
                     var tabs = Find<XtraTabControl>(steps, "xtraTabControl1");
                     Assert.True(tabs.IsFirstPageEx());
@@ -129,6 +131,7 @@ namespace JdLinkApp.Tests
                     {
                         Find<SimpleButton>(f, "btnNext").PerformClick();
                         Assert.Equal(1, tabs.SelectedTabPageIndex);
+                        Assert.True(input.Enabled && second.Enabled); // 对话框开着时, 各步的窗体仍可输入
                         Find<SimpleButton>(f, "btnNext").PerformClick();
                     });
                     Assert.Equal(DialogResult.OK, steps.ShowDialog());
@@ -223,7 +226,13 @@ namespace JdLinkApp.Tests
             DalmetiaFormsTests.RunSta(() =>
             {
                 var dlg = new SelectDialog();
-                WhenShown<SelectDialog>(f => Find<SimpleButton>(f, "_TemplateWrapper").PerformClick());
+                SelectDialogControl list = null;
+                SimpleButton ok = null;
+                WhenShown<SelectDialog>(f =>
+                {
+                    list = Find<SelectDialogControl>(f, "serializerWrapper");
+                    (ok = Find<SimpleButton>(f, "_TemplateWrapper")).PerformClick();
+                });
                 Assert.Equal(DialogResult.OK, dlg.ShowDialog());
                 Check();
                 // 确定后对话框已自行释放, 页数据仍交给调用方
@@ -231,6 +240,11 @@ namespace JdLinkApp.Tests
                 Assert.Equal("流程获取", dlg.CrossPageData.sCaption);
                 Assert.Empty((JArray)dlg.CrossPageData.JsonData["WF_PROCESSES"]);
                 Assert.True(dlg.CrossPageData.RefreshPageAction(new System.Collections.Generic.List<string> { "流程A", "流程B" }));
+                // 列出所给的流程, 控件随之长高; 填表不算改选, 按钮仍可用
+                var items = ((CheckedListBox)list.m_NavigatorWrapper).Items;
+                Assert.Equal(new[] { "流程A", "流程B" }, items.Cast<string>());
+                Assert.True(list.Height >= 2 * ((CheckedListBox)list.m_NavigatorWrapper).ItemHeight);
+                Assert.True(ok.Enabled && list.m_NavigatorWrapper.Enabled);
                 Assert.False(dlg.CrossPageData.RefreshPageAction(null));
             });
         }

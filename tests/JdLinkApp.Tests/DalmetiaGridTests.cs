@@ -122,6 +122,11 @@ namespace JdLinkApp.Tests
                     Assert.Equal(1, view.FocusedRowHandle);
                     Assert.False(view.MoveDown<Item>() && view.MoveDown<Item>());
 
+                    // 行标头编号: 视图无名时不改任何列的对齐
+                    view.BindEvent_CustomDrawRowIndicator();
+                    dgv.DrawToBitmap(new Bitmap(dgv.Width, dgv.Height), dgv.ClientRectangle);
+                    Assert.All(view.Columns, c => Assert.Equal(HorzAlignment.Default, c.AppearanceCell.TextOptions.HAlignment));
+
                     // 鼠标是否在数据行上
                     Rectangle r = dgv.GetCellDisplayRectangle(0, 1, false);
                     Assert.True(view.IsHitInRowEx(new MouseEventArgs(MouseButtons.Left, 1, r.Left + 5, r.Top + 5, 0)));
@@ -190,15 +195,17 @@ namespace JdLinkApp.Tests
                     Assert.Equal("xyz", items[0].Name);
                     Assert.Single(valid);
 
-                    // 按钮列: 编辑框右侧的按钮引发 ButtonPressed; 链接列: 单击引发 OpenLink, 之后只读
+                    // 按钮列: 编辑框是 ButtonEdit, 它的按钮引发 ButtonPressed, 离开时 (末个按钮可见) 再调一次; 链接列: 单击引发 OpenLink, 之后只读
                     dgv.CurrentCell = dgv.Rows[0].Cells[1];
                     dgv.BeginEdit(false);
-                    dgv.EditingControl.Controls.OfType<Button>().Single().PerformClick();
+                    var edit = Assert.IsAssignableFrom<DevExpress.XtraEditors.ButtonEdit>(dgv.EditingControl);
+                    edit.Controls.OfType<Button>().Single().PerformClick();
+                    Assert.Equal(new object[] { edit }, pressed);
                     dgv.EndEdit();
-                    Assert.IsAssignableFrom<TextBox>(pressed[0]);
+                    Assert.Equal(new object[] { edit, edit }, pressed);
                     Raise(dgv, "OnCellContentClick", new DataGridViewCellEventArgs(2, 0));
                     Raise(dgv, "OnCellContentClick", new DataGridViewCellEventArgs(2, 0));
-                    Assert.Equal(2, pressed.Count);
+                    Assert.Equal(3, pressed.Count);
                     view.InitStd();
                     Assert.True(view.IsFindPanelVisible);
                 }

@@ -26,19 +26,24 @@ namespace JdLinkApp.Tests
                     var spin = new SpinEdit();
                     var mru = new MRUEdit();
                     var drop = new DropDownButton();
+                    var tabs = new DevExpress.XtraTab.XtraTabControl();
+                    tabs.TabPages.Add(new DevExpress.XtraTab.XtraTabPage { Text = "页" });
                     var scroll = new XtraScrollableControl { Dock = DockStyle.Fill };
                     scroll.Controls.Add(new Panel { Height = 2000 });
-                    form.Controls.AddRange(new Control[] { combo, spin, mru, drop, scroll });
+                    form.Controls.AddRange(new Control[] { combo, spin, mru, drop, tabs, scroll });
                     ComboBoxEditSetting.Setting(combo, true, 12);
                     SpinEditSetting.Setting(spin);
                     MRUEditSetting.Setting(mru);
                     DropDownButtonSetting.Setting(drop);
+                    XtraTabControlSetting.Setting(tabs, false);
+                    XtraTabControlSetting.Setting(tabs); // 页头再显示, 仍宽 80
                     FormSetting.SetMouseWhellToScrollableControl(form, scroll);
                     form.Show();
                     Application.DoEvents();
 
                     Assert.True(combo.ReadOnly);
                     Assert.Equal(12, combo.Properties.DropDownRows);
+                    Assert.Equal(80, tabs.ItemSize.Width);
                     spin.Value = 2.7m;
                     Assert.Equal(2m, spin.Value);
                     spin.Value = -3;
@@ -77,6 +82,7 @@ namespace JdLinkApp.Tests
                     num.BeUsedAsDecimal(2);
                     num.EditValue = 1234.5m;
                     Assert.Equal(1234.5m.ToString("n2"), num.Text);
+                    Assert.Equal(HorizontalAlignment.Right, num.TextAlign);
                     num.BeUsedAsInt32Num();
                     num.Text = "";
                     Assert.Equal(0m, num.EditValue);

@@ -84,6 +84,25 @@ namespace JdLinkApp.Tests
         }
 
         [Fact]
+        public void SetControlPosition_PlacesItemBesideTarget()
+        {
+            WithLayout((form, layout) =>
+            {
+                var text = new TextEdit { Name = "txt", Size = new Size(120, 24) };
+                var button = new SimpleButton { Name = "btn", Size = new Size(80, 24) };
+                layout.Root.AddItem("", text).TextVisible = false;
+                layout.Root.AddItem("", button).TextVisible = false;   // 在文本框下面
+                form.Show();
+
+                Assert.True(layout.SetControlPosition(button, text, InsertType.Right));
+                Application.DoEvents();
+                Assert.Equal(new Point(text.Right, text.Top), button.Location);
+                Assert.True(layout.SetControlPosition(text, button, InsertType.Right));
+                Assert.Equal(new Point(button.Right, button.Top), text.Location);
+            });
+        }
+
+        [Fact]
         public void InputBinders_EnterEscAndDrop()
         {
             DalmetiaFormsTests.RunSta(() =>

@@ -138,6 +138,9 @@ namespace JdLinkApp.Tests
                 });
                 Assert.Equal(3, nChecks);
                 Assert.True(dialog.IsDisposed);
+                // 无事可做或事已做完: 也关闭并返回
+                Assert.True(WaitFormDialog.OpenWaitFormDialog(null).IsDisposed);
+                Assert.True(WaitFormDialog.OpenWaitFormDialog(dlg => Task.CompletedTask).IsDisposed);
             });
         }
 

@@ -32,10 +32,12 @@ namespace dalmetia
 
         private readonly CheckedListBox m_ListWrapper;
 
+        private bool m_Filling;
+
         public SelectDialogControl()
         {
             m_ListWrapper = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true, BorderStyle = BorderStyle.None };
-            m_ListWrapper.ItemCheck += (s, e) => RateChanged?.Invoke(this, new XtraScrollEventArgs { OldValue = (int)e.CurrentValue, NewValue = (int)e.NewValue });
+            m_ListWrapper.ItemCheck += (s, e) => { if (!m_Filling) RateChanged?.Invoke(this, new XtraScrollEventArgs { OldValue = (int)e.CurrentValue, NewValue = (int)e.NewValue }); };
             m_NavigatorWrapper = m_ListWrapper;
             Controls.Add(m_ListWrapper);
         }
@@ -50,11 +52,14 @@ namespace dalmetia
                 return false;
             }
             ServiceDataSources = data.Select(s => new SelectorItemInfo { SELECTOR_ITEM = s }).ToList();
+            m_Filling = true; // 填表不是用户改选
             m_ListWrapper.Items.Clear();
             foreach (SelectorItemInfo item in ServiceDataSources)
             {
                 m_ListWrapper.Items.Add(item.SELECTOR_ITEM, true);
             }
+            m_Filling = false;
+            Height = m_ListWrapper.ItemHeight * m_ListWrapper.Items.Count + 4; // 随项数长高, 由外面的滚动面板滚动
             return true;
         }
 

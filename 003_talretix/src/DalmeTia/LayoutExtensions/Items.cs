@@ -59,7 +59,8 @@ namespace dalmetia
             {
                 throw new InvalidOperationException("目标项不在组中");
             }
-            (item.Owner as LayoutControlGroup)?.Items.Remove(item);
+            group.AddItem(item, target, type); // 按 InsertType 放到目标的一侧
+            group.Items.Remove(item);
             int index = group.Items.IndexOf(target);
             group.Items.Insert(before ? index : index + 1, item);
         }

@@ -35,6 +35,7 @@ namespace dalmetia
             {
                 await this.CrossPageData.actDoing(this);
             }
+            await Task.Yield(); // 先让 Load 返回 (模态循环开始), 再关闭
             this.CloseDialog();
         }
         protected void SetCaption(String caption)
