@@ -10,6 +10,11 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout.Utils;
 
+namespace DevExpress.Utils
+{
+    public enum Locations { Default, Top, Bottom, Left, Right }
+}
+
 namespace DevExpress.XtraLayout.Utils
 {
     public enum LayoutVisibility { Always, Never, OnlyInCustomization, OnlyInRuntime }
@@ -109,6 +114,9 @@ namespace DevExpress.XtraLayout
         public SizeConstraintsType SizeConstraintsType { get; set; }
         public int TextToControlDistance { get; set; } = 5;
         public bool FillControlToClientArea { get; set; } = true;
+
+        /// <summary>标题的位置: Top 时画在控件上方</summary>
+        public DevExpress.Utils.Locations TextLocation { get; set; }
 
         public bool Enabled
         {

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace JdLinkApp.Tests
 {
-    /// <summary>issue 10: dalmetia 的日期/颜色/线条/状态按钮等控件</summary>
+    /// <summary>dalmetia 的日期/颜色/线条/状态按钮等控件</summary>
     public class DalmetiaControlsTests
     {
         /// <summary>在窗体里显示控件并处理消息后执行 check</summary>

@@ -120,7 +120,10 @@ namespace JdLinkApp.Tests
                     Raise(dgv, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.Up));
                     Assert.Equal("a,cc,b", string.Join(",", items.Select(i => i.Name)));
                     Assert.Equal(1, view.FocusedRowHandle);
-                    Assert.False(view.MoveDown<Item>() && view.MoveDown<Item>());
+                    Assert.True(view.MoveDown<Item>());              // 下移一次
+                    Assert.Equal("a,b,cc", string.Join(",", items.Select(i => i.Name)));
+                    Assert.False(view.MoveDown<Item>());             // 已在末行: 拒绝
+                    Assert.Equal("a,b,cc", string.Join(",", items.Select(i => i.Name)));
 
                     // 行标头编号: 视图无名时不改任何列的对齐
                     view.BindEvent_CustomDrawRowIndicator();

@@ -96,8 +96,14 @@ namespace JdLinkApp.Tests
                 Assert.Equal(0, engine.scroll_multi_by_css("table", 500, 0));
                 Assert.Equal(0, engine.scroll_multi_to_end(500, 3, 0));
                 Assert.Equal(0, engine.scroll_multi_by_count(2, 500, 0));
-                engine.WkClick_ByJQuery("a.sku");
-                engine.click("a.sku");
+                // 脚本不运行, 取不到元素位置: 报告没有点上, 页面不变
+                var output = new System.IO.StringWriter();
+                System.IO.TextWriter oldOut = Console.Out;
+                Console.SetOut(output);
+                try { engine.WkClick_ByJQuery("a.sku"); }
+                finally { Console.SetOut(oldOut); }
+                Assert.Contains("没有点上!!!", output.ToString());
+                Assert.Equal(Page, engine.GetPageSource());
             });
         }
 

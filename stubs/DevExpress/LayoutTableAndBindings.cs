@@ -1,4 +1,4 @@
-// Stand-in for DevExpress members used by dalmetia's combo binding, property bags and layout helpers (issue 12)
+// Stand-in for DevExpress members used by dalmetia's combo binding, property bags and layout helpers
 using System.Windows.Forms;
 
 namespace DevExpress.XtraEditors
