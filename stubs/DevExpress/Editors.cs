@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
-using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using DevExpress.Utils;
@@ -38,7 +37,7 @@ namespace DevExpress.XtraEditors
         // Mono 的 ShowDialog 停用所有打开的窗体, 连同放在这个对话框里的子窗体 (TopLevel=false); 如 Windows, 它们应仍可输入
         protected override void OnLoad(EventArgs e)
         {
-            if (Modal) foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !f.TopLevel && Contains(f)).ToList()) f.Enabled = true;
+            if (Modal) foreach (Form f in Application.OpenForms) if (!f.TopLevel && Contains(f)) f.Enabled = true;
             base.OnLoad(e);
         }
     }

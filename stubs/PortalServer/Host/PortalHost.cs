@@ -23,7 +23,7 @@ namespace PortalServer
         public PortalHost(ServerConf conf, string licenseHost)
         {
             ThreadPool.GetMinThreads(out int workers, out int ports);
-            ThreadPool.SetMinThreads(Math.Max(workers, 64), Math.Max(ports, 64)); // 否则线程池添线程很慢, 起动后的请求要排队十几秒
+            ThreadPool.SetMinThreads(Math.Max(workers, 64), ports); // 否则线程池添线程很慢, 起动后的请求要排队十几秒
             var binding = new BasicHttpBinding { HostNameComparisonMode = HostNameComparisonMode.Exact };
             foreach (Type bllType in typeof(CityDataBLL).Assembly.GetTypes().Where(t => t.Namespace == "DataCollect.BLL" && t.IsPublic))
             {
