@@ -110,9 +110,15 @@ namespace DevExpress.XtraLayout
             Rectangle b = baseItem != null ? new Rectangle(baseItem.Location, baseItem.Size)
                 : new Rectangle(0, Items.Select(i => i.Location.Y + i.Size.Height).DefaultIfEmpty(0).Max(), 0, 0);
             Size s = newItem.Size;
-            newItem.Location = insertType == InsertType.Left ? new Point(b.X - s.Width, b.Y)
-                : insertType == InsertType.Right ? new Point(b.Right, b.Y)
-                : insertType == InsertType.Top ? new Point(b.X, b.Y - s.Height) : new Point(b.X, b.Bottom);
+            bool inRow = insertType == InsertType.Left || insertType == InsertType.Right;
+            Point p = insertType == InsertType.Right ? new Point(b.Right, b.Y) : insertType == InsertType.Bottom ? new Point(b.X, b.Bottom) : b.Location;
+            // 腾出位置: 同一行从此往右的项右移, 或从此往下的项下移
+            foreach (BaseLayoutItem i in Items.Where(i => inRow ? i.Location.Y == p.Y && i.Location.X >= p.X : i.Location.Y >= p.Y))
+            {
+                i.Location = inRow ? new Point(i.Location.X + s.Width, i.Location.Y) : new Point(i.Location.X, i.Location.Y + s.Height);
+                (i as LayoutControlItem)?.PlaceControl();
+            }
+            newItem.Location = p;
             int index = baseItem == null ? Items.Count : Items.IndexOf(baseItem) + (insertType == InsertType.Left || insertType == InsertType.Top ? 0 : 1);
             Items.Insert(index, newItem);
             (newItem as LayoutControlItem)?.PlaceControl();

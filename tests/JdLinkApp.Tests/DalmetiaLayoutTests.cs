@@ -88,17 +88,23 @@ namespace JdLinkApp.Tests
         {
             WithLayout((form, layout) =>
             {
-                var text = new TextEdit { Name = "txt", Size = new Size(120, 24) };
-                var button = new SimpleButton { Name = "btn", Size = new Size(80, 24) };
-                layout.Root.AddItem("", text).TextVisible = false;
-                layout.Root.AddItem("", button).TextVisible = false;   // 在文本框下面
+                var factory = new LayoutControlDynamicFactoryEx(layout);
+                LineEditEx name = factory.NewLineEditEx("名称", "txtName");
+                LineEditEx code = factory.NewLineEditEx("编码", "txtCode");
+                LineEditEx addr = factory.NewLineEditEx("地址", "txtAddr");
+                var button = new SimpleButton { Name = "btnExtra" };
+                factory.AddControlToRightSide(button, 60, code);
                 form.Show();
-
-                Assert.True(layout.SetControlPosition(button, text, InsertType.Right));
                 Application.DoEvents();
-                Assert.Equal(new Point(text.Right, text.Top), button.Location);
-                Assert.True(layout.SetControlPosition(text, button, InsertType.Right));
-                Assert.Equal(new Point(button.Right, button.Top), text.Location);
+                Assert.Equal(new Point(code.Right, code.Top), button.Location);
+
+                // 移到左边: 不出布局的左缘, 同一行的项让开
+                Assert.True(layout.SetControlPosition(button, name, InsertType.Left));
+                Assert.True(button.Left >= 0 && button.Right <= name.Left && button.Top == name.Top, button.Bounds + " " + name.Bounds);
+                // 移到下边: 下面的项让开, 不盖住别的控件
+                Assert.True(layout.GetLayoutItem(button).SetItemPosition(code, InsertType.Bottom, EMoveTypeEx.Outside));
+                Assert.True(button.Top >= code.Bottom);
+                Assert.All(new Control[] { name, code, addr }, c => Assert.False(c.Bounds.IntersectsWith(button.Bounds), c.Name + " " + c.Bounds));
             });
         }
 
