@@ -262,6 +262,10 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public object GetRow(int rowHandle) => rowHandle >= 0 && rowHandle < RowCount ? Rows[rowHandle] : null;
 
+        // 替身不排序, 不筛选: 行号即数据源下标
+        public int GetDataSourceRowIndex(int rowHandle) => rowHandle >= 0 && rowHandle < RowCount ? rowHandle : InvalidRowHandle;
+        public int GetRowHandle(int listSourceRowIndex) => listSourceRowIndex >= 0 && listSourceRowIndex < RowCount ? listSourceRowIndex : InvalidRowHandle;
+
         public object GetRowCellValue(int rowHandle, GridColumn column) => column == null ? null : column.UnboundType != UnboundColumnType.Bound ? UnboundData(rowHandle, column, null, true) : GetRowCellValue(rowHandle, column.FieldName);
 
         public object GetRowCellValue(int rowHandle, string fieldName)

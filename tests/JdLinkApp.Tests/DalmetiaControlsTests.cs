@@ -43,6 +43,11 @@ namespace JdLinkApp.Tests
                 d.DateEditControl.Properties.ReadOnly = false;
                 d.DateEditControl.ShowPopup();
                 Assert.Equal(Color.Red, d.LineColor);
+                d.DateTime = new DateTime(2026, 12, 10);
+                d.DateEditControl.Properties.DisplayFormat.FormatString = "";   // 无显示格式: 按日期的默认写法
+                Assert.Equal(d.DateTime.ToString(), d.GetDateStringEx());
+                d.DateEditControl.Properties.DisplayFormat.FormatString = null;
+                Assert.Equal(d.DateTime.ToString(), d.GetDateStringEx());
             });
         }
 
@@ -93,6 +98,7 @@ namespace JdLinkApp.Tests
                 Assert.True(clicks > 0);
                 s.EnabledMouseEffect = false;
                 Assert.Equal(s.SpinEditControl.Height, s.Height);
+                Assert.NotEqual(s.ForeColor.ToArgb(), s.SpinEditControl.Properties.Appearance.BackColor.ToArgb());   // 字色不与底色相同
             });
         }
 

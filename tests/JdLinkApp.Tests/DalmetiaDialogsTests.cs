@@ -67,6 +67,14 @@ namespace JdLinkApp.Tests
                     // 显示的列排在前面
                     Assert.Equal(new[] { "name", "shop", "price" }, Enumerable.Range(0, view.RowCount).Select(i => (string)view.GetRowCellValue(i, "field_name")));
 
+                    // 下移, 上移: 行随之移动, 焦点跟随
+                    view.FocusedRowHandle = 1;
+                    Find<SimpleButton>(conf, "btnDown").PerformClick();
+                    Assert.Equal(new[] { "name", "price", "shop" }, Enumerable.Range(0, view.RowCount).Select(i => (string)view.GetRowCellValue(i, "field_name")));
+                    Assert.Equal(2, view.FocusedRowHandle);
+                    Find<SimpleButton>(conf, "btnUp").PerformClick();
+                    Assert.Equal(new[] { "name", "shop", "price" }, Enumerable.Range(0, view.RowCount).Select(i => (string)view.GetRowCellValue(i, "field_name")));
+
                     // F8 隐藏当前行
                     view.FocusedRowHandle = 1;
                     typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(Keys.F8) });
@@ -221,7 +229,7 @@ namespace JdLinkApp.Tests
         }
 
         [Fact]
-        public void SelectDialog_OkHandsBackPageData_ThatStillRefreshesAfterDispose()
+        public void SelectDialog_OkHandsBackPageData_ThatRefreshesTheOpenList()
         {
             DalmetiaFormsTests.RunSta(() =>
             {
@@ -235,8 +243,8 @@ namespace JdLinkApp.Tests
                 });
                 Assert.Equal(DialogResult.OK, dlg.ShowDialog());
                 Check();
-                // 确定后对话框已自行释放, 页数据仍交给调用方
-                Assert.True(dlg.IsDisposed);
+                // 确定后对话框关闭但未释放, 页数据交给调用方, 刷新作用于仍在的列表
+                Assert.False(dlg.IsDisposed);
                 Assert.Equal("流程获取", dlg.CrossPageData.sCaption);
                 Assert.Empty((JArray)dlg.CrossPageData.JsonData["WF_PROCESSES"]);
                 Assert.True(dlg.CrossPageData.RefreshPageAction(new System.Collections.Generic.List<string> { "流程A", "流程B" }));
@@ -246,6 +254,7 @@ namespace JdLinkApp.Tests
                 Assert.True(list.Height >= 2 * ((CheckedListBox)list.m_NavigatorWrapper).ItemHeight);
                 Assert.True(ok.Enabled && list.m_NavigatorWrapper.Enabled);
                 Assert.False(dlg.CrossPageData.RefreshPageAction(null));
+                dlg.Dispose();
             });
         }
     }

@@ -81,6 +81,10 @@ namespace JdLinkApp.Tests
                     dgv.EditingControl.Text = "a， b a";
                     dgv.EndEdit();
                     Assert.Equal("a,b", view.GetRowCellValue(1, "tags"));
+
+                    // 列已在分组里时再建分组
+                    view.CreateBands(new List<string> { "code" });
+                    Assert.Contains("code", view.VisibleColumns.Select(c => c.Name));
                 }
             });
         }

@@ -90,6 +90,8 @@ namespace JdLinkApp.Tests
                     date.SettingStdDateFormat();
                     date.SetDateStringEx("2026/12/10");
                     Assert.Equal("2026-12-10", date.GetDateStringEx());
+                    date.Properties.DisplayFormat.FormatString = "";   // 无显示格式: 按日期的默认写法
+                    Assert.Equal(date.DateTime.ToString(), date.GetDateStringEx());
                     date.SetDateStringEx("不是日期");
                     Assert.Null(date.EditValue);
 
@@ -212,13 +214,16 @@ namespace JdLinkApp.Tests
             [TypeConverter(typeof(OptionValuesTypeConvertor))]
             [OptionCollection("内销", "外销")]
             public dcosys.Dept Sale { get; set; }
+            [TypeConverter(typeof(OptionValuesTypeConvertor))]
+            [OptionCollection("现金", "转账")]
+            public dcosys.Dept Pay { get; set; }
         }
 
         private class Context : ITypeDescriptorContext
         {
             public object Instance { get; set; }
             public IContainer Container => null;
-            public PropertyDescriptor PropertyDescriptor => null;
+            public PropertyDescriptor PropertyDescriptor { get; set; }
             public void OnComponentChanged() { }
             public bool OnComponentChanging() => true;
             public object GetService(Type serviceType) => null;
@@ -229,6 +234,9 @@ namespace JdLinkApp.Tests
         {
             var values = new OptionValuesTypeConvertor().GetStandardValues(new Context { Instance = new Holder() });
             Assert.Equal(new[] { "内销", "外销", "(空)", "" }, values.Cast<CustomNameOption>().Select(o => o.Name));
+            // 第二个选项属性的下拉: 列它自己的选项
+            var pay = new Context { Instance = new Holder(), PropertyDescriptor = TypeDescriptor.GetProperties(typeof(Holder))["Pay"] };
+            Assert.Equal(new[] { "现金", "转账", "(空)", "" }, new OptionValuesTypeConvertor().GetStandardValues(pay).Cast<CustomNameOption>().Select(o => o.Name));
         }
     }
 }

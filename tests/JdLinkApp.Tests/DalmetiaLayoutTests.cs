@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
@@ -53,7 +54,14 @@ namespace JdLinkApp.Tests
                 Assert.True(factory.PerformClick("btnQuery"));
                 Assert.Equal(1, clicks);
                 Assert.False(factory.SetEnabled("none", false));
+                // 名字里没有 '_' 的项 (设计器的默认名) 不妨碍查找
+                layout.Root.AddItem(new LayoutControlItem { Name = "layoutControlItem1" }, null, InsertType.Bottom);
                 Assert.Same(layout.GetLayoutItem(name), layout.FindLayoutItemEx<LayoutControlItem>("txtName"));
+                Assert.Null(layout.FindLayoutItemEx<LayoutControlItem>("none"));
+                // 停用只停用, 控件仍在布局里
+                layout.SetControlEnableEx(name, false);
+                Assert.True(!name.Enabled && name.Visible && layout.GetLayoutItem(name).Visibility == LayoutVisibility.Always);
+                layout.SetControlEnableEx(name, true);
 
                 layout.GetLayoutItem(name).SetBackColorEx(Color.Red);
                 Assert.True(layout.GetLayoutItem(name).AppearanceItemCaption.BackColor.IsTrue(Color.FromArgb(255, 0, 0)));
@@ -133,6 +141,22 @@ namespace JdLinkApp.Tests
                     On(memo, "OnDragDrop", new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
                     Assert.Equal(new[] { "enter", "other \x1b", "edit abc", "drop a.txt" }, log);
                     Assert.True(memo.AllowDrop);
+
+                    // 文本框与按钮: 拖入时允许复制, 放下时才交出文件
+                    var button = new SimpleButton();
+                    button.BindEvent_DragFile(f => true, f => log.Add("button " + f));
+                    button.BindEvent_DragFileList(f => true, f => log.Add("button list " + f.Count));
+                    edit.BindEvent_DragFile(f => true, f => log.Add("edit " + f));
+                    foreach (Control target in new Control[] { button, edit })
+                    {
+                        var enterFile = new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.None);
+                        On(target, "OnDragEnter", enterFile);
+                        Assert.Equal(DragDropEffects.Copy, enterFile.Effect);
+                        Assert.Equal(4, log.Count);
+                    }
+                    On(button, "OnDragDrop", new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                    On(edit, "OnDragDrop", new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                    Assert.Equal(new[] { "button a.txt", "button list 2", "edit a.txt" }, log.Skip(4));
                 }
             });
         }

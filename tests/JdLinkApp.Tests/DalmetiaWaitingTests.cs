@@ -123,6 +123,9 @@ namespace JdLinkApp.Tests
             WaitFormDialog dialog = done.Task.Result;
             for (int i = 0; i < 200 && !dialog.IsDisposed; i++) Thread.Sleep(10);
             Assert.True(dialog.IsDisposed);
+            // 所做的事出错: 调用方从返回的任务得知
+            Task failed = SSM.OpenSSM_LockAsync(dlg => throw new InvalidOperationException("读取失败"));
+            Assert.Throws<AggregateException>(() => failed.Wait(5000));
         }
 
         [Fact]
@@ -141,6 +144,12 @@ namespace JdLinkApp.Tests
                 // 无事可做或事已做完: 也关闭并返回
                 Assert.True(WaitFormDialog.OpenWaitFormDialog(null).IsDisposed);
                 Assert.True(WaitFormDialog.OpenWaitFormDialog(dlg => Task.CompletedTask).IsDisposed);
+                // 所做的事出错: 对话框也关闭
+                WaitFormDialog failed = WaitFormDialog.OpenWaitFormDialog(dlg => throw new InvalidOperationException("读取失败"), bNoModal: true);
+                for (int i = 0; i < 100 && !failed.IsDisposed; i++) { Application.DoEvents(); Thread.Sleep(10); }
+                bool bClosed = failed.IsDisposed;
+                failed.Dispose();
+                Assert.True(bClosed);
             });
         }
 
@@ -183,6 +192,20 @@ namespace JdLinkApp.Tests
             nTries = 0;
             Assert.Equal("ok", ProjectTry.TrySafeCall_tryN(0, () => ++nTries < 2 ? throw new Exception() : "ok"));
             Assert.Equal(2, nTries);
+            // 值类型的结果: 出错也重试
+            nTries = 0;
+            Assert.Equal(5, ProjectTry.TrySafeCall_tryN(0, () => ++nTries < 3 ? throw new Exception() : 5));
+            Assert.Equal(3, nTries);
+            nTries = 0;
+            Assert.Equal(5, ProjectTry.TrySafeCallAsync_tryN(0, async () => { await Task.Yield(); return ++nTries < 3 ? throw new Exception() : 5; }).Result);
+            Assert.Equal(3, nTries);
+            // 异步重试: 两次之间等待而不占住调用线程
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            Task<bool> retried = ProjectTry.TrySafeCallAsync_tryN(1, () => Task.FromException(new Exception()), null, 1);
+            Task<int> retriedValue = ProjectTry.TrySafeCallAsync_tryN<int>(1, () => Task.FromException<int>(new Exception()), null, 1);
+            Assert.True(watch.ElapsedMilliseconds < 500, watch.ElapsedMilliseconds + " ms");
+            Assert.False(retried.Result);
+            Assert.Equal(0, retriedValue.Result);
         }
 
         [Fact]

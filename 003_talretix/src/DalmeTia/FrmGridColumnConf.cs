@@ -301,6 +301,12 @@ namespace dalmetia
             gridView1.SetRowCellValue(rh_change, "order", rh_old_order);
             gridView1.SetRowCellValue(rh, "order", rh_change_order);
 
+            // 表格不按 order 排序: 把行本身移到相邻位置
+            JArray actor_spec = gridControl1.DataSource as JArray;
+            JToken row = actor_spec[rh];
+            row.Remove();
+            actor_spec.Insert(rh_change, row);
+
             gridControl1.RefreshDataSource();
 
             gridView1.FocusedRowHandle = rh_change;

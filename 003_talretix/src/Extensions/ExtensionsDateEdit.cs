@@ -20,7 +20,7 @@ namespace dalmetia
         {
             System.DateTime date = instance.DateTime;
             string format = instance.Properties.DisplayFormat.FormatString;
-            return (string.IsNullOrEmpty(format) || format.Contains("{")) ? string.Format(format ?? "{0}", date) : date.ToString(format);
+            return (string.IsNullOrEmpty(format) || format.Contains("{")) ? string.Format(string.IsNullOrEmpty(format) ? "{0}" : format, date) : date.ToString(format);
         }
 
         /// <summary>

@@ -127,7 +127,7 @@ namespace dalmetia
                 }
             };
 
-            this.Dispose();
+            this.Close();
         }
 
         private void ViewWrapper(object task, EventArgs caller)

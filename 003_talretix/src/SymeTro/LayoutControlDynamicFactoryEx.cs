@@ -214,7 +214,7 @@ namespace dalmetia
         /// <returns></returns>
         public bool PerformClick(string strName)
         {
-            Button button = m_LayoutControl.FindControlEx<Button>(strName);
+            SimpleButton button = m_LayoutControl.FindControlEx<SimpleButton>(strName);
             if (button == null) return false;
             button.PerformClick();
             return true;

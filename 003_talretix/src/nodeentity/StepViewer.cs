@@ -198,6 +198,7 @@ namespace dalmetia
                 
                 
                 e.Graphics.DrawImage(bmp1, leftX, 0, (_b_width + (_b_width / 2)), Height);
+                b_content.Dispose();
                 b_content = new SolidBrush(fc);
                 e.Graphics.DrawString(i.ToString(), Font, b_content, polygon[0].X+(leftX+ 8), polygon[2].Y-8);
 
@@ -209,6 +210,9 @@ namespace dalmetia
 
                 e.Graphics.DrawString(instance.StepName, Font, b_content, b_margin, (Height - 6 - Font.Height*instance.StepName.Length), sf_v);
                 e.Graphics.DrawString(instance.StepDesc, Font, b_content, b_margin+ Font.Height, 8, sf_v);
+                // 每步画完即释放所建的图像, 画笔与格式
+                b_content.Dispose(); b_content_c.Dispose(); p0.Dispose(); p1.Dispose(); magicBrush.Dispose();
+                fm.Dispose(); sf_v.Dispose(); gr.Dispose(); bmp1.Dispose(); bg.Dispose();
 
 
             }

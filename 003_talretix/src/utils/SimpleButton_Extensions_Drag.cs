@@ -26,7 +26,8 @@ Delegate task_publisherWrapper = new DragEventHandler(
                 }
             });
 task.AllowDrop = true;
-task.DragEnter += (DragEventHandler)task_publisherWrapper;
+task.DragEnter += (sender, e) => e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : DragDropEffects.None;
+task.DragDrop += (DragEventHandler)task_publisherWrapper;
 }
 [MethodImpl(MethodImplOptions.NoInlining)]
 public static void BindEvent_DragFileList(this SimpleButton first, Func<List<string>, bool> b, Action<List<string>> tag)
@@ -43,7 +44,8 @@ Delegate first_paramWrapper = new DragEventHandler(
                 }
             });
 first.AllowDrop = true;
-first.DragEnter += (DragEventHandler)first_paramWrapper;
+first.DragEnter += (sender, e) => e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : DragDropEffects.None;
+first.DragDrop += (DragEventHandler)first_paramWrapper;
 }
 [MethodImpl(MethodImplOptions.NoInlining)]
  static SimpleButton_Extensions_Drag() {

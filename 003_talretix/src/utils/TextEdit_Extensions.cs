@@ -41,7 +41,8 @@ Delegate config_visitorWrapper = new DragEventHandler(
                 }
             });
 config.AllowDrop = true;
-config.DragEnter += (DragEventHandler)config_visitorWrapper;
+config.DragEnter += (sender, e) => e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : DragDropEffects.None;
+config.DragDrop += (DragEventHandler)config_visitorWrapper;
 }
 [MethodImpl(MethodImplOptions.NoInlining)]
 public static void BindEvent_SwitchToEnglishInput(this TextEdit def)

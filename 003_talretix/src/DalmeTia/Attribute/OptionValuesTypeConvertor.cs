@@ -47,7 +47,7 @@ namespace dalmetia
                 return true;
             }).ToList();
 
-            var property = props.Where(x => x.ReflectedType == context.Instance.GetType()).FirstOrDefault();
+            var property = props.Where(x => context.PropertyDescriptor == null || x.Name == context.PropertyDescriptor.Name).FirstOrDefault();
             if (property == null)
                 return base.GetStandardValues(context);
 

@@ -23,7 +23,7 @@ namespace dalmetia
 
         public static void SetControlEnableEx(this LayoutControl item, Control result, bool isconsumer)
         {
-            item.SetItemVisibleEx(result, isconsumer);
+            if (item.GetLayoutItem(result) is LayoutControlItem layoutItem) layoutItem.Enabled = isconsumer;
             result.Enabled = isconsumer;
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraLayout;
 
@@ -10,7 +11,7 @@ namespace dalmetia
         {
             LayoutControlGroup rootgroup = def.Root;
             var strItemName = connection;
-            return rootgroup.FindLayoutItem<T>(o => o.Name.Split('_')[1] == strItemName);
+            return rootgroup.FindLayoutItem<T>(o => o.Name.Split('_').ElementAtOrDefault(1) == strItemName);
         }
 
         public static LayoutControlItem FindLayoutItemByControlNameEx(this LayoutControl def, string reg)

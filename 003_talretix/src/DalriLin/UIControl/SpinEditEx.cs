@@ -207,7 +207,7 @@ namespace dalmetia
             m_leave = delegate
             {
             };
-            m_SpinEditControl.Properties.Appearance.BackColor = m_normalColor;
+            m_SpinEditControl.Properties.Appearance.ForeColor = m_normalColor;
             m_SpinEditControl.Leave += delegate (object sender, EventArgs e)
             {
                 m_leave(sender, e);

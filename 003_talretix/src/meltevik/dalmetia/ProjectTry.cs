@@ -142,7 +142,7 @@ namespace dalmetia
                     return true;
                 else
                 {
-                    System.Threading.Thread.Sleep(nextres * 1000);
+                    await System.Threading.Tasks.Task.Delay(nextres * 1000);
                 }
             }
 
@@ -164,7 +164,7 @@ namespace dalmetia
             {
                 T dotorder = default(T);
 
-                if ((dotorder = TrySafeCall(map, res)) != null)
+                if (TrySafeCall(() => { dotorder = map(); }, res) && dotorder != null)
                     return dotorder;
                 else
                 {
@@ -187,11 +187,11 @@ namespace dalmetia
             {
                 T dotorder = default(T);
 
-                if ((dotorder = await TrySafeCallAsync(reg, tag)) != null)
+                if (await TrySafeCallAsync(async () => { dotorder = await reg(); }, tag) && dotorder != null)
                     return dotorder;
                 else
                 {
-                    System.Threading.Thread.Sleep(last * 1000);
+                    await System.Threading.Tasks.Task.Delay(last * 1000);
                 }
             }
             return default(T);

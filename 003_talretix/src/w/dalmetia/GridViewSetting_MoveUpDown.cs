@@ -47,6 +47,8 @@ namespace dalmetia
         private static bool Swap<T>(GridView view, int from, int to)
         {
             System.Collections.Generic.IList<T> list = view.GridControl?.DataSource as System.Collections.Generic.IList<T>;
+            from = view.GetDataSourceRowIndex(from); // 行号换成数据源下标 (排序, 筛选后两者不同)
+            to = view.GetDataSourceRowIndex(to);
             if (list == null || from < 0 || to < 0 || from >= list.Count || to >= list.Count)
             {
                 return false;
@@ -55,7 +57,7 @@ namespace dalmetia
             list[from] = list[to];
             list[to] = row;
             view.RefreshData();
-            view.FocusedRowHandle = to;
+            view.FocusedRowHandle = view.GetRowHandle(to);
             return true;
         }
         static GridViewSetting_MoveUpDown()

@@ -106,7 +106,7 @@ namespace dalmetia
         /// <summary>
         /// 异步锁定页面，用于较长时间操作使界面锁定
         /// </summary>
-        public static void OpenSSM_LockAsync(Func<WaitFormDialog, Task> act, string strCaption = "请等待", string strDesc = "正在加载中...", bool useLoadForm = false)
+        public static Task OpenSSM_LockAsync(Func<WaitFormDialog, Task> act, string strCaption = "请等待", string strDesc = "正在加载中...", bool useLoadForm = false)
         {
             try
             {
@@ -143,7 +143,7 @@ namespace dalmetia
                 }
                 while (true);
 
-                Task.Run(async () =>
+                return Task.Run(async () =>
                 {
                     try
                     {
@@ -165,7 +165,7 @@ namespace dalmetia
             {
             }
 
-
+            return Task.CompletedTask;
         }
 
 

@@ -124,7 +124,7 @@ namespace dalmetia
             DateTime date = DateTime;
 
             string format = DateEditControl.Properties.DisplayFormat.FormatString;
-            string dateString = (string.IsNullOrEmpty(format) || format.Contains("{")) ? String.Format(format, date) : date.ToString(format);
+            string dateString = (string.IsNullOrEmpty(format) || format.Contains("{")) ? String.Format(string.IsNullOrEmpty(format) ? "{0}" : format, date) : date.ToString(format);
             return dateString;
         }
 

@@ -31,12 +31,18 @@ namespace dalmetia
                 SetCaption(this.CrossPageData.sCaption);
                 SetDesc(this.CrossPageData.sDesc);
             }
-            if (null != this.CrossPageData && null != this.CrossPageData.actDoing)
+            try
             {
-                await this.CrossPageData.actDoing(this);
+                if (null != this.CrossPageData && null != this.CrossPageData.actDoing)
+                {
+                    await this.CrossPageData.actDoing(this);
+                }
             }
-            await Task.Yield(); // 先让 Load 返回 (模态循环开始), 再关闭
-            this.CloseDialog();
+            finally
+            {
+                await Task.Yield(); // 先让 Load 返回 (模态循环开始), 再关闭; 出错也关闭, 异常仍交给界面线程
+                this.CloseDialog();
+            }
         }
         protected void SetCaption(String caption)
         {

@@ -21,9 +21,9 @@ namespace dalmetia
                     if (x.OwnerBand != null)
                     {
                         x.OwnerBand.FixedWidth = true;
-                        x.OwnerBand.Columns.Clear();
-
                         names.RemoveAll(  k => k==x.OwnerBand.Name);
+
+                        x.OwnerBand.Columns.Clear();
                     }
                 }
             }

@@ -146,7 +146,7 @@ namespace dalmetia
                 {
                     return;
                 }
-                object row = column.View.GetRow(e.ListSourceRowIndex);
+                object row = column.View.GetRow(column.View.GetRowHandle(e.ListSourceRowIndex));
                 if (e.IsGetData)
                 {
                     e.Value = checkedRows.Contains(row);
