@@ -118,6 +118,7 @@ namespace JdLinkApp.Tests
             Assert.Equal("d", browser.GetProperty("k", "d"));
             Assert.False(browser.SetProperty("", 1) || browser.SetProperty(null, 1) || browser.ExistProperty(""));
             Assert.Equal("d", browser.GetProperty(null, "d"));
+            Assert.Equal(EBrowserFingerPrint.eBrowserFingerPrint0, browser.GetFingerPrint()); // 未设置时
             browser.SetFingerPrint(EBrowserFingerPrint.eBrowserFingerPrint3);
             Assert.Equal(EBrowserFingerPrint.eBrowserFingerPrint3, browser.GetFingerPrint());
             browser.PrintUserData();

@@ -97,7 +97,7 @@ namespace dravoza
             }
         }
         public static void SetFingerPrint(this ChromiumWebBrowser browser, EBrowserFingerPrint eBrowserId) { browser.SetProperty(browser_finger_id, eBrowserId); }
-        public static EBrowserFingerPrint GetFingerPrint(this ChromiumWebBrowser browser) { return (EBrowserFingerPrint)browser.GetProperty(browser_finger_id, null); }
+        public static EBrowserFingerPrint GetFingerPrint(this ChromiumWebBrowser browser) { return (EBrowserFingerPrint)browser.GetProperty(browser_finger_id, EBrowserFingerPrint.eBrowserFingerPrint0); }
 
         
     }
