@@ -22,6 +22,7 @@ namespace CefSharp
     public interface IFrame
     {
         bool IsValid { get; }
+        bool IsMain { get; }
         string Name { get; }
         string Url { get; }
         Task<string> GetSourceAsync();
@@ -125,6 +126,7 @@ namespace CefSharp
         public void SendMouseClickEvent(int x, int y, MouseButtonType mouseButtonType, bool mouseUp, int clickCount, CefEventFlags modifiers) { }
 
         public bool IsValid { get { return true; } }
+        public bool IsMain { get { return true; } }
         public string Name { get { return ""; } }
         public Task<string> GetSourceAsync() { return Task.FromResult(Html); }
 

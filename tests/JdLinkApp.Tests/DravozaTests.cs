@@ -1,9 +1,12 @@
+using CefSharp;
 using CefSharp.WinForms;
 using dravoza;
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -49,7 +52,24 @@ namespace JdLinkApp.Tests
                 engine.WaitS(1);
                 Assert.Equal(3, server.Hits);
                 Assert.False(engine.WaitLoadFinished(server.Url + "never.html", 500));
+                // 主框架未加载完时一个子框架(iframe)加载完: 页面仍未加载完
+                var browser = engine.GetBrowser();
+                var frameLoadEnd = (EventHandler<FrameLoadEndEventArgs>)typeof(ChromiumWebBrowser).GetField("FrameLoadEnd", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(browser);
+                browser.BeginInvoke((Action)(() => frameLoadEnd(browser, new FrameLoadEndEventArgs { Frame = new SubFrame() })));
+                Assert.False(engine.WaitLoadFinished(server.Url + "never.html", 500));
             });
+        }
+
+        // 页面中的一个子框架
+        class SubFrame : IFrame
+        {
+            public bool IsValid { get { return true; } }
+            public bool IsMain { get { return false; } }
+            public string Name { get { return "sub"; } }
+            public string Url { get { return "about:blank"; } }
+            public Task<string> GetSourceAsync() { return Task.FromResult(""); }
+            public void ExecuteJavaScriptAsync(string code, string scriptUrl = "about:blank", int startLine = 1) { }
+            public Task<JavascriptResponse> EvaluateScriptAsync(string script, string scriptUrl = "about:blank", int startLine = 1) { return Task.FromResult(new JavascriptResponse()); }
         }
 
         [Fact]

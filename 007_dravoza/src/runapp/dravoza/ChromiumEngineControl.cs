@@ -76,7 +76,9 @@ namespace dravoza {
             if (browser.IsValid) {
                 ixnotia.Util.DebugInfo.Write("frame[" + browser.Name+"] load finished", "white");
             }
-            _event_LoadFinished.Set();
+            // 子框架(iframe)也会触发此事件, 只有主框架加载完才算页面加载完
+            if (browser.IsMain)
+                _event_LoadFinished.Set();
         }
         public bool WaitLoadFinished(string url, int wait_ms=10000)
         {
