@@ -246,14 +246,16 @@ namespace dravoza {
             }
             return get_scroll_cur_pos();
         }
-        public int scroll_multi_by_css(string css, int step_len = 500, int wait_time = 2) {
+        public int scroll_multi_by_css(string css, int step_len = 500, int wait_time = 2, int max_count = 100) {
             if (css.IsFalse())
                 return 0;
 
+            int n = 0;
             while (true) {
+                n += 1;
                 if (exist_css(css))
                     break;
-                if (is_arrived_bottom())//可能会加载不出来流畅名文件导致死循环
+                if (is_arrived_bottom() || (max_count > 0 && n > max_count))//可能会加载不出来流畅名文件导致死循环
                     break;
                 scroll_to_add(step_len);
                 show_load_progress_info();
