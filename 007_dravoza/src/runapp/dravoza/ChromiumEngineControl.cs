@@ -143,8 +143,9 @@ namespace dravoza {
             var html_page = string.Empty;
             
             System.Threading.Tasks.Task<string> task_xx = _browser.GetBrowser().MainFrame.GetSourceAsync();
-            task_xx.Wait(wait_time);
-            return task_xx.Result;
+            if (task_xx.Wait(wait_time))
+                html_page = task_xx.Result;
+            return html_page;
         }
         public string get_html(int wait_time = 10000, long frame_id = -1) {
             return GetPageSource(wait_time, frame_id);
