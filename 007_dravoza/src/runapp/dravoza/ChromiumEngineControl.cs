@@ -43,17 +43,22 @@ namespace dravoza {
         #endregion
         
         #region 3.cookie
+        // cookie访问器在浏览器线程上回调, 读写 _cookie_dct 都要加锁
         void visitor_SendCookie(Cookie obj)
         {
             var cookieName = obj.Name;
             var cookievalue = obj.Value;
             var cookieDomain  = obj.Domain;
-            _cookie_dct[cookieName] = cookievalue;
+            lock (_cookie_dct) {
+                _cookie_dct[cookieName] = cookievalue;
+            }
         }
         public string GetCookieStr()
         {
-            List<string> lstCookie = _cookie_dct.Keys.Cast<string>().Select(item => ( item + "=" + (_cookie_dct[item]))).ToList();
-            return string.Join("; ", lstCookie);
+            lock (_cookie_dct) {
+                List<string> lstCookie = _cookie_dct.Keys.Cast<string>().Select(item => ( item + "=" + (_cookie_dct[item]))).ToList();
+                return string.Join("; ", lstCookie);
+            }
         }
         public Dictionary<string, string> GetCookieDct()
         {
@@ -61,8 +66,10 @@ namespace dravoza {
         }
         public JObject GetCookieJson() {
             JObject cookie_json = new JObject();
-            foreach (var v in _cookie_dct.Keys) {
-                cookie_json[v] = _cookie_dct[v];
+            lock (_cookie_dct) {
+                foreach (var v in _cookie_dct.Keys) {
+                    cookie_json[v] = _cookie_dct[v];
+                }
             }
             return cookie_json;
 
