@@ -114,7 +114,8 @@ namespace dravoza {
         public string GetPageSource(int wait_time=10000, long frame_id=-1)
         {
             var html_page = string.Empty;
-            _event_GetHtmlFinished.Reset();
+            // 每次用新的事件: 上次超时的任务迟到完成时只触发它自己的事件
+            var event_GetHtmlFinished = _event_GetHtmlFinished = new ManualResetEvent(false);
             try {
                 System.Threading.Tasks.Task<String> task = null;
                 if(frame_id==-1)
@@ -128,7 +129,7 @@ namespace dravoza {
                     task.ContinueWith(t => {
                         if (!t.IsFaulted) {
                             html_page = t.Result;
-                            _event_GetHtmlFinished.Set();
+                            event_GetHtmlFinished.Set();
                         }
                         else {
                             DebugInfo.Write("failed!", "RED");
@@ -168,8 +169,8 @@ namespace dravoza {
         {
             JavascriptResponse ret_jsResp = null;
             try {
-                _event_ExecuteJavaScriptFinished.Reset();
-                _browser.GetBrowser().MainFrame.EvaluateScriptAsync(js_code, "about:blank", 1).ContinueWith (t=>{ret_jsResp = t.Result; _event_ExecuteJavaScriptFinished.Set(); });
+                var event_ExecuteJavaScriptFinished = _event_ExecuteJavaScriptFinished = new ManualResetEvent(false); // 同 GetPageSource
+                _browser.GetBrowser().MainFrame.EvaluateScriptAsync(js_code, "about:blank", 1).ContinueWith (t=>{ret_jsResp = t.Result; event_ExecuteJavaScriptFinished.Set(); });
                 WaitOneEventComm(EWaitEventType.e_ExecuteJavaScriptFinishedEvent, wait_time);
             }catch(Exception e) {
                 DebugInfo.TracePrint(e);
