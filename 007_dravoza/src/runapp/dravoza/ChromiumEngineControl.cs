@@ -43,17 +43,22 @@ namespace dravoza {
         #endregion
         
         #region 3.cookie
+        // cookie访问器在浏览器线程上回调, 读写 _cookie_dct 都要加锁
         void visitor_SendCookie(Cookie obj)
         {
             var cookieName = obj.Name;
             var cookievalue = obj.Value;
             var cookieDomain  = obj.Domain;
-            _cookie_dct[cookieName] = cookievalue;
+            lock (_cookie_dct) {
+                _cookie_dct[cookieName] = cookievalue;
+            }
         }
         public string GetCookieStr()
         {
-            List<string> lstCookie = _cookie_dct.Keys.Cast<string>().Select(item => ( item + "=" + (_cookie_dct[item]))).ToList();
-            return string.Join("; ", lstCookie);
+            lock (_cookie_dct) {
+                List<string> lstCookie = _cookie_dct.Keys.Cast<string>().Select(item => ( item + "=" + (_cookie_dct[item]))).ToList();
+                return string.Join("; ", lstCookie);
+            }
         }
         public Dictionary<string, string> GetCookieDct()
         {
@@ -61,8 +66,10 @@ namespace dravoza {
         }
         public JObject GetCookieJson() {
             JObject cookie_json = new JObject();
-            foreach (var v in _cookie_dct.Keys) {
-                cookie_json[v] = _cookie_dct[v];
+            lock (_cookie_dct) {
+                foreach (var v in _cookie_dct.Keys) {
+                    cookie_json[v] = _cookie_dct[v];
+                }
             }
             return cookie_json;
 
@@ -76,7 +83,9 @@ namespace dravoza {
             if (browser.IsValid) {
                 ixnotia.Util.DebugInfo.Write("frame[" + browser.Name+"] load finished", "white");
             }
-            _event_LoadFinished.Set();
+            // 子框架(iframe)也会触发此事件, 只有主框架加载完才算页面加载完
+            if (browser.IsMain)
+                _event_LoadFinished.Set();
         }
         public bool WaitLoadFinished(string url, int wait_ms=10000)
         {
@@ -105,7 +114,8 @@ namespace dravoza {
         public string GetPageSource(int wait_time=10000, long frame_id=-1)
         {
             var html_page = string.Empty;
-            _event_GetHtmlFinished.Reset();
+            // 每次用新的事件: 上次超时的任务迟到完成时只触发它自己的事件
+            var event_GetHtmlFinished = _event_GetHtmlFinished = new ManualResetEvent(false);
             try {
                 System.Threading.Tasks.Task<String> task = null;
                 if(frame_id==-1)
@@ -119,7 +129,7 @@ namespace dravoza {
                     task.ContinueWith(t => {
                         if (!t.IsFaulted) {
                             html_page = t.Result;
-                            _event_GetHtmlFinished.Set();
+                            event_GetHtmlFinished.Set();
                         }
                         else {
                             DebugInfo.Write("failed!", "RED");
@@ -141,8 +151,9 @@ namespace dravoza {
             var html_page = string.Empty;
             
             System.Threading.Tasks.Task<string> task_xx = _browser.GetBrowser().MainFrame.GetSourceAsync();
-            task_xx.Wait(wait_time);
-            return task_xx.Result;
+            if (task_xx.Wait(wait_time))
+                html_page = task_xx.Result;
+            return html_page;
         }
         public string get_html(int wait_time = 10000, long frame_id = -1) {
             return GetPageSource(wait_time, frame_id);
@@ -158,8 +169,8 @@ namespace dravoza {
         {
             JavascriptResponse ret_jsResp = null;
             try {
-                _event_ExecuteJavaScriptFinished.Reset();
-                _browser.GetBrowser().MainFrame.EvaluateScriptAsync(js_code, "about:blank", 1).ContinueWith (t=>{ret_jsResp = t.Result; _event_ExecuteJavaScriptFinished.Set(); });
+                var event_ExecuteJavaScriptFinished = _event_ExecuteJavaScriptFinished = new ManualResetEvent(false); // 同 GetPageSource
+                _browser.GetBrowser().MainFrame.EvaluateScriptAsync(js_code, "about:blank", 1).ContinueWith (t=>{ret_jsResp = t.Result; event_ExecuteJavaScriptFinished.Set(); });
                 WaitOneEventComm(EWaitEventType.e_ExecuteJavaScriptFinishedEvent, wait_time);
             }catch(Exception e) {
                 DebugInfo.TracePrint(e);
@@ -244,14 +255,16 @@ namespace dravoza {
             }
             return get_scroll_cur_pos();
         }
-        public int scroll_multi_by_css(string css, int step_len = 500, int wait_time = 2) {
+        public int scroll_multi_by_css(string css, int step_len = 500, int wait_time = 2, int max_count = 100) {
             if (css.IsFalse())
                 return 0;
 
+            int n = 0;
             while (true) {
+                n += 1;
                 if (exist_css(css))
                     break;
-                if (is_arrived_bottom())//可能会加载不出来流畅名文件导致死循环
+                if (is_arrived_bottom() || (max_count > 0 && n > max_count))//可能会加载不出来流畅名文件导致死循环
                     break;
                 scroll_to_add(step_len);
                 show_load_progress_info();
