@@ -28,7 +28,7 @@ namespace dalmetia
         {
             InitializeComponent();
 
-            this.xtraTabControl1.SelectedTabPageIndex = 1;
+            this.xtraTabControl1.SelectedTabPageIndex = 0;
         }
 
         private void OnBtnNextClick(object sender, EventArgs e)

@@ -194,7 +194,7 @@ namespace dalmetia
         {
             m_btnEdit.ForeColor = m_foreColor;
             Invalidate();
-            if (m_leave != null) m_leave(sender, e);
+            if (m_leave != null) m_leave(this, e);
         }
         private void OnEditSizeChanged(object sender, EventArgs e) { SetIdeaHeight(); }
 

@@ -127,7 +127,7 @@ namespace dalmetia
 
         private void OnGridView1CustomDrawRowIndicator(object sender, RowIndicatorCustomDrawEventArgs e)
         {
-            if (e.Info.RowHandle == GridControl.AutoFilterRowHandle)
+            if (e.Info.RowHandle < 0) // 自动筛选行, 列头, 分组行
                 return;
 
             e.Info.DisplayText = (e.RowHandle + 1).ToString();
@@ -182,6 +182,8 @@ namespace dalmetia
         }
         private void OnGridControl1KeyDown(object sender, KeyEventArgs e)
         {
+            if (gridView1.GetSelectedRows().Length == 0)
+                return;
             if (e.KeyCode == Keys.F7)
             {
                 int rh = gridView1.GetSelectedRows()[0];
@@ -267,6 +269,7 @@ namespace dalmetia
 
                 gridControl1.DataSource = JArray.FromObject(actor_spec.OrderBy(jObject => jObject["order"]));
                 gridControl1.RefreshDataSource();
+                jOrginal = (JArray)((JArray)gridControl1.DataSource).DeepClone(); // 排好的即为原样, 用户未改动时不报修改
 
             }
             else
@@ -287,6 +290,8 @@ namespace dalmetia
                 return;
             }
 
+            if (gridView1.GetSelectedRows().Length == 0)
+                return;
             int rh = gridView1.GetSelectedRows()[0];
 
             if (p == -1 && rh == 0)

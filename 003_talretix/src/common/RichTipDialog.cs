@@ -92,6 +92,7 @@ namespace dalmetia
                 ? DevExpress.XtraLayout.Utils.LayoutVisibility.Never : DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
             this._WriterVisitor.Visibility = tokenY == (int)EDialogButtonResult.eConfirmButtonSelect
                 ? DevExpress.XtraLayout.Utils.LayoutVisibility.Never : DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
+            this.Shown -= PopVisitor;
             if (tokenY == (int)EDialogButtonResult.eCloseButtonSelect)
                 this.Shown += PopVisitor;
             return this.ShowDialog() == DialogResult.OK;
@@ -146,6 +147,8 @@ namespace dalmetia
             {
                 this.m_ReaderVisitor.Dispose();
             }
+            if (disposing)
+                this._MockVisitor.Dispose();
             base.Dispose(disposing);
         }
 

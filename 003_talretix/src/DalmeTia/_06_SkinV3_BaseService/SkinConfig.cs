@@ -1,4 +1,5 @@
 using Newtonsoft.Json.Linq;
+using System.Linq;
 
 using System.ComponentModel.Design;
 
@@ -67,7 +68,7 @@ namespace dalmetia
             TaskMap.PopField(arr, ProcessModel.PopField("While", ProcessModel.PrintTemplate), TaskMap.ConcatModel);
             TaskMap.PopField(arr, ProcessModel.PopField("WXI", ProcessModel.PrintTemplate), TaskMap.ConcatModel);
 
-            SkinConfig.SkinJson = arr;
+            SkinConfig.SkinJson = new JArray(arr.Distinct(JToken.EqualityComparer)); // 同一皮肤只列一次
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -38,7 +38,7 @@ namespace dalmetia
         }
         public static object GetProperty(this TreeListNode node, object key, object val = null)
         {
-            if (IsEmptyKey(key) || !Bag(node).Contains(key))
+            if (IsEmptyKey(key) || !(node.Tag is Hashtable) || !Bag(node).Contains(key))
             {
                 return val;
             }
@@ -46,7 +46,7 @@ namespace dalmetia
         }
         public static bool ExistProperty(this TreeListNode node, object val)
         {
-            return !IsEmptyKey(val) && Bag(node).Contains(val);
+            return !IsEmptyKey(val) && node.Tag is Hashtable && Bag(node).Contains(val);
         }
         public static bool RemoveProperty(this TreeListNode node, object key)
         {

@@ -61,7 +61,7 @@ namespace dalmetia
                 {
                     info.IndicatorWidth = no__ord;
                 }
-                if (e.Info.DisplayText == "")
+                if (e.Info.DisplayText == "" && e.RowHandle >= 0)
                 {
                     e.Info.DisplayText = (e.RowHandle + 1).ToString();
                 }

@@ -42,6 +42,7 @@ namespace dalmetia
             finally
             {
                 main.CloseSSM();
+                manager.Dispose();
             }
         }
 
@@ -78,6 +79,7 @@ namespace dalmetia
             finally
             {
                 ssm.CloseSSM();
+                manager.Dispose();
             }
         }
 

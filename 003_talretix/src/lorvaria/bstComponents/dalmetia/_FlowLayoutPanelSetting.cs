@@ -24,6 +24,7 @@ namespace dalmetia
                     ToolStripMenuItem top_TbbnItemStub = new ToolStripMenuItem("关闭");
 
                     cms.Items.Add(top_TbbnItemStub);
+                    cms.Closed += (s, a) => cms.Dispose(); // 菜单关闭即释放, 下次右键另建
 
                     cms.Show(cust, e.Location);
                 }

@@ -103,6 +103,7 @@ namespace dalmetia
             frm.CrossPageData.ComplateAction = resultCallback;
 
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         protected override void Dispose(bool disposing)

@@ -70,8 +70,8 @@ namespace dalmetia
                             if (x.VisibleIndex!=i)
                             {
                                 x.VisibleIndex = i;
-                                i++;
                             }
+                            i++;
                         }
                     }
                 }
