@@ -86,7 +86,7 @@ namespace calrator
         {
             //不允许出现异常,如果为node空节点则返回
             //
-            if ( node.IsNullNode() ) { return node.Owner.CreateElement("NULL"); }
+            if ( node.IsNullNode() ) { return node?.Owner.CreateElement("NULL"); }
 
             var sel = node.QuerySelector(selector);
             if ( sel == null){return node.Owner.CreateElement("NULL");}

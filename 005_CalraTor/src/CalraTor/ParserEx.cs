@@ -48,7 +48,7 @@ namespace calrator
                     rtype = rtype.ToLower();
                     if (rtype == "css")
                     {
-                        path = (string)rule[1];
+                        path = (string)rule.ElementAtOrDefault(1);
                         if (string.IsNullOrEmpty(path) || sel.exist_css(path).IsFalse()) { continue; }
 
                         string attr = string.Empty;
@@ -85,13 +85,14 @@ namespace calrator
                             {
                                 throw new GotoFinally();
                             }
+                            ret_text = def_val; // 空文本又不许为空: 交给下一条规则
                         }
                     }
                     else if (rtype == "re")
                     {
                         if (rule.Length < 3)
                         {
-                            ReleaseInfo.WriteRedEx("规则格式错误, RE规格字段不够: {0}, {1}!", rule[0], rule[1]);
+                            ReleaseInfo.WriteRedEx("规则格式错误, RE规格字段不够: {0}, {1}!", rule[0], rule.ElementAtOrDefault(1));
                             continue;
                         }
 
@@ -122,6 +123,7 @@ namespace calrator
                             {
                                 throw new GotoFinally();
                             }
+                            ret_text = def_val; // 空文本又不许为空: 交给下一条规则
                         }
                     }
                     else
