@@ -1,4 +1,4 @@
-// 替身: 作者共享库 bstcs.Util 中 005_CalraTor 用到的工具 (正则, 彩色输出, 字符串/布尔/JSON 判断)
+// 替身: 作者共享库 bstcs.Util 中 calrator 用到的工具 (正则, 彩色输出, 字符串/布尔/JSON 判断)
 using Newtonsoft.Json.Linq;
 using System;
 using System.Text.RegularExpressions;

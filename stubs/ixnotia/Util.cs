@@ -1,4 +1,4 @@
-// 替身: 作者共享库 ixnotia.Util 中 007_dravoza 用到的工具 (调试输出到控制台, 序列, 字符串/数值判断)
+// 替身: 作者共享库 ixnotia.Util 中 dravoza 用到的工具 (调试输出到控制台, 序列, 字符串/数值判断)
 using System;
 using System.Collections.Generic;
 using System.Linq;
