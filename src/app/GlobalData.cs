@@ -8,14 +8,14 @@ namespace app {
     public class GlobalData
     {
         //产品对象信息
-        static Product2024Model m_Connection;
+        static Product2024Model m_ProductObj;
 
         #region Product Class
         //产品对象
         public static Product2024Model ProductObj
         {
-            get { return m_Connection; }
-            set { m_Connection = value; }
+            get { return m_ProductObj; }
+            set { m_ProductObj = value; }
         }
         #endregion
 
