@@ -7,12 +7,12 @@ using JdLinkApp.Exporters;
 namespace JdLinkApp.Mocks
 {
 
-    internal abstract class UtilsSpecification
+    internal abstract class Program
     {
         internal static object PatchField;
 
         #region Static Class 
-        static UtilsSpecification()
+        static Program()
         {
             WrapperSchemaImporter.SearchDispatcher();
             DescriptorRoleExporter.InterruptSpecification();
@@ -26,7 +26,7 @@ namespace JdLinkApp.Mocks
         {
             return true;
         }
-        internal static UtilsSpecification ConnectField()
+        internal static Program ConnectField()
         {
             return null;
         }
@@ -57,14 +57,14 @@ namespace JdLinkApp.Mocks
             MethodManager.ConcatInterceptor(MethodManager.CompareModel);
             ObserverManager.ConcatInterceptor(false, ObserverManager.GetModel);
             PrinterBridgeMock.ForgotRecord();
-            EventRules.ConcatInterceptor(AlgoRules.ConcatInterceptor(AlgoRules.CalcModel), new ResolveEventHandler(LoginGlobal), EventRules.InterruptModel);
+            EventRules.ConcatInterceptor(AlgoRules.ConcatInterceptor(AlgoRules.CalcModel), new ResolveEventHandler(CurrentDomain_AssemblyResolve), EventRules.InterruptModel);
             SerializerRules.ConcatInterceptor(ConnectionGetter.ConcatInterceptor(typeof(app.SM.Login.SplashScreen1).TypeHandle, ConnectionGetter.ChangeWrapper), SerializerRules.StopModel);
             app.AppUtils.Run();
             TemplateRules.ConcatInterceptor(app.FrmMain.GetRef(), TemplateRules.CountModel);
             AlgoManager.ConcatInterceptor(mutex, AlgoManager.AddModel);
         }
 
-        private static Assembly LoginGlobal(object last, object col)
+        private static Assembly CurrentDomain_AssemblyResolve(object sender, object args)
         {
             return null;
         }
