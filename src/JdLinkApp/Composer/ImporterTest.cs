@@ -23,7 +23,7 @@ namespace JdLinkApp.Composer
             JdLinkApp.Exporters.DescriptorRoleExporter.ExcludeSpecification();
             InterruptStub();
             StopStub();
-            _AnnotationTest = ConfigRules.ConcatInterceptor(StrategyRules.ConcatInterceptor(ConnectionGetter.ConcatInterceptor(typeof(ImporterTest).TypeHandle, ConnectionGetter.ChangeWrapper), StrategyRules.LoginModel), ConfigRules.MoveAnnotation);
+            _AnnotationTest = GetModulesProxy.GetModules(TypeAssemblyProxy.GetAssembly(GetTypeFromHandleProxy.GetTypeFromHandle(typeof(ImporterTest).TypeHandle, GetTypeFromHandleProxy.Instance), TypeAssemblyProxy.Instance), GetModulesProxy.Instance);
         }
 
         internal static bool GetStub() { return true; }

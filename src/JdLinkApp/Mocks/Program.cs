@@ -43,25 +43,25 @@ namespace JdLinkApp.Mocks
         private static void Main(string[] args)
         {
             WrapperSchemaImporter.SearchDispatcher();
-            string baseName = BaseGetter.ConcatInterceptor(ValManager.ConcatInterceptor(ValManager.ManageManager), BaseGetter.MoveModel);
-            string mutexName = RegManager.ConcatInterceptor(baseName, DescriptorRoleExporter.NewSpecification(19764), RegManager.LogoutInterceptor);
-            RefManager.ConcatInterceptor(AlgoGetter.ConcatInterceptor(DescriptorRoleExporter.NewSpecification(19802), baseName, DescriptorRoleExporter.NewSpecification(19818), mutexName, AlgoGetter.CalcUtils), DescriptorRoleExporter.NewSpecification(1406), RefManager.CompareManager);
+            string baseName = GetFileNameWithoutExtensionProxy.GetFileNameWithoutExtension(ExecutablePathProxy.GetExecutablePath(ExecutablePathProxy.Instance), GetFileNameWithoutExtensionProxy.Instance);
+            string mutexName = StringConcat2Proxy.Concat(baseName, DescriptorRoleExporter.NewSpecification(19764), StringConcat2Proxy.Instance);
+            DebugWriteLineProxy.WriteLine(StringConcat4Proxy.Concat(DescriptorRoleExporter.NewSpecification(19802), baseName, DescriptorRoleExporter.NewSpecification(19818), mutexName, StringConcat4Proxy.Instance), DescriptorRoleExporter.NewSpecification(1406), DebugWriteLineProxy.Instance);
             bool created = false;
             Mutex mutex = new Mutex(true, mutexName, out created);
-            if (GetterManager.ConcatInterceptor(created, GetterManager.MapInterceptor))
+            if (NotProxy.Not(created, NotProxy.Instance))
             {
-                CandidateRules.ConcatInterceptor(DescriptorRoleExporter.NewSpecification(19848), CandidateRules.DestroyModel);
-                MethodManager.ConcatInterceptor(MethodManager.FillModel);
+                MessageBoxShowProxy.Show(DescriptorRoleExporter.NewSpecification(19848), MessageBoxShowProxy.Instance);
+                ApplicationActionProxy.Invoke(ApplicationActionProxy.Exit);
                 return;
             }
-            MethodManager.ConcatInterceptor(MethodManager.CompareModel);
-            ObserverManager.ConcatInterceptor(false, ObserverManager.GetModel);
+            ApplicationActionProxy.Invoke(ApplicationActionProxy.EnableVisualStyles);
+            SetCompatibleTextRenderingDefaultProxy.SetCompatibleTextRenderingDefault(false, SetCompatibleTextRenderingDefaultProxy.Instance);
             PrinterBridgeMock.ForgotRecord();
-            EventRules.ConcatInterceptor(AlgoRules.ConcatInterceptor(AlgoRules.CalcModel), new ResolveEventHandler(CurrentDomain_AssemblyResolve), EventRules.InterruptModel);
-            SerializerRules.ConcatInterceptor(ConnectionGetter.ConcatInterceptor(typeof(app.SM.Login.SplashScreen1).TypeHandle, ConnectionGetter.ChangeWrapper), SerializerRules.StopModel);
+            AssemblyResolveProxy.AddAssemblyResolve(CurrentDomainProxy.GetCurrentDomain(CurrentDomainProxy.Instance), new ResolveEventHandler(CurrentDomain_AssemblyResolve), AssemblyResolveProxy.Instance);
+            ShowSplashFormProxy.ShowForm(GetTypeFromHandleProxy.GetTypeFromHandle(typeof(app.SM.Login.SplashScreen1).TypeHandle, GetTypeFromHandleProxy.Instance), ShowSplashFormProxy.Instance);
             app.AppUtils.Run();
-            TemplateRules.ConcatInterceptor(app.FrmMain.GetRef(), TemplateRules.CountModel);
-            AlgoManager.ConcatInterceptor(mutex, AlgoManager.AddModel);
+            ApplicationRunProxy.Run(app.FrmMain.GetRef(), ApplicationRunProxy.Instance);
+            ReleaseMutexProxy.ReleaseMutex(mutex, ReleaseMutexProxy.Instance);
         }
 
         private static Assembly CurrentDomain_AssemblyResolve(object sender, object args)

@@ -1,0 +1,11 @@
+using System.Threading;
+
+internal sealed class ReleaseMutexProxy
+{
+    internal static ReleaseMutexProxy Instance = new ReleaseMutexProxy();
+
+    internal static void ReleaseMutex(Mutex mutex, ReleaseMutexProxy proxy)
+    {
+        mutex.ReleaseMutex();
+    }
+}
