@@ -26,8 +26,8 @@ namespace app {
         #region Static Class 
         static GlobalData()
         {
-            DescriptorRoleExporter.InterruptSpecification();
-            DescriptorRoleExporter.ExcludeSpecification();
+            StringTable.InterruptSpecification();
+            StringTable.ExcludeSpecification();
         }
         #endregion
 

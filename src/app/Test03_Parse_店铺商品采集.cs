@@ -8,7 +8,7 @@ namespace app
         #region Static Class 
         static Test03_Parse_店铺商品采集()
         {
-            JdLinkApp.Exporters.DescriptorRoleExporter.InterruptSpecification();
+            JdLinkApp.Exporters.StringTable.InterruptSpecification();
             RestartResolver();
         }
         #endregion

@@ -43,7 +43,7 @@ namespace JdLinkApp.Tests
         [Fact]
         public void ClosingMainWindowReleasesMutex_SecondStartShowsMessageAndReturns()
         {
-            string suffix = (string)App.GetType("JdLinkApp.Exporters.DescriptorRoleExporter").GetMethod("NewSpecification", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { 19764 });
+            string suffix = (string)App.GetType("JdLinkApp.Exporters.StringTable").GetMethod("GetString", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { 19764 });
             string name = Path.GetFileNameWithoutExtension(Application.ExecutablePath) + suffix;
 
             // 正常启动: 主窗体载入首页, 关闭它则 Main 结束并释放互斥量

@@ -19,8 +19,8 @@ namespace JdLinkApp.Composer
         #region Static Class 
         static ImporterTest()
         {
-            JdLinkApp.Exporters.DescriptorRoleExporter.InterruptSpecification();
-            JdLinkApp.Exporters.DescriptorRoleExporter.ExcludeSpecification();
+            JdLinkApp.Exporters.StringTable.InterruptSpecification();
+            JdLinkApp.Exporters.StringTable.ExcludeSpecification();
             InterruptStub();
             StopStub();
             _AnnotationTest = GetModulesProxy.GetModules(TypeAssemblyProxy.GetAssembly(GetTypeFromHandleProxy.GetTypeFromHandle(typeof(ImporterTest).TypeHandle, GetTypeFromHandleProxy.Instance), TypeAssemblyProxy.Instance), GetModulesProxy.Instance);

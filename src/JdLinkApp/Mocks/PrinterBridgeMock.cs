@@ -4,7 +4,7 @@ using Newtonsoft.Json;
 using DataCollect.Models;
 using DataCollect.DAL;
 using JdLinkApp.Serialization;
-using static JdLinkApp.Exporters.DescriptorRoleExporter;
+using static JdLinkApp.Exporters.StringTable;
 
 namespace JdLinkApp.Mocks
 {

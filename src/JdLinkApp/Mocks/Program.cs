@@ -15,7 +15,7 @@ namespace JdLinkApp.Mocks
         static Program()
         {
             WrapperSchemaImporter.SearchDispatcher();
-            DescriptorRoleExporter.InterruptSpecification();
+            StringTable.InterruptSpecification();
             LogoutField();
             LogoutField();
         }
@@ -44,13 +44,13 @@ namespace JdLinkApp.Mocks
         {
             WrapperSchemaImporter.SearchDispatcher();
             string baseName = GetFileNameWithoutExtensionProxy.GetFileNameWithoutExtension(ExecutablePathProxy.GetExecutablePath(ExecutablePathProxy.Instance), GetFileNameWithoutExtensionProxy.Instance);
-            string mutexName = StringConcat2Proxy.Concat(baseName, DescriptorRoleExporter.NewSpecification(19764), StringConcat2Proxy.Instance);
-            DebugWriteLineProxy.WriteLine(StringConcat4Proxy.Concat(DescriptorRoleExporter.NewSpecification(19802), baseName, DescriptorRoleExporter.NewSpecification(19818), mutexName, StringConcat4Proxy.Instance), DescriptorRoleExporter.NewSpecification(1406), DebugWriteLineProxy.Instance);
+            string mutexName = StringConcat2Proxy.Concat(baseName, StringTable.GetString(19764), StringConcat2Proxy.Instance);
+            DebugWriteLineProxy.WriteLine(StringConcat4Proxy.Concat(StringTable.GetString(19802), baseName, StringTable.GetString(19818), mutexName, StringConcat4Proxy.Instance), StringTable.GetString(1406), DebugWriteLineProxy.Instance);
             bool created = false;
             Mutex mutex = new Mutex(true, mutexName, out created);
             if (NotProxy.Not(created, NotProxy.Instance))
             {
-                MessageBoxShowProxy.Show(DescriptorRoleExporter.NewSpecification(19848), MessageBoxShowProxy.Instance);
+                MessageBoxShowProxy.Show(StringTable.GetString(19848), MessageBoxShowProxy.Instance);
                 ApplicationActionProxy.Invoke(ApplicationActionProxy.Exit);
                 return;
             }

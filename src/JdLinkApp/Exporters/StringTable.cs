@@ -5,7 +5,7 @@ namespace JdLinkApp.Exporters
     /// <summary>
     /// 字符串解密与运行时钩子
     /// </summary>
-    internal static class DescriptorRoleExporter
+    internal static class StringTable
     {
         private static readonly Dictionary<int, string> m_Strings = new Dictionary<int, string>()
         {
@@ -16,7 +16,7 @@ namespace JdLinkApp.Exporters
             { 19848, "程序已经在运行中!" },
         };
 
-        internal static string NewSpecification(int nId)
+        internal static string GetString(int nId)
         {
             return m_Strings[nId];
         }
