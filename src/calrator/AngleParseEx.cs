@@ -96,20 +96,20 @@ namespace calrator
 
             var tag_lst = sel.get_multi(csspath);
 
-            JObject filter = (JObject)rule.Where(o => o.IsJObject() && ((JObject)o).GetStringValue("this", "") == "result").FirstOrDefault();
+            JObject result_rule = (JObject)rule.Where(o => o.IsJObject() && ((JObject)o).GetStringValue("this", "") == "result").FirstOrDefault();
 
             int n = -1;
             foreach (var tag in tag_lst)
             {
                 n++;
                 string temp_text = string.Empty;
-                if (filter == null)
+                if (result_rule == null)
                 {
                     temp_text = tag.GetText();
                 }
-                else if (filter.GetStringValue("type", "") == "attr")
+                else if (result_rule.GetStringValue("type", "") == "attr")
                 {
-                    var attr_name = filter.GetStringValue("attr_name", "");
+                    var attr_name = result_rule.GetStringValue("attr_name", "");
                     if (attr_name.IsTrue())
                     {
                         if (tag.exist_attr(attr_name).IsFalse()) { continue; }
@@ -157,10 +157,10 @@ namespace calrator
             //执行正则提取
             //
             (bool isMatched, string value) tuple = content.TryGroup(pattern, group_name);
-            bool b1 = tuple.isMatched;
+            bool isMatched = tuple.isMatched;
             temp_text = tuple.value;
 
-            if (b1)
+            if (isMatched)
             {
                 if (temp_text.IsFalse() && can_empty.IsFalse()) { return false; }
 

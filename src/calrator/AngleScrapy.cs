@@ -8,8 +8,8 @@ namespace calrator
     {
         public static IElement Selector(string html_content)
         {
-            HtmlParser parse = new HtmlParser();
-            return parse.ParseDocument(html_content).DocumentElement;
+            HtmlParser parser = new HtmlParser();
+            return parser.ParseDocument(html_content).DocumentElement;
         }
 
         protected static IElement CreateNullNode(IHtmlDocument doc)

@@ -117,8 +117,7 @@ namespace calrator
         {
             if ( node.IsNullNode() ) {return false;}
 
-            var b1 = node.HasAttribute(attr);
-            return b1;
+            return node.HasAttribute(attr);
         }
 
 
