@@ -12,12 +12,10 @@ namespace calrator
 	{
 		public static string GetHtml(string target_url)
 		{
-		    using (HttpWebResponse response = (HttpWebResponse)((HttpWebRequest)WebRequest.Create(target_url)).GetResponse())
+		    using (HttpWebResponse response = (HttpWebResponse)WebRequest.Create(target_url).GetResponse())
 		    using (StreamReader sr = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
 		    {
-		    string res_html = sr.ReadToEnd();
-
-		    return res_html;
+		    return sr.ReadToEnd();
 		    }
         }
 	}
