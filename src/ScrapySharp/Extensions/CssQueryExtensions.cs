@@ -39,17 +39,17 @@ namespace ScrapySharp.Extensions
         /// Select nodes using a CSS expression, you can also include multiple expressions separeted by comma
         /// <para>http://www.w3.org/TR/CSS2/selector.html</para>
         /// </summary>
-        /// <param name="sel_root"></param>
-        /// <param name="cssor_arr"></param>
+        /// <param name="node"></param>
+        /// <param name="expressions"></param>
         /// <returns></returns>
         public static IEnumerable<HtmlNode> CssSelectEx(
-            this HtmlNode sel_root, params string[] cssor_arr)
+            this HtmlNode node, params string[] expressions)
         {
             List<HtmlNode> list = new List<HtmlNode>();
-            foreach(var xpth in cssor_arr)
+            foreach(var part in expressions)
             {
-                string expression = xpth.Trim();
-                var items = CssSelectEx(sel_root, expression);
+                string expression = part.Trim();
+                var items = CssSelectEx(node, expression);
 
                 list.AddRange(items);
             }
@@ -80,9 +80,9 @@ namespace ScrapySharp.Extensions
             var tokenizer = new CssSelectorTokenizer();
             var tokens = tokenizer.Tokenize(expression);
 
-            var cssSelectorGetter = new CssSelectorExecutor<HtmlNode>(new List<HtmlNode> { node }, tokens.ToList(), new AgilityNavigationProvider());
+            var executor = new CssSelectorExecutor<HtmlNode>(new List<HtmlNode> { node }, tokens.ToList(), new AgilityNavigationProvider());
 
-            return cssSelectorGetter.GetElements();
+            return executor.GetElements();
         }
 
         /// <summary>
@@ -108,10 +108,10 @@ namespace ScrapySharp.Extensions
             var tokenizer = new CssSelectorTokenizer();
             var tokens = tokenizer.Tokenize(expression);
 
-            var cssSelectorGetter = new CssSelectorExecutor<HtmlNode>(new List<HtmlNode> { node }, tokens.ToList(), new AgilityNavigationProvider());
-            cssSelectorGetter.MatchAncestors = true;
+            var executor = new CssSelectorExecutor<HtmlNode>(new List<HtmlNode> { node }, tokens.ToList(), new AgilityNavigationProvider());
+            executor.MatchAncestors = true;
 
-            return cssSelectorGetter.GetElements();
+            return executor.GetElements();
         }
     }
 }
