@@ -34,9 +34,9 @@ namespace dravoza {
         #endregion
 
         #region 2.构造函数
-        public EngineControl(ChromiumWebBrowser broser)
+        public EngineControl(ChromiumWebBrowser browser)
         {
-            _browser = broser;
+            _browser = browser;
             _browser.FrameLoadEnd += _browser_FrameLoadEnd;
             _browser.AddressChanged += _browser_AddressChanged;
         }
@@ -44,11 +44,11 @@ namespace dravoza {
         
         #region 3.cookie
         // cookie访问器在浏览器线程上回调, 读写 _cookie_dct 都要加锁
-        void visitor_SendCookie(Cookie obj)
+        void visitor_SendCookie(Cookie cookie)
         {
-            var cookieName = obj.Name;
-            var cookievalue = obj.Value;
-            var cookieDomain  = obj.Domain;
+            var cookieName = cookie.Name;
+            var cookievalue = cookie.Value;
+            var cookieDomain  = cookie.Domain;
             lock (_cookie_dct) {
                 _cookie_dct[cookieName] = cookievalue;
             }
@@ -56,7 +56,7 @@ namespace dravoza {
         public string GetCookieStr()
         {
             lock (_cookie_dct) {
-                List<string> lstCookie = _cookie_dct.Keys.Cast<string>().Select(item => ( item + "=" + (_cookie_dct[item]))).ToList();
+                List<string> lstCookie = _cookie_dct.Keys.Select(item => ( item + "=" + (_cookie_dct[item]))).ToList();
                 return string.Join("; ", lstCookie);
             }
         }
@@ -67,8 +67,8 @@ namespace dravoza {
         public JObject GetCookieJson() {
             JObject cookie_json = new JObject();
             lock (_cookie_dct) {
-                foreach (var v in _cookie_dct.Keys) {
-                    cookie_json[v] = _cookie_dct[v];
+                foreach (var name in _cookie_dct.Keys) {
+                    cookie_json[name] = _cookie_dct[name];
                 }
             }
             return cookie_json;
@@ -79,12 +79,12 @@ namespace dravoza {
         #region 4.事件
         void _browser_FrameLoadEnd(object sender, FrameLoadEndEventArgs e)
         {
-            var browser = e.Frame;
-            if (browser.IsValid) {
-                ixnotia.Util.DebugInfo.Write("frame[" + browser.Name+"] load finished", "white");
+            var frame = e.Frame;
+            if (frame.IsValid) {
+                ixnotia.Util.DebugInfo.Write("frame[" + frame.Name+"] load finished", "white");
             }
             // 子框架(iframe)也会触发此事件, 只有主框架加载完才算页面加载完
-            if (browser.IsMain)
+            if (frame.IsMain)
                 _event_LoadFinished.Set();
         }
         public bool WaitLoadFinished(string url, int wait_ms=10000)
@@ -150,9 +150,9 @@ namespace dravoza {
         public string GetPageSource2(int wait_time = 10000, long frame_id = -1) {
             var html_page = string.Empty;
             
-            System.Threading.Tasks.Task<string> task_xx = _browser.GetBrowser().MainFrame.GetSourceAsync();
-            if (task_xx.Wait(wait_time))
-                html_page = task_xx.Result;
+            System.Threading.Tasks.Task<string> task = _browser.GetBrowser().MainFrame.GetSourceAsync();
+            if (task.Wait(wait_time))
+                html_page = task.Result;
             return html_page;
         }
         public string get_html(int wait_time = 10000, long frame_id = -1) {
