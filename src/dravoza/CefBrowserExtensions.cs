@@ -96,7 +96,7 @@ namespace dravoza
                 Console.WriteLine("--> key={0}, value={1}", de.Key, de.Value);
             }
         }
-        public static void SetFingerPrint(this ChromiumWebBrowser browser, EBrowserFingerPrint eBrowserId) { browser.SetProperty(browser_finger_id, eBrowserId); }
+        public static void SetFingerPrint(this ChromiumWebBrowser browser, EBrowserFingerPrint eFingerPrint) { browser.SetProperty(browser_finger_id, eFingerPrint); }
         public static EBrowserFingerPrint GetFingerPrint(this ChromiumWebBrowser browser) { return (EBrowserFingerPrint)browser.GetProperty(browser_finger_id, EBrowserFingerPrint.eBrowserFingerPrint0); }
 
         
