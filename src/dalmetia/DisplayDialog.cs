@@ -15,104 +15,104 @@ namespace dalmetia
 {
     public class DisplayDialog : XtraForm
     {
-        private IContainer _BaseWrapper;
+        private IContainer _Components;
 
-        private Timer _InvocationWrapper;
+        private Timer _CloseTimer;
 
-        private LabelControl queueWrapper;
+        private LabelControl messageLabel;
 
-        private LayoutControl m_RegWrapper;
+        private LayoutControl m_LayoutControl;
 
-        private LayoutControlGroup m_ThreadWrapper;
+        private LayoutControlGroup m_LayoutGroup;
 
-        private LayoutControlItem m_MappingWrapper;
+        private LayoutControlItem m_MessageItem;
 
         private static DisplayDialog SortFilter;
 
         public DisplayDialog()
         {
-            _BaseWrapper = new Container();
-            _InvocationWrapper = new Timer(_BaseWrapper);
-            queueWrapper = new LabelControl();
-            m_RegWrapper = new LayoutControl();
-            m_ThreadWrapper = new LayoutControlGroup();
-            m_MappingWrapper = new LayoutControlItem();
-            ((ISupportInitialize)m_RegWrapper).BeginInit();
-            m_RegWrapper.SuspendLayout();
+            _Components = new Container();
+            _CloseTimer = new Timer(_Components);
+            messageLabel = new LabelControl();
+            m_LayoutControl = new LayoutControl();
+            m_LayoutGroup = new LayoutControlGroup();
+            m_MessageItem = new LayoutControlItem();
+            ((ISupportInitialize)m_LayoutControl).BeginInit();
+            m_LayoutControl.SuspendLayout();
             SuspendLayout();
-            _InvocationWrapper.Interval = 1000;
-            _InvocationWrapper.Tick += ForgotVisitor;
-            queueWrapper.AutoSize = false;
-            queueWrapper.Location = new Point(12, 12);
-            queueWrapper.Name = "queueWrapper";
-            queueWrapper.Size = new Size(360, 66);
-            queueWrapper.StyleController = m_RegWrapper;
-            queueWrapper.TextAlign = ContentAlignment.MiddleCenter;
-            queueWrapper.Click += LogoutVisitor;
-            m_RegWrapper.Controls.Add(queueWrapper);
-            m_RegWrapper.Dock = DockStyle.Fill;
-            m_RegWrapper.Name = "m_RegWrapper";
-            m_RegWrapper.Root = m_ThreadWrapper;
-            m_ThreadWrapper.GroupBordersVisible = false;
-            m_ThreadWrapper.Items.AddRange(new BaseLayoutItem[] { m_MappingWrapper });
-            m_ThreadWrapper.TextVisible = false;
-            m_MappingWrapper.Control = queueWrapper;
-            m_MappingWrapper.TextVisible = false;
+            _CloseTimer.Interval = 1000;
+            _CloseTimer.Tick += OnCloseTimerTick;
+            messageLabel.AutoSize = false;
+            messageLabel.Location = new Point(12, 12);
+            messageLabel.Name = "queueWrapper";
+            messageLabel.Size = new Size(360, 66);
+            messageLabel.StyleController = m_LayoutControl;
+            messageLabel.TextAlign = ContentAlignment.MiddleCenter;
+            messageLabel.Click += OnMessageClick;
+            m_LayoutControl.Controls.Add(messageLabel);
+            m_LayoutControl.Dock = DockStyle.Fill;
+            m_LayoutControl.Name = "m_RegWrapper";
+            m_LayoutControl.Root = m_LayoutGroup;
+            m_LayoutGroup.GroupBordersVisible = false;
+            m_LayoutGroup.Items.AddRange(new BaseLayoutItem[] { m_MessageItem });
+            m_LayoutGroup.TextVisible = false;
+            m_MessageItem.Control = messageLabel;
+            m_MessageItem.TextVisible = false;
             ClientSize = new Size(384, 90);
-            Controls.Add(m_RegWrapper);
+            Controls.Add(m_LayoutControl);
             FormBorderStyle = FormBorderStyle.FixedToolWindow;
             KeyPreview = true;
             Name = "DisplayDialog";
             StartPosition = FormStartPosition.Manual;
             Text = "提示";
-            ((ISupportInitialize)m_RegWrapper).EndInit();
-            m_RegWrapper.ResumeLayout(false);
+            ((ISupportInitialize)m_LayoutControl).EndInit();
+            m_LayoutControl.ResumeLayout(false);
             ResumeLayout(false);
-            LoginVisitor();
+            InitDialog();
         }
 
-        public bool Setting(string key, int mode = 2)
+        public bool Setting(string message, int mode = 2)
         {
-            queueWrapper.Text = key;
+            messageLabel.Text = message;
             // eCloseButtonSelect: 只作显示, 到时自动关闭; 否则等用户点击消息确认
             if (mode == (int)EDialogButtonResult.eCloseButtonSelect)
             {
-                Shown += InitVisitor;
+                Shown += OnFormShown;
             }
             return ShowDialog() == DialogResult.OK;
         }
 
-        private void InitVisitor(object sender, EventArgs e)
+        private void OnFormShown(object sender, EventArgs e)
         {
-            _InvocationWrapper.Enabled = true;
+            _CloseTimer.Enabled = true;
         }
 
-        private void LogoutVisitor(object sender, EventArgs e)
+        private void OnMessageClick(object sender, EventArgs e)
         {
             base.DialogResult = DialogResult.OK;
         }
 
-        private void ForgotVisitor(object sender, EventArgs e)
+        private void OnCloseTimerTick(object sender, EventArgs e)
         {
-            _InvocationWrapper.Enabled = false;
+            _CloseTimer.Enabled = false;
             base.DialogResult = DialogResult.Cancel;
         }
 
         public void SetFontSize(float size)
         {
-            m_RegWrapper.Font = new Font(m_RegWrapper.Font.Name, size);
+            m_LayoutControl.Font = new Font(m_LayoutControl.Font.Name, size);
         }
 
         protected override void Dispose(bool disposing)
         {
             if (disposing)
             {
-                _BaseWrapper.Dispose();
+                _Components.Dispose();
             }
             base.Dispose(disposing);
         }
 
-        private void LoginVisitor()
+        private void InitDialog()
         {
             EventBridge.ConnectExporter();
             base.Location = new Point(300, 100);
@@ -120,8 +120,8 @@ namespace dalmetia
             {
                 ConfigHelper.Mapping().IpLists = new cli.ArrayList();
             }
-            queueWrapper.Text = "开始获取数据";
-            m_MappingWrapper.MaxSize = queueWrapper.Size;
+            messageLabel.Text = "开始获取数据";
+            m_MessageItem.MaxSize = messageLabel.Size;
         }
 
         static DisplayDialog()
