@@ -61,7 +61,7 @@ namespace dalmetia
 
         private sealed class SaveContext
         {
-            public string m_SerializerStub;
+            public string m_Text;
 
             internal static SaveContext SetupRule;
 
@@ -69,9 +69,9 @@ namespace dalmetia
             {
             }
 
-            internal void LogoutMethod(string strValue)
+            internal void SetText(string text)
             {
-                m_SerializerStub = strValue;
+                m_Text = text;
             }
 
             static SaveContext()
@@ -101,27 +101,27 @@ namespace dalmetia
             }
         }
 
-        private SCrossPageData _IteratorWrapper;
+        private SCrossPageData _CrossPageData;
 
-        private IContainer m_ValWrapper;
+        private IContainer m_Components;
 
-        private LayoutControl broadcasterWrapper;
+        private LayoutControl layoutControl;
 
-        private LayoutControlGroup proxyWrapper;
+        private LayoutControlGroup layoutGroup;
 
-        private MemoEdit _ParserWrapper;
+        private MemoEdit _ContentMemo;
 
-        private LayoutControlItem classWrapper;
+        private LayoutControlItem contentItem;
 
-        private SimpleButton resolverWrapper;
+        private SimpleButton cancelButton;
 
-        private SimpleButton m_GlobalWrapper;
+        private SimpleButton m_OkButton;
 
-        private LayoutControlItem m_SchemaWrapper;
+        private LayoutControlItem m_OkButtonItem;
 
-        private LayoutControlItem _IndexerWrapper;
+        private LayoutControlItem _CancelButtonItem;
 
-        private EmptySpaceItem _MapperWrapper;
+        private EmptySpaceItem _EmptySpaceItem;
 
         internal static FrmContentDialog AwakeFilter;
 
@@ -129,42 +129,42 @@ namespace dalmetia
         {
             get
             {
-                return _IteratorWrapper;
+                return _CrossPageData;
             }
             set
             {
-                _IteratorWrapper = value;
+                _CrossPageData = value;
             }
         }
 
         public FrmContentDialog()
         {
-            FindVisitor();
-            CountVisitor();
+            InitializeComponent();
+            BindButtonEvents();
         }
 
-        private void StopVisitor(object sender, EventArgs e)
+        private void OnCancelClick(object sender, EventArgs e)
         {
             base.DialogResult = DialogResult.Cancel;
         }
 
-        private void ConnectVisitor()
+        private void LoadCrossPageData()
         {
             this.Text = CrossPageData.Title;
-            classWrapper.Text = CrossPageData.TipText;
-            classWrapper.TextVisible = !string.IsNullOrEmpty(CrossPageData.TipText);
-            _ParserWrapper.Text = CrossPageData.Content;
+            contentItem.Text = CrossPageData.TipText;
+            contentItem.TextVisible = !string.IsNullOrEmpty(CrossPageData.TipText);
+            _ContentMemo.Text = CrossPageData.Content;
         }
 
         private void CompareVisitor(object sender, EventArgs e)
         {
             new SaveContext
             {
-                m_SerializerStub = CrossPageData.Title
-            }.LogoutMethod(_ParserWrapper.Text);
+                m_Text = CrossPageData.Title
+            }.SetText(_ContentMemo.Text);
         }
 
-        private void CloneVisitor(object sender, EventArgs e)
+        private void OnOkClick(object sender, EventArgs e)
         {
             base.DialogResult = DialogResult.OK;
         }
@@ -179,16 +179,16 @@ namespace dalmetia
                     Title = title,
                     TipText = tipText,
                     Content = content,
-                    RefreshPageAction = context.LogoutMethod
+                    RefreshPageAction = context.SetText
                 };
-                dialog.ConnectVisitor();
+                dialog.LoadCrossPageData();
                 if (dialog.ShowDialog() != DialogResult.OK)
                 {
                     return null;
                 }
-                dialog.CrossPageData.RefreshPageAction(dialog._ParserWrapper.Text);
+                dialog.CrossPageData.RefreshPageAction(dialog._ContentMemo.Text);
             }
-            return context.m_SerializerStub;
+            return context.m_Text;
         }
 
         public static col::List<string> GetInputList(string title, string tipText, string content = "")
@@ -205,116 +205,116 @@ namespace dalmetia
         {
             if (disposing)
             {
-                m_ValWrapper.Dispose();
+                m_Components.Dispose();
             }
             base.Dispose(disposing);
         }
 
-        private void FindVisitor()
+        private void InitializeComponent()
         {
-            this.m_ValWrapper = new Container();
-            this.broadcasterWrapper = new LayoutControl();
-            this._ParserWrapper = new MemoEdit();
-            this.resolverWrapper = new SimpleButton();
-            this.m_GlobalWrapper = new SimpleButton();
-            this.proxyWrapper = new LayoutControlGroup();
-            this.classWrapper = new LayoutControlItem();
-            this.m_SchemaWrapper = new LayoutControlItem();
-            this._IndexerWrapper = new LayoutControlItem();
-            this._MapperWrapper = new EmptySpaceItem();
-            ((ISupportInitialize)(this.broadcasterWrapper)).BeginInit();
-            this.broadcasterWrapper.SuspendLayout();
+            this.m_Components = new Container();
+            this.layoutControl = new LayoutControl();
+            this._ContentMemo = new MemoEdit();
+            this.cancelButton = new SimpleButton();
+            this.m_OkButton = new SimpleButton();
+            this.layoutGroup = new LayoutControlGroup();
+            this.contentItem = new LayoutControlItem();
+            this.m_OkButtonItem = new LayoutControlItem();
+            this._CancelButtonItem = new LayoutControlItem();
+            this._EmptySpaceItem = new EmptySpaceItem();
+            ((ISupportInitialize)(this.layoutControl)).BeginInit();
+            this.layoutControl.SuspendLayout();
             this.SuspendLayout();
             // 
             // broadcasterWrapper
             // 
-            this.broadcasterWrapper.Controls.Add(this._ParserWrapper);
-            this.broadcasterWrapper.Controls.Add(this.m_GlobalWrapper);
-            this.broadcasterWrapper.Controls.Add(this.resolverWrapper);
-            this.broadcasterWrapper.Dock = DockStyle.Fill;
-            this.broadcasterWrapper.Name = "broadcasterWrapper";
-            this.broadcasterWrapper.Root = this.proxyWrapper;
-            this.broadcasterWrapper.Size = new System.Drawing.Size(404, 281);
+            this.layoutControl.Controls.Add(this._ContentMemo);
+            this.layoutControl.Controls.Add(this.m_OkButton);
+            this.layoutControl.Controls.Add(this.cancelButton);
+            this.layoutControl.Dock = DockStyle.Fill;
+            this.layoutControl.Name = "broadcasterWrapper";
+            this.layoutControl.Root = this.layoutGroup;
+            this.layoutControl.Size = new System.Drawing.Size(404, 281);
             // 
             // _ParserWrapper
             // 
-            this._ParserWrapper.Location = new System.Drawing.Point(12, 32);
-            this._ParserWrapper.Name = "_ParserWrapper";
-            this._ParserWrapper.Size = new System.Drawing.Size(380, 205);
-            this._ParserWrapper.StyleController = this.broadcasterWrapper;
-            this._ParserWrapper.TabIndex = 0;
+            this._ContentMemo.Location = new System.Drawing.Point(12, 32);
+            this._ContentMemo.Name = "_ParserWrapper";
+            this._ContentMemo.Size = new System.Drawing.Size(380, 205);
+            this._ContentMemo.StyleController = this.layoutControl;
+            this._ContentMemo.TabIndex = 0;
             // 
             // m_GlobalWrapper
             // 
-            this.m_GlobalWrapper.Location = new System.Drawing.Point(236, 247);
-            this.m_GlobalWrapper.Name = "m_GlobalWrapper";
-            this.m_GlobalWrapper.Size = new System.Drawing.Size(75, 22);
-            this.m_GlobalWrapper.StyleController = this.broadcasterWrapper;
-            this.m_GlobalWrapper.TabIndex = 1;
-            this.m_GlobalWrapper.Text = "确定";
+            this.m_OkButton.Location = new System.Drawing.Point(236, 247);
+            this.m_OkButton.Name = "m_GlobalWrapper";
+            this.m_OkButton.Size = new System.Drawing.Size(75, 22);
+            this.m_OkButton.StyleController = this.layoutControl;
+            this.m_OkButton.TabIndex = 1;
+            this.m_OkButton.Text = "确定";
             // 
             // resolverWrapper
             // 
-            this.resolverWrapper.Location = new System.Drawing.Point(317, 247);
-            this.resolverWrapper.Name = "resolverWrapper";
-            this.resolverWrapper.Size = new System.Drawing.Size(75, 22);
-            this.resolverWrapper.StyleController = this.broadcasterWrapper;
-            this.resolverWrapper.TabIndex = 2;
-            this.resolverWrapper.Text = "取消";
+            this.cancelButton.Location = new System.Drawing.Point(317, 247);
+            this.cancelButton.Name = "resolverWrapper";
+            this.cancelButton.Size = new System.Drawing.Size(75, 22);
+            this.cancelButton.StyleController = this.layoutControl;
+            this.cancelButton.TabIndex = 2;
+            this.cancelButton.Text = "取消";
             // 
             // proxyWrapper
             // 
-            this.proxyWrapper.GroupBordersVisible = false;
-            this.proxyWrapper.Items.AddRange(new BaseLayoutItem[] {
-            this.classWrapper,
-            this._MapperWrapper,
-            this.m_SchemaWrapper,
-            this._IndexerWrapper});
-            this.proxyWrapper.Name = "proxyWrapper";
-            this.proxyWrapper.TextVisible = false;
+            this.layoutGroup.GroupBordersVisible = false;
+            this.layoutGroup.Items.AddRange(new BaseLayoutItem[] {
+            this.contentItem,
+            this._EmptySpaceItem,
+            this.m_OkButtonItem,
+            this._CancelButtonItem});
+            this.layoutGroup.Name = "proxyWrapper";
+            this.layoutGroup.TextVisible = false;
             // 
             // classWrapper
             // 
-            this.classWrapper.Control = this._ParserWrapper;
-            this.classWrapper.Name = "classWrapper";
-            this.classWrapper.TextLocation = DevExpress.Utils.Locations.Top;
+            this.contentItem.Control = this._ContentMemo;
+            this.contentItem.Name = "classWrapper";
+            this.contentItem.TextLocation = DevExpress.Utils.Locations.Top;
             // 
             // _MapperWrapper
             // 
-            this._MapperWrapper.Name = "_MapperWrapper";
+            this._EmptySpaceItem.Name = "_MapperWrapper";
             // 
             // m_SchemaWrapper
             // 
-            this.m_SchemaWrapper.Control = this.m_GlobalWrapper;
-            this.m_SchemaWrapper.Name = "m_SchemaWrapper";
-            this.m_SchemaWrapper.TextVisible = false;
+            this.m_OkButtonItem.Control = this.m_OkButton;
+            this.m_OkButtonItem.Name = "m_SchemaWrapper";
+            this.m_OkButtonItem.TextVisible = false;
             // 
             // _IndexerWrapper
             // 
-            this._IndexerWrapper.Control = this.resolverWrapper;
-            this._IndexerWrapper.Name = "_IndexerWrapper";
-            this._IndexerWrapper.TextVisible = false;
+            this._CancelButtonItem.Control = this.cancelButton;
+            this._CancelButtonItem.Name = "_IndexerWrapper";
+            this._CancelButtonItem.TextVisible = false;
             // 
             // FrmContentDialog
             // 
-            this.CancelButton = this.resolverWrapper;
+            this.CancelButton = this.cancelButton;
             this.ClientSize = new System.Drawing.Size(404, 281);
-            this.Controls.Add(this.broadcasterWrapper);
+            this.Controls.Add(this.layoutControl);
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "FrmContentDialog";
             this.StartPosition = FormStartPosition.CenterParent;
-            ((ISupportInitialize)(this.broadcasterWrapper)).EndInit();
-            this.broadcasterWrapper.ResumeLayout(false);
+            ((ISupportInitialize)(this.layoutControl)).EndInit();
+            this.layoutControl.ResumeLayout(false);
             this.ResumeLayout(false);
         }
 
-        private void CountVisitor()
+        private void BindButtonEvents()
         {
             EventBridge.ConnectExporter();
-            EventBridge.CalcExporter(resolverWrapper, StopVisitor);
+            EventBridge.CalcExporter(cancelButton, OnCancelClick);
             EventBridge.ConnectExporter();
-            EventBridge.CalcExporter(m_GlobalWrapper, CloneVisitor);
+            EventBridge.CalcExporter(m_OkButton, OnOkClick);
         }
 
         static FrmContentDialog()
