@@ -8,48 +8,48 @@ namespace dalmetia
 {
     public partial class RichTipDialog : DevExpress.XtraEditors.XtraForm
     {
-        private System.ComponentModel.IContainer m_ReaderVisitor = null;
+        private System.ComponentModel.IContainer m_Components = null;
 
-        private string _OkVisitor;
-        private string _CancelVisitor;
+        private string _OkText;
+        private string _CancelText;
 
-        private Timer _MockVisitor;
+        private Timer _CloseTimer;
 
-        LabelControl _AlgoVisitor;
+        LabelControl _OverlayLabel;
 
-        private DevExpress.XtraLayout.LayoutControl m_RepositoryVisitor;
-        private DevExpress.XtraLayout.LayoutControlGroup _FilterVisitor;
-        private DevExpress.XtraLayout.LayoutControlItem _ClientVisitor;
-        private DevExpress.XtraEditors.SimpleButton m_SystemVisitor;
-        private DevExpress.XtraEditors.SimpleButton descriptorVisitor;
-        private DevExpress.XtraLayout.LayoutControl _IdentifierVisitor;
-        private DevExpress.XtraLayout.LayoutControlGroup _CollectionVisitor;
-        private DevExpress.XtraLayout.LayoutControlItem issuerVisitor;
-        private DevExpress.XtraLayout.LayoutControlItem _WriterVisitor;
-        private DevExpress.XtraLayout.EmptySpaceItem m_AnnotationVisitor;
-        private DevExpress.XtraLayout.EmptySpaceItem _PublisherVisitor;
-        private DevExpress.XtraLayout.SimpleSeparator _TokenizerVisitor;
+        private DevExpress.XtraLayout.LayoutControl m_TextLayout;
+        private DevExpress.XtraLayout.LayoutControlGroup _TextGroup;
+        private DevExpress.XtraLayout.LayoutControlItem _TextItem;
+        private DevExpress.XtraEditors.SimpleButton m_CloseButton;
+        private DevExpress.XtraEditors.SimpleButton okButton;
+        private DevExpress.XtraLayout.LayoutControl _ButtonLayout;
+        private DevExpress.XtraLayout.LayoutControlGroup _ButtonGroup;
+        private DevExpress.XtraLayout.LayoutControlItem okButtonItem;
+        private DevExpress.XtraLayout.LayoutControlItem _CloseButtonItem;
+        private DevExpress.XtraLayout.EmptySpaceItem m_LeftSpaceItem;
+        private DevExpress.XtraLayout.EmptySpaceItem _RightSpaceItem;
+        private DevExpress.XtraLayout.SimpleSeparator _Separator;
 
         public string OkBtnText
         {
             get
             {
-                return this.descriptorVisitor.Text;
+                return this.okButton.Text;
             }
             set
             {
-                this.descriptorVisitor.Text = value;
+                this.okButton.Text = value;
             }
         }
         public string CloseBtnText
         {
             get
             {
-                return this.m_SystemVisitor.Text;
+                return this.m_CloseButton.Text;
             }
             set
             {
-                this.m_SystemVisitor.Text = value;
+                this.m_CloseButton.Text = value;
             }
         }
 
@@ -59,42 +59,42 @@ namespace dalmetia
             // Required for Windows Form Designer support
             //
             InitializeComponent();
-            this.issuerVisitor.TextVisible = false;
+            this.okButtonItem.TextVisible = false;
 
 
-            this.descriptorVisitor.Click += (s, e) => RateVisitor();
-            this.m_SystemVisitor.Click += (s, e) => RateVisitor();
+            this.okButton.Click += (s, e) => HideDialog();
+            this.m_CloseButton.Click += (s, e) => HideDialog();
 
-            this._OkVisitor = this.descriptorVisitor.Text;
-            this._CancelVisitor = this.m_SystemVisitor.Text;
+            this._OkText = this.okButton.Text;
+            this._CancelText = this.m_CloseButton.Text;
 
-            this._MockVisitor = new Timer();
-            this._MockVisitor.Interval = 1000;
-            this._MockVisitor.Tick += CreateVisitor;
+            this._CloseTimer = new Timer();
+            this._CloseTimer.Interval = 1000;
+            this._CloseTimer.Tick += OnCloseTimerTick;
 
-            this._AlgoVisitor = new LabelControl();
-            this._AlgoVisitor.Size = new Size(100, 90);
-            this._AlgoVisitor.Font = new Font(this._AlgoVisitor.Font.Name, 16);
-            this._AlgoVisitor.ForeColor = Color.White;
-            this._AlgoVisitor.BackColor = Color.FromArgb(90, 90, 90);
-            this._AlgoVisitor.Location = new Point(
-                (this.Width - this._AlgoVisitor.Width) / 2, 
+            this._OverlayLabel = new LabelControl();
+            this._OverlayLabel.Size = new Size(100, 90);
+            this._OverlayLabel.Font = new Font(this._OverlayLabel.Font.Name, 16);
+            this._OverlayLabel.ForeColor = Color.White;
+            this._OverlayLabel.BackColor = Color.FromArgb(90, 90, 90);
+            this._OverlayLabel.Location = new Point(
+                (this.Width - this._OverlayLabel.Width) / 2, 
                 10);
-            this.Controls.Add(this._AlgoVisitor);
-            this._AlgoVisitor.BringToFront();
+            this.Controls.Add(this._OverlayLabel);
+            this._OverlayLabel.BringToFront();
         }
 
-        public bool Setting(string spec, int tokenY = 2)
+        public bool Setting(string message, int mode = 2)
         {
-            this.m_TextVisitor.Text = spec;
+            this.m_TextLabel.Text = message;
             // 按钮: eConfirmButtonSelect 只显示确定, eCloseButtonSelect 只显示关闭 (到时自动关闭), 其余两个都显示
-            this.issuerVisitor.Visibility = tokenY == (int)EDialogButtonResult.eCloseButtonSelect
+            this.okButtonItem.Visibility = mode == (int)EDialogButtonResult.eCloseButtonSelect
                 ? DevExpress.XtraLayout.Utils.LayoutVisibility.Never : DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
-            this._WriterVisitor.Visibility = tokenY == (int)EDialogButtonResult.eConfirmButtonSelect
+            this._CloseButtonItem.Visibility = mode == (int)EDialogButtonResult.eConfirmButtonSelect
                 ? DevExpress.XtraLayout.Utils.LayoutVisibility.Never : DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
-            this.Shown -= PopVisitor;
-            if (tokenY == (int)EDialogButtonResult.eCloseButtonSelect)
-                this.Shown += PopVisitor;
+            this.Shown -= OnFormShown;
+            if (mode == (int)EDialogButtonResult.eCloseButtonSelect)
+                this.Shown += OnFormShown;
             return this.ShowDialog() == DialogResult.OK;
         }
 
@@ -104,38 +104,38 @@ namespace dalmetia
 
         private void CustomizeVisitor(object key, EventArgs vis)
         {
-            this.Controls.Add(this._AlgoVisitor);
-            this._AlgoVisitor.BringToFront();
+            this.Controls.Add(this._OverlayLabel);
+            this._OverlayLabel.BringToFront();
         }
 
         private void RegisterVisitor(object ident, EventArgs reg)
         {
-            this.Controls.Add(this._AlgoVisitor);
-            this._AlgoVisitor.BringToFront();
+            this.Controls.Add(this._OverlayLabel);
+            this._OverlayLabel.BringToFront();
         }
 
-        public void SetFontSize(float key)
+        public void SetFontSize(float size)
         {
-            this._IdentifierVisitor.Font = new Font(this._IdentifierVisitor.Font.Name, key);
+            this._ButtonLayout.Font = new Font(this._ButtonLayout.Font.Name, size);
         }
 
-        private void CreateVisitor(object task, EventArgs col)
+        private void OnCloseTimerTick(object sender, EventArgs e)
         {
-            this._MockVisitor.Enabled = false;
-            RateVisitor();
+            this._CloseTimer.Enabled = false;
+            HideDialog();
         }
 
-        private void PopVisitor(object first, EventArgs ord)
+        private void OnFormShown(object sender, EventArgs e)
         {
-            this._MockVisitor.Enabled = true;
-            this._AlgoVisitor.Visible = false;
+            this._CloseTimer.Enabled = true;
+            this._OverlayLabel.Visible = false;
         }
 
-        private void ViewVisitor(object last, KeyPressEventArgs cust)
+        private void OnFormKeyPress(object sender, KeyPressEventArgs e)
         {
-            if (cust.KeyChar.ToString() == this._OkVisitor
-                || cust.KeyChar.ToString() == this._CancelVisitor
-                || cust.KeyChar == '\r')
+            if (e.KeyChar.ToString() == this._OkText
+                || e.KeyChar.ToString() == this._CancelText
+                || e.KeyChar == '\r')
             {
                 this.Visible = false;
             }
@@ -143,16 +143,16 @@ namespace dalmetia
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (this.m_ReaderVisitor != null))
+            if (disposing && (this.m_Components != null))
             {
-                this.m_ReaderVisitor.Dispose();
+                this.m_Components.Dispose();
             }
             if (disposing)
-                this._MockVisitor.Dispose();
+                this._CloseTimer.Dispose();
             base.Dispose(disposing);
         }
 
-        private void RateVisitor()
+        private void HideDialog()
         {
             this.Visible = false;
         }
