@@ -38,31 +38,31 @@ namespace dalmetia
             internal static void CompareItem() { }
         }
 
-        private SCrossPageData m_FieldWrapper;
-        private System.ComponentModel.IContainer m_StateWrapper;
-        private DevExpress.XtraEditors.SimpleButton reponseWrapper;
-        private DevExpress.XtraEditors.SimpleButton _TemplateWrapper;
-        private DevExpress.XtraEditors.XtraScrollableControl m_ServiceWrapper;
-        private SelectDialogControl serializerWrapper;
-        private DevExpress.XtraLayout.LayoutControl m_ConfigurationWrapper;
-        private DevExpress.XtraLayout.LayoutControlGroup getterWrapper;
-        private DevExpress.XtraLayout.LayoutControlItem m_StrategyWrapper;
-        private DevExpress.XtraLayout.LayoutControlItem m_InstanceWrapper;
-        private DevExpress.XtraLayout.LayoutControlItem _RulesWrapper;
-        private DevExpress.XtraLayout.SimpleSeparator expressionWrapper;
-        private DevExpress.XtraEditors.LabelControl registryWrapper;
-        private DevExpress.XtraLayout.LayoutControlItem m_TestsWrapper;
-        private DevExpress.XtraLayout.EmptySpaceItem _DatabaseWrapper;
-        private DevExpress.XtraEditors.SimpleButton m_ContextWrapper;
-        private DevExpress.XtraLayout.LayoutControlItem m_PoolWrapper;
-        private DevExpress.XtraLayout.EmptySpaceItem recordWrapper;
+        private SCrossPageData m_CrossPageData;
+        private System.ComponentModel.IContainer m_Components;
+        private DevExpress.XtraEditors.SimpleButton cancelButton;
+        private DevExpress.XtraEditors.SimpleButton _OkButton;
+        private DevExpress.XtraEditors.XtraScrollableControl m_RootScrollablePanel;
+        private SelectDialogControl selectControl;
+        private DevExpress.XtraLayout.LayoutControl m_LayoutControl;
+        private DevExpress.XtraLayout.LayoutControlGroup rootGroup;
+        private DevExpress.XtraLayout.LayoutControlItem m_RootScrollablePanelItem;
+        private DevExpress.XtraLayout.LayoutControlItem m_OkButtonItem;
+        private DevExpress.XtraLayout.LayoutControlItem _CancelButtonItem;
+        private DevExpress.XtraLayout.SimpleSeparator separator;
+        private DevExpress.XtraEditors.LabelControl msgWaitLabel;
+        private DevExpress.XtraLayout.LayoutControlItem m_MsgWaitItem;
+        private DevExpress.XtraLayout.EmptySpaceItem _ButtonSpaceItem;
+        private DevExpress.XtraEditors.SimpleButton m_ShowNotesButton;
+        private DevExpress.XtraLayout.LayoutControlItem m_ShowNotesButtonItem;
+        private DevExpress.XtraLayout.EmptySpaceItem waitSpaceItem;
 
         internal static SelectDialog ChangeAnnotation;
 
         public SelectDialog.SCrossPageData CrossPageData
         {
-            get { return m_FieldWrapper; }
-            set { m_FieldWrapper = value; }
+            get { return m_CrossPageData; }
+            set { m_CrossPageData = value; }
         }
 
         static SelectDialog()
@@ -76,20 +76,20 @@ namespace dalmetia
 
         public SelectDialog()
         {
-            VisitWrapper();
-            this.Load += RegisterWrapper;
-            this._TemplateWrapper.Click += PopWrapper;
-            this.m_ServiceWrapper.Scroll += ViewWrapper;
-            this.serializerWrapper.RateChanged += RateWrapper;
-            this.m_ContextWrapper.Click += InvokeWrapper;
+            InitializeComponent();
+            this.Load += OnFormLoad;
+            this._OkButton.Click += OnOkButtonClick;
+            this.m_RootScrollablePanel.Scroll += OnPanelScroll;
+            this.selectControl.SelectionChanged += OnSelectionChanged;
+            this.m_ShowNotesButton.Click += OnShowNotesButtonClick;
         }
 
-        private void RegisterWrapper(object first, EventArgs cont)
+        private void OnFormLoad(object sender, EventArgs e)
         {
-            CreateWrapper();
+            WaitForTimerCallback();
         }
 
-        private async void CreateWrapper()
+        private async void WaitForTimerCallback()
         {
             await Task.Run(() =>
             {
@@ -100,23 +100,23 @@ namespace dalmetia
             });
         }
 
-        private void PopWrapper(object item, EventArgs ord)
+        private void OnOkButtonClick(object sender, EventArgs e)
         {
             this.Tag = "从备选流程获取";
             DefAlterRESTType resContent = new DefAlterRESTType();
             ServiceAndProcRespResult respResult = resContent.mostModel;
-            respResult.WF_PROCESSES = serializerWrapper.ServiceDataSources.Select(p => p.SELECTOR_ITEM).ToList();
+            respResult.WF_PROCESSES = selectControl.ServiceDataSources.Select(p => p.SELECTOR_ITEM).ToList();
             resContent.mostModel = respResult;
-            resContent.mostModel.WF_SELECT = serializerWrapper.responseInfo.inxPagin.FirstOrDefault(p => p.WF_NAME == "流程监控")?.PROC_NAME;
+            resContent.mostModel.WF_SELECT = selectControl.responseInfo.inxPagin.FirstOrDefault(p => p.WF_NAME == "流程监控")?.PROC_NAME;
             this.CrossPageData = new SCrossPageData
             {
-                sCaption = serializerWrapper.m_HeaderWrapper.Count(p => p.ATTR_BINDEXPR.ToString().Contains("services/F037-1/")) == serializerWrapper.ServiceDataSources.Count
+                sCaption = selectControl.m_HeaderItems.Count(p => p.ATTR_BINDEXPR.ToString().Contains("services/F037-1/")) == selectControl.ServiceDataSources.Count
                         ? DefFilenames.definesProcPageTitle : "备选流程获取",
-                JsonData = serializerWrapper.m_HeaderWrapper.Count(p => p.ATTR_BINDEXPR.ToString().Contains("services/F037-1/")) == serializerWrapper.ServiceDataSources.Count
-                        ? JObject.FromObject(resContent.mostModel) : serializerWrapper.responseInfo.modSchema,
+                JsonData = selectControl.m_HeaderItems.Count(p => p.ATTR_BINDEXPR.ToString().Contains("services/F037-1/")) == selectControl.ServiceDataSources.Count
+                        ? JObject.FromObject(resContent.mostModel) : selectControl.responseInfo.modSchema,
                 RefreshPageAction = data =>
                 {
-                    if (serializerWrapper.RefreshData(data))
+                    if (selectControl.RefreshData(data))
                     {
                         this.DialogResult = DialogResult.OK;
                         this.Close();
@@ -130,21 +130,21 @@ namespace dalmetia
             this.Close();
         }
 
-        private void ViewWrapper(object task, EventArgs caller)
+        private void OnPanelScroll(object sender, EventArgs e)
         {
-            serializerWrapper.m_ObserverWrapper = this.m_ServiceWrapper.VerticalScroll.Value;
+            selectControl.m_ScrollOffset = this.m_RootScrollablePanel.VerticalScroll.Value;
         }
 
-        private void RateWrapper(object v, XtraScrollEventArgs cfg)
+        private void OnSelectionChanged(object sender, XtraScrollEventArgs e)
         {
-            _RulesWrapper.Enabled = false;
-            reponseWrapper.Enabled = false;
-            serializerWrapper.m_NavigatorWrapper.Enabled = false;
-            _TemplateWrapper.Enabled = false;
-            PublishWrapper();
+            _CancelButtonItem.Enabled = false;
+            cancelButton.Enabled = false;
+            selectControl.m_ListControl.Enabled = false;
+            _OkButton.Enabled = false;
+            WaitWorkFlowChangingDone();
         }
 
-        private void PublishWrapper()
+        private void WaitWorkFlowChangingDone()
         {
             Task.Run(() =>
             {
@@ -156,273 +156,273 @@ namespace dalmetia
                 System.Threading.Thread.Sleep(1000);
             }).ContinueWith(done =>
             {
-                _RulesWrapper.Enabled = true;
-                reponseWrapper.Enabled = true;
-                serializerWrapper.m_NavigatorWrapper.Enabled = true;
-                _TemplateWrapper.Enabled = true;
-                recordWrapper.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+                _CancelButtonItem.Enabled = true;
+                cancelButton.Enabled = true;
+                selectControl.m_ListControl.Enabled = true;
+                _OkButton.Enabled = true;
+                waitSpaceItem.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
                 this.Invalidate();
             }, TaskScheduler.FromCurrentSynchronizationContext());
         }
 
-        private void InvokeWrapper(object spec, EventArgs pol)
+        private void OnShowNotesButtonClick(object sender, EventArgs e)
         {
-            if (this.m_ContextWrapper.Text == "显示注释")
+            if (this.m_ShowNotesButton.Text == "显示注释")
             {
-                this.m_ContextWrapper.Text = "隐藏注释";
+                this.m_ShowNotesButton.Text = "隐藏注释";
                 this.Enabled = false;
-                serializerWrapper.SetShowMembers(true);
+                selectControl.SetShowMembers(true);
             }
             else
             {
-                this.m_ContextWrapper.Text = "显示注释";
+                this.m_ShowNotesButton.Text = "显示注释";
                 this.Enabled = false;
-                serializerWrapper.SetShowMembers(false);
+                selectControl.SetShowMembers(false);
             }
         }
 
-        protected override void Dispose(bool taskinstall)
+        protected override void Dispose(bool disposing)
         {
-            if (taskinstall && (m_StateWrapper != null))
+            if (disposing && (m_Components != null))
             {
-                m_StateWrapper.Dispose();
+                m_Components.Dispose();
             }
-            base.Dispose(taskinstall);
+            base.Dispose(disposing);
         }
 
-        private void VisitWrapper()
+        private void InitializeComponent()
         {
-            this.reponseWrapper = new DevExpress.XtraEditors.SimpleButton();
-            this._TemplateWrapper = new DevExpress.XtraEditors.SimpleButton();
-            this.m_ServiceWrapper = new DevExpress.XtraEditors.XtraScrollableControl();
-            this.serializerWrapper = new SelectDialogControl();
-            this.m_ConfigurationWrapper = new DevExpress.XtraLayout.LayoutControl();
-            this.m_ContextWrapper = new DevExpress.XtraEditors.SimpleButton();
-            this.getterWrapper = new DevExpress.XtraLayout.LayoutControlGroup();
-            this.m_StrategyWrapper = new DevExpress.XtraLayout.LayoutControlItem();
-            this.m_InstanceWrapper = new DevExpress.XtraLayout.LayoutControlItem();
-            this._RulesWrapper = new DevExpress.XtraLayout.LayoutControlItem();
-            this.expressionWrapper = new DevExpress.XtraLayout.SimpleSeparator();
-            this.registryWrapper = new DevExpress.XtraEditors.LabelControl();
-            this.m_TestsWrapper = new DevExpress.XtraLayout.LayoutControlItem();
-            this._DatabaseWrapper = new DevExpress.XtraLayout.EmptySpaceItem();
-            this.m_PoolWrapper = new DevExpress.XtraLayout.LayoutControlItem();
-            this.recordWrapper = new DevExpress.XtraLayout.EmptySpaceItem();
-            ((System.ComponentModel.ISupportInitialize)(this.m_ConfigurationWrapper)).BeginInit();
-            this.m_ConfigurationWrapper.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.getterWrapper)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.m_StrategyWrapper)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.m_InstanceWrapper)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this._RulesWrapper)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.m_TestsWrapper)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this._DatabaseWrapper)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.m_PoolWrapper)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.recordWrapper)).BeginInit();
+            this.cancelButton = new DevExpress.XtraEditors.SimpleButton();
+            this._OkButton = new DevExpress.XtraEditors.SimpleButton();
+            this.m_RootScrollablePanel = new DevExpress.XtraEditors.XtraScrollableControl();
+            this.selectControl = new SelectDialogControl();
+            this.m_LayoutControl = new DevExpress.XtraLayout.LayoutControl();
+            this.m_ShowNotesButton = new DevExpress.XtraEditors.SimpleButton();
+            this.rootGroup = new DevExpress.XtraLayout.LayoutControlGroup();
+            this.m_RootScrollablePanelItem = new DevExpress.XtraLayout.LayoutControlItem();
+            this.m_OkButtonItem = new DevExpress.XtraLayout.LayoutControlItem();
+            this._CancelButtonItem = new DevExpress.XtraLayout.LayoutControlItem();
+            this.separator = new DevExpress.XtraLayout.SimpleSeparator();
+            this.msgWaitLabel = new DevExpress.XtraEditors.LabelControl();
+            this.m_MsgWaitItem = new DevExpress.XtraLayout.LayoutControlItem();
+            this._ButtonSpaceItem = new DevExpress.XtraLayout.EmptySpaceItem();
+            this.m_ShowNotesButtonItem = new DevExpress.XtraLayout.LayoutControlItem();
+            this.waitSpaceItem = new DevExpress.XtraLayout.EmptySpaceItem();
+            ((System.ComponentModel.ISupportInitialize)(this.m_LayoutControl)).BeginInit();
+            this.m_LayoutControl.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.rootGroup)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_RootScrollablePanelItem)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_OkButtonItem)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this._CancelButtonItem)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_MsgWaitItem)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this._ButtonSpaceItem)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_ShowNotesButtonItem)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.waitSpaceItem)).BeginInit();
             this.SuspendLayout();
             // 
             // reponseWrapper
             // 
-            this.reponseWrapper.Appearance.Options.UseTextOptions = true;
-            this.reponseWrapper.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.reponseWrapper.Location = new System.Drawing.Point(50, 734);
-            this.reponseWrapper.Name = "reponseWrapper";
-            this.reponseWrapper.Size = new System.Drawing.Size(137, 48);
-            this.reponseWrapper.StyleController = this.m_ConfigurationWrapper;
-            this.reponseWrapper.TabIndex = 3;
-            this.reponseWrapper.Text = "重新检查(&R)";
+            this.cancelButton.Appearance.Options.UseTextOptions = true;
+            this.cancelButton.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.cancelButton.Location = new System.Drawing.Point(50, 734);
+            this.cancelButton.Name = "reponseWrapper";
+            this.cancelButton.Size = new System.Drawing.Size(137, 48);
+            this.cancelButton.StyleController = this.m_LayoutControl;
+            this.cancelButton.TabIndex = 3;
+            this.cancelButton.Text = "重新检查(&R)";
             // 
             // _TemplateWrapper
             // 
-            this._TemplateWrapper.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this._TemplateWrapper.Location = new System.Drawing.Point(546, 734);
-            this._TemplateWrapper.Name = "_TemplateWrapper";
-            this._TemplateWrapper.Size = new System.Drawing.Size(137, 48);
-            this._TemplateWrapper.StyleController = this.m_ConfigurationWrapper;
-            this._TemplateWrapper.TabIndex = 4;
-            this._TemplateWrapper.Text = "确定(&O)";
+            this._OkButton.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this._OkButton.Location = new System.Drawing.Point(546, 734);
+            this._OkButton.Name = "_TemplateWrapper";
+            this._OkButton.Size = new System.Drawing.Size(137, 48);
+            this._OkButton.StyleController = this.m_LayoutControl;
+            this._OkButton.TabIndex = 4;
+            this._OkButton.Text = "确定(&O)";
             // 
             // m_ServiceWrapper
             // 
-            this.m_ServiceWrapper.AutoScrollMinSize = new System.Drawing.Size(0, 32);
-            this.m_ServiceWrapper.Controls.Add(this.serializerWrapper);
-            this.m_ServiceWrapper.Location = new System.Drawing.Point(2, 2);
-            this.m_ServiceWrapper.Name = "m_ServiceWrapper";
-            this.m_ServiceWrapper.Size = new System.Drawing.Size(716, 712);
-            this.m_ServiceWrapper.TabIndex = 6;
-            this.m_ServiceWrapper.Text = "xtraScrollableControl1";
+            this.m_RootScrollablePanel.AutoScrollMinSize = new System.Drawing.Size(0, 32);
+            this.m_RootScrollablePanel.Controls.Add(this.selectControl);
+            this.m_RootScrollablePanel.Location = new System.Drawing.Point(2, 2);
+            this.m_RootScrollablePanel.Name = "m_ServiceWrapper";
+            this.m_RootScrollablePanel.Size = new System.Drawing.Size(716, 712);
+            this.m_RootScrollablePanel.TabIndex = 6;
+            this.m_RootScrollablePanel.Text = "xtraScrollableControl1";
             // 
             // serializerWrapper
             // 
-            this.serializerWrapper.Location = new System.Drawing.Point(8, 8);
-            this.serializerWrapper.Name = "serializerWrapper";
-            this.serializerWrapper.Size = new System.Drawing.Size(700, 0);
-            this.serializerWrapper.TabIndex = 0;
+            this.selectControl.Location = new System.Drawing.Point(8, 8);
+            this.selectControl.Name = "serializerWrapper";
+            this.selectControl.Size = new System.Drawing.Size(700, 0);
+            this.selectControl.TabIndex = 0;
             // 
             // m_ConfigurationWrapper
             // 
-            this.m_ConfigurationWrapper.AllowCustomizationMenu = false;
-            this.m_ConfigurationWrapper.Controls.Add(this.registryWrapper);
-            this.m_ConfigurationWrapper.Controls.Add(this.m_ContextWrapper);
-            this.m_ConfigurationWrapper.Controls.Add(this.m_ServiceWrapper);
-            this.m_ConfigurationWrapper.Controls.Add(this._TemplateWrapper);
-            this.m_ConfigurationWrapper.Controls.Add(this.reponseWrapper);
-            this.m_ConfigurationWrapper.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.m_ConfigurationWrapper.Location = new System.Drawing.Point(0, 0);
-            this.m_ConfigurationWrapper.Name = "m_ConfigurationWrapper";
-            this.m_ConfigurationWrapper.Root = this.getterWrapper;
-            this.m_ConfigurationWrapper.Size = new System.Drawing.Size(720, 792);
-            this.m_ConfigurationWrapper.TabIndex = 2;
-            this.m_ConfigurationWrapper.Text = "layoutControl1";
+            this.m_LayoutControl.AllowCustomizationMenu = false;
+            this.m_LayoutControl.Controls.Add(this.msgWaitLabel);
+            this.m_LayoutControl.Controls.Add(this.m_ShowNotesButton);
+            this.m_LayoutControl.Controls.Add(this.m_RootScrollablePanel);
+            this.m_LayoutControl.Controls.Add(this._OkButton);
+            this.m_LayoutControl.Controls.Add(this.cancelButton);
+            this.m_LayoutControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.m_LayoutControl.Location = new System.Drawing.Point(0, 0);
+            this.m_LayoutControl.Name = "m_ConfigurationWrapper";
+            this.m_LayoutControl.Root = this.rootGroup;
+            this.m_LayoutControl.Size = new System.Drawing.Size(720, 792);
+            this.m_LayoutControl.TabIndex = 2;
+            this.m_LayoutControl.Text = "layoutControl1";
             // 
             // m_ContextWrapper
             // 
-            this.m_ContextWrapper.Location = new System.Drawing.Point(297, 734);
-            this.m_ContextWrapper.Name = "m_ContextWrapper";
-            this.m_ContextWrapper.Size = new System.Drawing.Size(126, 48);
-            this.m_ContextWrapper.StyleController = this.m_ConfigurationWrapper;
-            this.m_ContextWrapper.TabIndex = 5;
-            this.m_ContextWrapper.Text = "显示注释";
+            this.m_ShowNotesButton.Location = new System.Drawing.Point(297, 734);
+            this.m_ShowNotesButton.Name = "m_ContextWrapper";
+            this.m_ShowNotesButton.Size = new System.Drawing.Size(126, 48);
+            this.m_ShowNotesButton.StyleController = this.m_LayoutControl;
+            this.m_ShowNotesButton.TabIndex = 5;
+            this.m_ShowNotesButton.Text = "显示注释";
             // 
             // getterWrapper
             // 
-            this.getterWrapper.CustomizationFormText = "Root";
-            this.getterWrapper.EnableIndentsWithoutBorders = DevExpress.Utils.DefaultBoolean.True;
-            this.getterWrapper.GroupBordersVisible = false;
-            this.getterWrapper.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
-            this.m_StrategyWrapper,
-            this.m_InstanceWrapper,
-            this._RulesWrapper,
-            this.expressionWrapper,
-            this.m_TestsWrapper,
-            this._DatabaseWrapper,
-            this.m_PoolWrapper,
-            this.recordWrapper});
-            this.getterWrapper.Location = new System.Drawing.Point(0, 0);
-            this.getterWrapper.Name = "Root";
-            this.getterWrapper.Padding = new DevExpress.XtraLayout.Utils.Padding(2, 2, 2, 2);
-            this.getterWrapper.Size = new System.Drawing.Size(720, 792);
-            this.getterWrapper.Text = "Root";
-            this.getterWrapper.TextVisible = false;
+            this.rootGroup.CustomizationFormText = "Root";
+            this.rootGroup.EnableIndentsWithoutBorders = DevExpress.Utils.DefaultBoolean.True;
+            this.rootGroup.GroupBordersVisible = false;
+            this.rootGroup.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+            this.m_RootScrollablePanelItem,
+            this.m_OkButtonItem,
+            this._CancelButtonItem,
+            this.separator,
+            this.m_MsgWaitItem,
+            this._ButtonSpaceItem,
+            this.m_ShowNotesButtonItem,
+            this.waitSpaceItem});
+            this.rootGroup.Location = new System.Drawing.Point(0, 0);
+            this.rootGroup.Name = "Root";
+            this.rootGroup.Padding = new DevExpress.XtraLayout.Utils.Padding(2, 2, 2, 2);
+            this.rootGroup.Size = new System.Drawing.Size(720, 792);
+            this.rootGroup.Text = "Root";
+            this.rootGroup.TextVisible = false;
             // 
             // m_StrategyWrapper
             // 
-            this.m_StrategyWrapper.Control = this.m_ServiceWrapper;
-            this.m_StrategyWrapper.CustomizationFormText = "m_RootScrollablePanel";
-            this.m_StrategyWrapper.Location = new System.Drawing.Point(0, 0);
-            this.m_StrategyWrapper.Name = "m_RootScrollablePanel";
-            this.m_StrategyWrapper.Size = new System.Drawing.Size(720, 716);
-            this.m_StrategyWrapper.Text = "m_RootScrollablePanel";
-            this.m_StrategyWrapper.TextSize = new System.Drawing.Size(0, 0);
-            this.m_StrategyWrapper.TextToControlDistance = 0;
-            this.m_StrategyWrapper.TextVisible = false;
+            this.m_RootScrollablePanelItem.Control = this.m_RootScrollablePanel;
+            this.m_RootScrollablePanelItem.CustomizationFormText = "m_RootScrollablePanel";
+            this.m_RootScrollablePanelItem.Location = new System.Drawing.Point(0, 0);
+            this.m_RootScrollablePanelItem.Name = "m_RootScrollablePanel";
+            this.m_RootScrollablePanelItem.Size = new System.Drawing.Size(720, 716);
+            this.m_RootScrollablePanelItem.Text = "m_RootScrollablePanel";
+            this.m_RootScrollablePanelItem.TextSize = new System.Drawing.Size(0, 0);
+            this.m_RootScrollablePanelItem.TextToControlDistance = 0;
+            this.m_RootScrollablePanelItem.TextVisible = false;
             // 
             // m_InstanceWrapper
             // 
-            this.m_InstanceWrapper.Control = this._TemplateWrapper;
-            this.m_InstanceWrapper.CustomizationFormText = "比对数据(&C)";
-            this.m_InstanceWrapper.Location = new System.Drawing.Point(544, 732);
-            this.m_InstanceWrapper.MaxSize = new System.Drawing.Size(141, 52);
-            this.m_InstanceWrapper.MinSize = new System.Drawing.Size(141, 52);
-            this.m_InstanceWrapper.Name = "m_OKButtonItem";
-            this.m_InstanceWrapper.Size = new System.Drawing.Size(141, 52);
-            this.m_InstanceWrapper.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
-            this.m_InstanceWrapper.Text = "m_OKButtonItem";
-            this.m_InstanceWrapper.TextSize = new System.Drawing.Size(0, 0);
-            this.m_InstanceWrapper.TextToControlDistance = 0;
-            this.m_InstanceWrapper.TextVisible = false;
+            this.m_OkButtonItem.Control = this._OkButton;
+            this.m_OkButtonItem.CustomizationFormText = "比对数据(&C)";
+            this.m_OkButtonItem.Location = new System.Drawing.Point(544, 732);
+            this.m_OkButtonItem.MaxSize = new System.Drawing.Size(141, 52);
+            this.m_OkButtonItem.MinSize = new System.Drawing.Size(141, 52);
+            this.m_OkButtonItem.Name = "m_OKButtonItem";
+            this.m_OkButtonItem.Size = new System.Drawing.Size(141, 52);
+            this.m_OkButtonItem.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+            this.m_OkButtonItem.Text = "m_OKButtonItem";
+            this.m_OkButtonItem.TextSize = new System.Drawing.Size(0, 0);
+            this.m_OkButtonItem.TextToControlDistance = 0;
+            this.m_OkButtonItem.TextVisible = false;
             // 
             // _RulesWrapper
             // 
-            this._RulesWrapper.Control = this.reponseWrapper;
-            this._RulesWrapper.CustomizationFormText = "覆盖原注释(&O)";
-            this._RulesWrapper.Location = new System.Drawing.Point(48, 732);
-            this._RulesWrapper.MaxSize = new System.Drawing.Size(141, 52);
-            this._RulesWrapper.MinSize = new System.Drawing.Size(141, 52);
-            this._RulesWrapper.Name = "m_CancelButtonItem";
-            this._RulesWrapper.Size = new System.Drawing.Size(141, 52);
-            this._RulesWrapper.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
-            this._RulesWrapper.Text = "m_CancelButtonItem";
-            this._RulesWrapper.TextSize = new System.Drawing.Size(0, 0);
-            this._RulesWrapper.TextToControlDistance = 0;
-            this._RulesWrapper.TextVisible = false;
+            this._CancelButtonItem.Control = this.cancelButton;
+            this._CancelButtonItem.CustomizationFormText = "覆盖原注释(&O)";
+            this._CancelButtonItem.Location = new System.Drawing.Point(48, 732);
+            this._CancelButtonItem.MaxSize = new System.Drawing.Size(141, 52);
+            this._CancelButtonItem.MinSize = new System.Drawing.Size(141, 52);
+            this._CancelButtonItem.Name = "m_CancelButtonItem";
+            this._CancelButtonItem.Size = new System.Drawing.Size(141, 52);
+            this._CancelButtonItem.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+            this._CancelButtonItem.Text = "m_CancelButtonItem";
+            this._CancelButtonItem.TextSize = new System.Drawing.Size(0, 0);
+            this._CancelButtonItem.TextToControlDistance = 0;
+            this._CancelButtonItem.TextVisible = false;
             // 
             // expressionWrapper
             // 
-            this.expressionWrapper.AllowHotTrack = false;
-            this.expressionWrapper.CustomizationFormText = "simpleSeparator2";
-            this.expressionWrapper.Location = new System.Drawing.Point(0, 716);
-            this.expressionWrapper.Name = "simpleSeparator2";
-            this.expressionWrapper.Size = new System.Drawing.Size(720, 2);
-            this.expressionWrapper.Text = "simpleSeparator1";
+            this.separator.AllowHotTrack = false;
+            this.separator.CustomizationFormText = "simpleSeparator2";
+            this.separator.Location = new System.Drawing.Point(0, 716);
+            this.separator.Name = "simpleSeparator2";
+            this.separator.Size = new System.Drawing.Size(720, 2);
+            this.separator.Text = "simpleSeparator1";
             // 
             // registryWrapper
             // 
-            this.registryWrapper.Appearance.Font = new System.Drawing.Font("Tahoma", 21.75F);
-            this.registryWrapper.Appearance.Options.UseFont = true;
-            this.registryWrapper.LineVisible = true;
-            this.registryWrapper.Location = new System.Drawing.Point(51, 415);
-            this.registryWrapper.Name = "labelWrapper";
-            this.registryWrapper.Size = new System.Drawing.Size(618, 33);
-            this.registryWrapper.StyleController = this.m_ConfigurationWrapper;
-            this.registryWrapper.TabIndex = 8;
-            this.registryWrapper.Text = "处理中，请稍后...";
+            this.msgWaitLabel.Appearance.Font = new System.Drawing.Font("Tahoma", 21.75F);
+            this.msgWaitLabel.Appearance.Options.UseFont = true;
+            this.msgWaitLabel.LineVisible = true;
+            this.msgWaitLabel.Location = new System.Drawing.Point(51, 415);
+            this.msgWaitLabel.Name = "labelWrapper";
+            this.msgWaitLabel.Size = new System.Drawing.Size(618, 33);
+            this.msgWaitLabel.StyleController = this.m_LayoutControl;
+            this.msgWaitLabel.TabIndex = 8;
+            this.msgWaitLabel.Text = "处理中，请稍后...";
             // 
             // m_TestsWrapper
             // 
-            this.m_TestsWrapper.Control = this.registryWrapper;
-            this.m_TestsWrapper.CustomizationFormText = "msgWait(&S)";
-            this.m_TestsWrapper.FillControlToClientArea = false;
-            this.m_TestsWrapper.Location = new System.Drawing.Point(48, 413);
-            this.m_TestsWrapper.Name = "layoutControlItem2";
-            this.m_TestsWrapper.Size = new System.Drawing.Size(622, 37);
-            this.m_TestsWrapper.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
-            this.m_TestsWrapper.Text = "msgWait";
-            this.m_TestsWrapper.TextSize = new System.Drawing.Size(0, 0);
-            this.m_TestsWrapper.TextToControlDistance = 0;
-            this.m_TestsWrapper.TextVisible = false;
+            this.m_MsgWaitItem.Control = this.msgWaitLabel;
+            this.m_MsgWaitItem.CustomizationFormText = "msgWait(&S)";
+            this.m_MsgWaitItem.FillControlToClientArea = false;
+            this.m_MsgWaitItem.Location = new System.Drawing.Point(48, 413);
+            this.m_MsgWaitItem.Name = "layoutControlItem2";
+            this.m_MsgWaitItem.Size = new System.Drawing.Size(622, 37);
+            this.m_MsgWaitItem.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+            this.m_MsgWaitItem.Text = "msgWait";
+            this.m_MsgWaitItem.TextSize = new System.Drawing.Size(0, 0);
+            this.m_MsgWaitItem.TextToControlDistance = 0;
+            this.m_MsgWaitItem.TextVisible = false;
             // 
             // _DatabaseWrapper
             // 
-            this._DatabaseWrapper.CustomizationFormText = "qqLabel2";
-            this._DatabaseWrapper.Location = new System.Drawing.Point(189, 732);
-            this._DatabaseWrapper.Name = "qqLabel2";
-            this._DatabaseWrapper.Size = new System.Drawing.Size(108, 52);
-            this._DatabaseWrapper.Text = "qqLabel2";
-            this._DatabaseWrapper.TextSize = new System.Drawing.Size(0, 0);
+            this._ButtonSpaceItem.CustomizationFormText = "qqLabel2";
+            this._ButtonSpaceItem.Location = new System.Drawing.Point(189, 732);
+            this._ButtonSpaceItem.Name = "qqLabel2";
+            this._ButtonSpaceItem.Size = new System.Drawing.Size(108, 52);
+            this._ButtonSpaceItem.Text = "qqLabel2";
+            this._ButtonSpaceItem.TextSize = new System.Drawing.Size(0, 0);
             // 
             // m_PoolWrapper
             // 
-            this.m_PoolWrapper.Control = this.m_ContextWrapper;
-            this.m_PoolWrapper.CustomizationFormText = "layoutControlItem1";
-            this.m_PoolWrapper.Location = new System.Drawing.Point(295, 732);
-            this.m_PoolWrapper.MaxSize = new System.Drawing.Size(130, 52);
-            this.m_PoolWrapper.MinSize = new System.Drawing.Size(130, 52);
-            this.m_PoolWrapper.Name = "layoutControlItem1";
-            this.m_PoolWrapper.Size = new System.Drawing.Size(130, 52);
-            this.m_PoolWrapper.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
-            this.m_PoolWrapper.Text = "layoutControlItem1";
-            this.m_PoolWrapper.TextSize = new System.Drawing.Size(0, 0);
-            this.m_PoolWrapper.TextToControlDistance = 0;
-            this.m_PoolWrapper.TextVisible = false;
+            this.m_ShowNotesButtonItem.Control = this.m_ShowNotesButton;
+            this.m_ShowNotesButtonItem.CustomizationFormText = "layoutControlItem1";
+            this.m_ShowNotesButtonItem.Location = new System.Drawing.Point(295, 732);
+            this.m_ShowNotesButtonItem.MaxSize = new System.Drawing.Size(130, 52);
+            this.m_ShowNotesButtonItem.MinSize = new System.Drawing.Size(130, 52);
+            this.m_ShowNotesButtonItem.Name = "layoutControlItem1";
+            this.m_ShowNotesButtonItem.Size = new System.Drawing.Size(130, 52);
+            this.m_ShowNotesButtonItem.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+            this.m_ShowNotesButtonItem.Text = "layoutControlItem1";
+            this.m_ShowNotesButtonItem.TextSize = new System.Drawing.Size(0, 0);
+            this.m_ShowNotesButtonItem.TextToControlDistance = 0;
+            this.m_ShowNotesButtonItem.TextVisible = false;
             // 
             // recordWrapper
             // 
-            this.recordWrapper.AllowHotTrack = false;
-            this.recordWrapper.CustomizationFormText = "emptySpaceItem1";
-            this.recordWrapper.Location = new System.Drawing.Point(0, 0);
-            this.recordWrapper.Name = "emptySpaceItem1";
-            this.recordWrapper.Size = new System.Drawing.Size(716, 716);
-            this.recordWrapper.Text = "emptySpaceItem1";
-            this.recordWrapper.TextSize = new System.Drawing.Size(0, 0);
+            this.waitSpaceItem.AllowHotTrack = false;
+            this.waitSpaceItem.CustomizationFormText = "emptySpaceItem1";
+            this.waitSpaceItem.Location = new System.Drawing.Point(0, 0);
+            this.waitSpaceItem.Name = "emptySpaceItem1";
+            this.waitSpaceItem.Size = new System.Drawing.Size(716, 716);
+            this.waitSpaceItem.Text = "emptySpaceItem1";
+            this.waitSpaceItem.TextSize = new System.Drawing.Size(0, 0);
             // 
             // SelectDialog
             // 
-            this.AcceptButton = this._TemplateWrapper;
+            this.AcceptButton = this._OkButton;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.CancelButton = this.reponseWrapper;
+            this.CancelButton = this.cancelButton;
             this.ClientSize = new System.Drawing.Size(720, 792);
-            this.Controls.Add(this.m_ConfigurationWrapper);
+            this.Controls.Add(this.m_LayoutControl);
             this.FormBorderEffect = DevExpress.XtraEditors.FormBorderEffect.Shadow;
             this.ShowIcon = false;
             this.KeyPreview = true;
@@ -432,37 +432,37 @@ namespace dalmetia
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "提示";
-            ((System.ComponentModel.ISupportInitialize)(this.m_ConfigurationWrapper)).EndInit();
-            this.m_ConfigurationWrapper.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.getterWrapper)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.m_StrategyWrapper)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.m_InstanceWrapper)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this._RulesWrapper)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.m_TestsWrapper)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this._DatabaseWrapper)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.m_PoolWrapper)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.recordWrapper)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_LayoutControl)).EndInit();
+            this.m_LayoutControl.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.rootGroup)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_RootScrollablePanelItem)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_OkButtonItem)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this._CancelButtonItem)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_MsgWaitItem)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this._ButtonSpaceItem)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_ShowNotesButtonItem)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.waitSpaceItem)).EndInit();
             this.ResumeLayout(false);
         }
 
-        private void RemoveWrapper()
+        private void DisposeDialog()
         {
             this.Dispose();
         }
 
-        private void GetWrapper(string asset)
+        private void SetWaitMessage(string message)
         {
-            this.registryWrapper.Text = asset;
+            this.msgWaitLabel.Text = message;
         }
 
-        private void ReflectWrapper()
+        private void ShowWaitMessage()
         {
-            this.m_TestsWrapper.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
+            this.m_MsgWaitItem.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
         }
 
-        private void RevertWrapper()
+        private void HideWaitMessage()
         {
-            this.m_TestsWrapper.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            this.m_MsgWaitItem.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
         }
 
         private void CheckVisitor(object param, System.Windows.Forms.MouseEventArgs connection)

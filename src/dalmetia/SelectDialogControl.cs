@@ -13,33 +13,33 @@ namespace dalmetia
     /// </summary>
     public class SelectDialogControl : UserControl
     {
-        public delegate void RateChangedEventHandler(object sender, XtraScrollEventArgs e);
+        public delegate void SelectionChangedEventHandler(object sender, XtraScrollEventArgs e);
 
         /// <summary>
         /// 选择变化时发生
         /// </summary>
-        public event RateChangedEventHandler RateChanged;
+        public event SelectionChangedEventHandler SelectionChanged;
 
         public List<SelectorItemInfo> ServiceDataSources = new List<SelectorItemInfo>();
 
         public ProcRespInfo responseInfo = new ProcRespInfo();
 
-        public List<HeaderItemInfo> m_HeaderWrapper = new List<HeaderItemInfo>();
+        public List<HeaderItemInfo> m_HeaderItems = new List<HeaderItemInfo>();
 
-        public int m_ObserverWrapper;
+        public int m_ScrollOffset;
 
-        public Control m_NavigatorWrapper;
+        public Control m_ListControl;
 
-        private readonly CheckedListBox m_ListWrapper;
+        private readonly CheckedListBox m_CheckedList;
 
         private bool m_Filling;
 
         public SelectDialogControl()
         {
-            m_ListWrapper = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true, BorderStyle = BorderStyle.None };
-            m_ListWrapper.ItemCheck += (s, e) => { if (!m_Filling) RateChanged?.Invoke(this, new XtraScrollEventArgs { OldValue = (int)e.CurrentValue, NewValue = (int)e.NewValue }); };
-            m_NavigatorWrapper = m_ListWrapper;
-            Controls.Add(m_ListWrapper);
+            m_CheckedList = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true, BorderStyle = BorderStyle.None };
+            m_CheckedList.ItemCheck += (s, e) => { if (!m_Filling) SelectionChanged?.Invoke(this, new XtraScrollEventArgs { OldValue = (int)e.CurrentValue, NewValue = (int)e.NewValue }); };
+            m_ListControl = m_CheckedList;
+            Controls.Add(m_CheckedList);
         }
 
         /// <summary>
@@ -53,13 +53,13 @@ namespace dalmetia
             }
             ServiceDataSources = data.Select(s => new SelectorItemInfo { SELECTOR_ITEM = s }).ToList();
             m_Filling = true; // 填表不是用户改选
-            m_ListWrapper.Items.Clear();
+            m_CheckedList.Items.Clear();
             foreach (SelectorItemInfo item in ServiceDataSources)
             {
-                m_ListWrapper.Items.Add(item.SELECTOR_ITEM, true);
+                m_CheckedList.Items.Add(item.SELECTOR_ITEM, true);
             }
             m_Filling = false;
-            Height = m_ListWrapper.ItemHeight * m_ListWrapper.Items.Count + 4; // 随项数长高, 由外面的滚动面板滚动
+            Height = m_CheckedList.ItemHeight * m_CheckedList.Items.Count + 4; // 随项数长高, 由外面的滚动面板滚动
             return true;
         }
 
@@ -68,10 +68,10 @@ namespace dalmetia
         /// </summary>
         public void SetShowMembers(bool isShow)
         {
-            for (int i = 0; i < m_ListWrapper.Items.Count && i < ServiceDataSources.Count; i++)
+            for (int i = 0; i < m_CheckedList.Items.Count && i < ServiceDataSources.Count; i++)
             {
                 var page = responseInfo.inxPagin.FirstOrDefault(p => p.PROC_NAME == ServiceDataSources[i].SELECTOR_ITEM);
-                m_ListWrapper.Items[i] = isShow && page != null ? page.PROC_NAME + "  (" + page.WF_NAME + ")" : ServiceDataSources[i].SELECTOR_ITEM;
+                m_CheckedList.Items[i] = isShow && page != null ? page.PROC_NAME + "  (" + page.WF_NAME + ")" : ServiceDataSources[i].SELECTOR_ITEM;
             }
             var form = FindForm();
             if (form != null)

@@ -249,10 +249,10 @@ namespace JdLinkApp.Tests
                 Assert.Empty((JArray)dlg.CrossPageData.JsonData["WF_PROCESSES"]);
                 Assert.True(dlg.CrossPageData.RefreshPageAction(new System.Collections.Generic.List<string> { "流程A", "流程B" }));
                 // 列出所给的流程, 控件随之长高; 填表不算改选, 按钮仍可用
-                var items = ((CheckedListBox)list.m_NavigatorWrapper).Items;
+                var items = ((CheckedListBox)list.m_ListControl).Items;
                 Assert.Equal(new[] { "流程A", "流程B" }, items.Cast<string>());
-                Assert.True(list.Height >= 2 * ((CheckedListBox)list.m_NavigatorWrapper).ItemHeight);
-                Assert.True(ok.Enabled && list.m_NavigatorWrapper.Enabled);
+                Assert.True(list.Height >= 2 * ((CheckedListBox)list.m_ListControl).ItemHeight);
+                Assert.True(ok.Enabled && list.m_ListControl.Enabled);
                 Assert.False(dlg.CrossPageData.RefreshPageAction(null));
                 dlg.Dispose();
             });
