@@ -16,19 +16,19 @@ namespace dalmetia
         ///<summary>
         ///安全调用(不管发生什么异常都不崩溃)
         ///</summary>
-        ///<param name="res">要调用的方法</param>
+        ///<param name="action">要调用的方法</param>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 
-        public static bool TrySafeCall(Action res, Action<string> vis = null, bool deletestate = false)
+        public static bool TrySafeCall(Action action, Action<string> onError = null, bool deletestate = false)
         {
             try
             {
-                res();
+                action();
             }
             catch (Exception ex)
             {
-                if (vis != null)
-                    vis(ex.Message);
+                if (onError != null)
+                    onError(ex.Message);
                 return false;
             }
 
@@ -39,19 +39,19 @@ namespace dalmetia
         ///<summary>
         ///安全调用(不管发生什么异常都不崩溃)
         ///</summary>
-        ///<param name="task">要调用的方法</param>
+        ///<param name="action">要调用的方法</param>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 
-        public static async System.Threading.Tasks.Task<bool> TrySafeCallAsync(Func<System.Threading.Tasks.Task> task, Action<string> ord = null, bool wanttemp = false)
+        public static async System.Threading.Tasks.Task<bool> TrySafeCallAsync(Func<System.Threading.Tasks.Task> action, Action<string> onError = null, bool wanttemp = false)
         {
             try
             {
-                await task();
+                await action();
             }
             catch (Exception ex)
             {
-                if (ord != null)
-                    ord(ex.Message);
+                if (onError != null)
+                    onError(ex.Message);
                 return false;
             }
 
@@ -62,19 +62,19 @@ namespace dalmetia
         ///<summary>
         ///安全调用(不管发生什么异常都不崩溃)
         ///</summary>
-        ///<param name="reference">要调用的方法</param>
+        ///<param name="func">要调用的方法</param>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 
-        public static T TrySafeCall<T>(Func<T> reference, Action<string> connection = null, bool isthird = false)
+        public static T TrySafeCall<T>(Func<T> func, Action<string> onError = null, bool isthird = false)
         {
             try
             {
-                return reference();
+                return func();
             }
             catch (Exception ex)
             {
-                if (connection != null)
-                    connection(ex.Message);
+                if (onError != null)
+                    onError(ex.Message);
                 return default(T);
             }
         }
@@ -82,42 +82,42 @@ namespace dalmetia
         ///<summary>
         ///安全调用(不管发生什么异常都不崩溃)
         ///</summary>
-        ///<param name="res">要调用的方法</param> 
+        ///<param name="func">要调用的方法</param> 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 
-        public static async System.Threading.Tasks.Task<T> TrySafeCallAsync<T>(Func<System.Threading.Tasks.Task<T>> res, Action<string> cfg = null, bool utilclose = false)
+        public static async System.Threading.Tasks.Task<T> TrySafeCallAsync<T>(Func<System.Threading.Tasks.Task<T>> func, Action<string> onError = null, bool utilclose = false)
         {
-            T stattable;
+            T result;
             try
             {
-                stattable = await res();
+                result = await func();
             }
             catch (Exception ex)
             {
-                if (cfg != null)
-                    cfg(ex.Message);
+                if (onError != null)
+                    onError(ex.Message);
                 return default(T);
             }
 
-            return stattable;
+            return result;
         }
 
         ///<summary>
         ///安全调用(N次尝试)
         ///</summary>
-        ///<param name="visitor">要调用的方法</param>
-        ///<param name="temp">可用来继续做什么事</param>
+        ///<param name="action">要调用的方法</param>
+        ///<param name="onError">可用来继续做什么事</param>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 
-        public static bool TrySafeCall_tryN(int keymin, Action visitor, Action<string> temp = null, int insert_DEF2At = 3)
+        public static bool TrySafeCall_tryN(int sleepSeconds, Action action, Action<string> onError = null, int maxTries = 3)
         {
-            for (int i = 0; i < insert_DEF2At; i++)
+            for (int i = 0; i < maxTries; i++)
             {
-                if (TrySafeCall(visitor, temp))
+                if (TrySafeCall(action, onError))
                     return true;
                 else
                 {
-                    System.Threading.Thread.Sleep(keymin * 1000);
+                    System.Threading.Thread.Sleep(sleepSeconds * 1000);
                 }
             }
 
@@ -128,21 +128,21 @@ namespace dalmetia
         ///<summary>
         ///安全调用(N次尝试)
         ///</summary>
-        ///<param name="cfg">要调用的方法</param>
-        ///<param name="role">可用来继续做什么事</param>
-        ///<param name="indexOfcont2">最大尝试次数</param>
-        ///<param name="nextres">失败一次睡眠几秒</param>
+        ///<param name="action">要调用的方法</param>
+        ///<param name="onError">可用来继续做什么事</param>
+        ///<param name="maxTries">最大尝试次数</param>
+        ///<param name="sleepSeconds">失败一次睡眠几秒</param>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 
-        public static async System.Threading.Tasks.Task<bool> TrySafeCallAsync_tryN(int nextres, Func<System.Threading.Tasks.Task> cfg, Action<string> role = null, int indexOfcont2 = 3)
+        public static async System.Threading.Tasks.Task<bool> TrySafeCallAsync_tryN(int sleepSeconds, Func<System.Threading.Tasks.Task> action, Action<string> onError = null, int maxTries = 3)
         {
-            for (int i = 0; i < indexOfcont2; i++)
+            for (int i = 0; i < maxTries; i++)
             {
-                if (await TrySafeCallAsync(cfg, role))
+                if (await TrySafeCallAsync(action, onError))
                     return true;
                 else
                 {
-                    await System.Threading.Tasks.Task.Delay(nextres * 1000);
+                    await System.Threading.Tasks.Task.Delay(sleepSeconds * 1000);
                 }
             }
 
@@ -154,21 +154,21 @@ namespace dalmetia
         ///<summary>
         ///安全调用(N次尝试)
         ///</summary>
-        ///<param name="map">要调用的方法</param>
-        ///<param name="res">可用来继续做什么事</param>
+        ///<param name="func">要调用的方法</param>
+        ///<param name="onError">可用来继续做什么事</param>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 
-        public static T TrySafeCall_tryN<T>(int key_High, Func<T> map, Action<string> res = null, int start_value2 = 3)
+        public static T TrySafeCall_tryN<T>(int sleepSeconds, Func<T> func, Action<string> onError = null, int maxTries = 3)
         {
-            for (int i = 0; i < start_value2; i++)
+            for (int i = 0; i < maxTries; i++)
             {
-                T dotorder = default(T);
+                T result = default(T);
 
-                if (TrySafeCall(() => { dotorder = map(); }, res) && dotorder != null)
-                    return dotorder;
+                if (TrySafeCall(() => { result = func(); }, onError) && result != null)
+                    return result;
                 else
                 {
-                    System.Threading.Thread.Sleep(key_High * 1000);
+                    System.Threading.Thread.Sleep(sleepSeconds * 1000);
                 }
             }
             return default(T);
@@ -178,20 +178,20 @@ namespace dalmetia
         ///<summary>
         ///安全调用(N次尝试)
         ///</summary>
-        ///<param name="reg">要调用的方法</param> 
+        ///<param name="func">要调用的方法</param> 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 
-        public static async System.Threading.Tasks.Task<T> TrySafeCallAsync_tryN<T>(int last, Func<System.Threading.Tasks.Task<T>> reg, Action<string> tag = null, int x2 = 3)
+        public static async System.Threading.Tasks.Task<T> TrySafeCallAsync_tryN<T>(int sleepSeconds, Func<System.Threading.Tasks.Task<T>> func, Action<string> onError = null, int maxTries = 3)
         {
-            for (int i = 0; i < x2; i++)
+            for (int i = 0; i < maxTries; i++)
             {
-                T dotorder = default(T);
+                T result = default(T);
 
-                if (await TrySafeCallAsync(async () => { dotorder = await reg(); }, tag) && dotorder != null)
-                    return dotorder;
+                if (await TrySafeCallAsync(async () => { result = await func(); }, onError) && result != null)
+                    return result;
                 else
                 {
-                    await System.Threading.Tasks.Task.Delay(last * 1000);
+                    await System.Threading.Tasks.Task.Delay(sleepSeconds * 1000);
                 }
             }
             return default(T);
