@@ -53,26 +53,26 @@ namespace dalmetia
         ///  [fa_status=请等待] [fa_content=加载中...]
         ///  
         /// </summary>
-        /// <param name="var1"></param>
-        /// <param name="visitor"></param>
-        /// <param name="dir"></param>
+        /// <param name="form"></param>
+        /// <param name="caption"></param>
+        /// <param name="description"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static SplashScreenManager WaitLoading(Form var1, string visitor = "请等待", string dir = "加载中...")
+        public static SplashScreenManager WaitLoading(Form form, string caption = "请等待", string description = "加载中...")
         {
             MahPleaseWaitForm mahPleaseWaitForm = new MahPleaseWaitForm
             {
-                lblStatus = { Text = visitor },
-                lblContent = { Text = dir }
+                lblStatus = { Text = caption },
+                lblContent = { Text = description }
             };
-            SplashScreenManager splashScreenManager = new SplashScreenManager(var1, typeof(MahPleaseWaitForm), true, true)
+            SplashScreenManager splashScreenManager = new SplashScreenManager(form, typeof(MahPleaseWaitForm), true, true)
             {
                 ClosingDelay = 1000
             };
             mahPleaseWaitForm.processPanel.StateInitial();
             splashScreenManager.ShowWaitForm();
-            splashScreenManager.SetWaitFormCaption(visitor);
-            splashScreenManager.SetWaitFormDescription(dir);
-            var1.Activate();
+            splashScreenManager.SetWaitFormCaption(caption);
+            splashScreenManager.SetWaitFormDescription(description);
+            form.Activate();
             return splashScreenManager;
         }
 

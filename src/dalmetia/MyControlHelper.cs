@@ -9,23 +9,23 @@ namespace dalmetia
 {
     public class MyControlHelper 
     {
-        [MethodImpl(MethodImplOptions.NoInlining)] public static void SetDataSource(ComboBox def, IList<MyComboItem> pred)
-          { def.DataSource = pred; def.DisplayMember = "Text"; def.ValueMember = "Value"; }
+        [MethodImpl(MethodImplOptions.NoInlining)] public static void SetDataSource(ComboBox comboBox, IList<MyComboItem> items)
+          { comboBox.DataSource = items; comboBox.DisplayMember = "Text"; comboBox.ValueMember = "Value"; }
 
-        [MethodImpl(MethodImplOptions.NoInlining)] public static void SetDataSource(ComboBoxEdit setup, IList<MyComboItem> pol)
-          { setup.SetDataSourceEx(pol); }
+        [MethodImpl(MethodImplOptions.NoInlining)] public static void SetDataSource(ComboBoxEdit comboBox, IList<MyComboItem> items)
+          { comboBox.SetDataSourceEx(items); }
 
-        [MethodImpl(MethodImplOptions.NoInlining)] public static void SetDataSource(ListBoxControl config, IList<MyComboItem> pol)
-          { config.DataSource = pol; config.DisplayMember = "Text"; config.ValueMember = "Value"; }
+        [MethodImpl(MethodImplOptions.NoInlining)] public static void SetDataSource(ListBoxControl listBox, IList<MyComboItem> items)
+          { listBox.DataSource = items; listBox.DisplayMember = "Text"; listBox.ValueMember = "Value"; }
 
         [MethodImpl(MethodImplOptions.NoInlining)] public static void DoEventsSafe()
         { try { Application.DoEvents(); } catch { } }
 
-        /// <param name="meaninit">毫秒</param>
-        [MethodImpl(MethodImplOptions.NoInlining)] public static void Wait(int meaninit)
-          { ThreadWaiting.WaitMs(meaninit); }
+        /// <param name="milliseconds">毫秒</param>
+        [MethodImpl(MethodImplOptions.NoInlining)] public static void Wait(int milliseconds)
+          { ThreadWaiting.WaitMs(milliseconds); }
 
-        [MethodImpl(MethodImplOptions.NoInlining)] public static Size MeasureText(string task, Font ivk)
-        { Size size = TextRenderer.MeasureText(task, ivk); return size;}
+        [MethodImpl(MethodImplOptions.NoInlining)] public static Size MeasureText(string text, Font font)
+        { return TextRenderer.MeasureText(text, font);}
     }
 }
