@@ -7,7 +7,7 @@ namespace dalmetia
 {
     public class FrmBusyBar : DevExpress.XtraEditors.XtraForm
     {
-        private SCrossPageData wrapper;
+        private SCrossPageData crossPageData;
         private IContainer components;
         private ProgressBar progressBar1;
         private BackgroundWorker backgroundWorker1;
@@ -19,12 +19,12 @@ namespace dalmetia
         {
             get
             {
-                return this.wrapper;
+                return this.crossPageData;
             }
 
             set
             {
-                this.wrapper = value;
+                this.crossPageData = value;
             }
         }
 

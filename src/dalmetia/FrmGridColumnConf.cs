@@ -283,7 +283,7 @@ namespace dalmetia
                 originalresume();
             DialogResult = System.Windows.Forms.DialogResult.Cancel;
         }
-        private void ClickMove(int p)
+        private void ClickMove(int direction)
         {
             if (!gridView1.UpdateCurrentRow())
             {
@@ -294,13 +294,13 @@ namespace dalmetia
                 return;
             int rh = gridView1.GetSelectedRows()[0];
 
-            if (p == -1 && rh == 0)
+            if (direction == -1 && rh == 0)
                 return;
-            if (p == 1 && rh == (gridView1.RowCount - 1))
+            if (direction == 1 && rh == (gridView1.RowCount - 1))
                 return;
 
             int rh_old_order = Convert.ToInt32(gridView1.GetRowCellValue(rh, "order"));
-            int rh_change = p == -1 ? rh - 1 : rh + 1;
+            int rh_change = direction == -1 ? rh - 1 : rh + 1;
             int rh_change_order = Convert.ToInt32(gridView1.GetRowCellValue(rh_change, "order"));
 
             gridView1.SetRowCellValue(rh_change, "order", rh_old_order);
@@ -331,15 +331,15 @@ namespace dalmetia
 
             gridView1.SetRowCellValue(gridView1.FocusedRowHandle, "order", order);
 
-            foreach (DevExpress.XtraGrid.Columns.GridColumn columns in gridView1.Columns)
+            foreach (DevExpress.XtraGrid.Columns.GridColumn column in gridView1.Columns)
             {
-                if (columns.Name == "gridColumn2")
+                if (column.Name == "gridColumn2")
                 {
-                    gridView1.SetRowCellValue(gridView1.FocusedRowHandle, columns, false);
+                    gridView1.SetRowCellValue(gridView1.FocusedRowHandle, column, false);
                     continue;
                 }
 
-                gridView1.SetRowCellValue(gridView1.FocusedRowHandle, columns, null);
+                gridView1.SetRowCellValue(gridView1.FocusedRowHandle, column, null);
             }
         }
         private void ClickDelete()

@@ -29,19 +29,19 @@ namespace dalmetia
                 manager = new DevExpress.XtraSplashScreen.SplashScreenManager(frm, typeof(global::dalmetia.WaitFormLoad), true, false);
             }
 
-            var main = new SSM();
-            main.myScreenManager = manager;
+            var ssm = new SSM();
+            ssm.myScreenManager = manager;
 
             try
             {
                 manager.ShowWaitForm();
                 manager.SetWaitFormCaption(strCaption);
                 manager.SetWaitFormDescription(strDesc);
-                act?.Invoke(main);
+                act?.Invoke(ssm);
             }
             finally
             {
-                main.CloseSSM();
+                ssm.CloseSSM();
                 manager.Dispose();
             }
         }
