@@ -5,81 +5,81 @@ namespace dalmetia
 {
     partial class BoardNews
     {
-        protected override void Dispose(bool isinit)
+        protected override void Dispose(bool disposing)
         {
-            if (isinit && (dic != null))
+            if (disposing && (components != null))
             {
-                dic.Dispose();
+                components.Dispose();
             }
-            base.Dispose(isinit);
+            base.Dispose(disposing);
         }
 
-        void CountCallback()
+        void InitializeComponent()
         {
-            this.dic = new System.ComponentModel.Container();
-            this._Decorator = new SimpleButton();
-            this.m_Policy = new LabelControl();
-            this._Helper = new Timer(this.dic);
-            this._Worker = new Timer(this.dic);
-            this.m_Error = new LabelControl();
+            this.components = new System.ComponentModel.Container();
+            this.m_MoreButton = new SimpleButton();
+            this.m_TitleLabel = new LabelControl();
+            this.m_SwitchTimer = new Timer(this.components);
+            this.m_ScrollTimer = new Timer(this.components);
+            this.m_EmptyLabel = new LabelControl();
             this.SuspendLayout();
             // 
-            // _Decorator
+            // m_MoreButton
             // 
-            this._Decorator.Dock = DockStyle.Right;
-            this._Decorator.Name = "_Decorator";
-            this._Decorator.Size = new System.Drawing.Size(50, 30);
-            this._Decorator.Text = "更多";
-            this._Decorator.Click += new System.EventHandler(this.FindCallback);
+            this.m_MoreButton.Dock = DockStyle.Right;
+            this.m_MoreButton.Name = "_Decorator";
+            this.m_MoreButton.Size = new System.Drawing.Size(50, 30);
+            this.m_MoreButton.Text = "更多";
+            this.m_MoreButton.Click += new System.EventHandler(this.OnMessageClick);
             // 
-            // m_Policy
+            // m_TitleLabel
             // 
-            this.m_Policy.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            this.m_Policy.AutoSize = false;
-            this.m_Policy.Cursor = Cursors.Hand;
-            this.m_Policy.Location = new System.Drawing.Point(0, 0);
-            this.m_Policy.Name = "m_Policy";
-            this.m_Policy.Size = new System.Drawing.Size(250, 30);
-            this.m_Policy.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.m_Policy.Click += new System.EventHandler(this.FindCallback);
+            this.m_TitleLabel.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            this.m_TitleLabel.AutoSize = false;
+            this.m_TitleLabel.Cursor = Cursors.Hand;
+            this.m_TitleLabel.Location = new System.Drawing.Point(0, 0);
+            this.m_TitleLabel.Name = "m_Policy";
+            this.m_TitleLabel.Size = new System.Drawing.Size(250, 30);
+            this.m_TitleLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.m_TitleLabel.Click += new System.EventHandler(this.OnMessageClick);
             // 
-            // m_Error
+            // m_EmptyLabel
             // 
-            this.m_Error.AutoSize = false;
-            this.m_Error.Dock = DockStyle.Fill;
-            this.m_Error.Name = "m_Error";
-            this.m_Error.Text = "暂无消息";
-            this.m_Error.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.m_EmptyLabel.AutoSize = false;
+            this.m_EmptyLabel.Dock = DockStyle.Fill;
+            this.m_EmptyLabel.Name = "m_Error";
+            this.m_EmptyLabel.Text = "暂无消息";
+            this.m_EmptyLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // _Helper
+            // m_SwitchTimer
             // 
-            this._Helper.Interval = 3000;
-            this._Helper.Tick += new System.EventHandler(this.CompareCallback);
+            this.m_SwitchTimer.Interval = 3000;
+            this.m_SwitchTimer.Tick += new System.EventHandler(this.OnSwitchTimerTick);
             // 
-            // _Worker
+            // m_ScrollTimer
             // 
-            this._Worker.Interval = 20;
-            this._Worker.Tick += new System.EventHandler(this.CloneCallback);
+            this.m_ScrollTimer.Interval = 20;
+            this.m_ScrollTimer.Tick += new System.EventHandler(this.OnScrollTimerTick);
             // 
             // BoardNews
             // 
-            this.Controls.Add(this.m_Policy);
-            this.Controls.Add(this.m_Error);
-            this.Controls.Add(this._Decorator);
+            this.Controls.Add(this.m_TitleLabel);
+            this.Controls.Add(this.m_EmptyLabel);
+            this.Controls.Add(this.m_MoreButton);
             this.Name = "BoardNews";
             this.Size = new System.Drawing.Size(300, 30);
-            this.Load += new System.EventHandler(this.ConnectCallback);
-            this.HandleDestroyed += new System.EventHandler(this.StopCallback);
+            this.Load += new System.EventHandler(this.OnControlLoad);
+            this.HandleDestroyed += new System.EventHandler(this.OnControlHandleDestroyed);
             this.ResumeLayout(false);
-            this._Observer = this._Helper.Interval;
+            this.m_SwitchInterval = this.m_SwitchTimer.Interval;
         }
         #region UI部署
-        private System.ComponentModel.IContainer dic = null;
-        private SimpleButton _Decorator;
-        private LabelControl m_Policy;
-        private Timer _Helper;
-        private Timer _Worker;
-        private LabelControl m_Error;
+        private System.ComponentModel.IContainer components = null;
+        private SimpleButton m_MoreButton;
+        private LabelControl m_TitleLabel;
+        private Timer m_SwitchTimer;
+        private Timer m_ScrollTimer;
+        private LabelControl m_EmptyLabel;
         #endregion
 
         internal static BoardNews GetRules()

@@ -3,7 +3,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using jsonmod = Newtonsoft.Json.Linq;
+using Newtonsoft.Json.Linq;
 
 namespace dalmetia
 {
@@ -23,7 +23,7 @@ namespace dalmetia
 
         public BoardNews()
         {
-            CountCallback();
+            InitializeComponent();
         }
 
         internal static void OrderRules()
@@ -33,19 +33,19 @@ namespace dalmetia
         { }
 
         #region 依赖属性
-        int setter;
+        int m_CurIndex;
 
         /// <summary>
         /// 消息列表
         /// </summary>
         [Category("自定义"), Description("消息列表")]
-        public jsonmod.JArray BoardMsgLst
+        public JArray BoardMsgLst
         {
-            get { return parameter; }
+            get { return m_MsgList; }
             set
             {
-                parameter = value;
-                setter = 0;
+                m_MsgList = value;
+                m_CurIndex = 0;
                 ShowCurrent();
             }
         }
@@ -53,7 +53,7 @@ namespace dalmetia
 
 
         #region 自定义基础属性(自定义UI控件的外观)
-        int _Observer;
+        int m_SwitchInterval;
 
         /// <summary>
         /// 消息面板的背景色
@@ -61,8 +61,8 @@ namespace dalmetia
         [Category("自定义"), Description("消息面板的背景色")]
         public Color BackColor2
         {
-            get { return m_Policy.BackColor; }
-            set { m_Policy.BackColor = m_Error.BackColor = value; }
+            get { return m_TitleLabel.BackColor; }
+            set { m_TitleLabel.BackColor = m_EmptyLabel.BackColor = value; }
         }
 
         /// <summary>
@@ -71,11 +71,11 @@ namespace dalmetia
         [Category("自定义"), Description("消息切换时间间隔")]
         public int SwitchInterval
         {
-            get { return _Observer; }
+            get { return m_SwitchInterval; }
             set
             {
-                _Observer = value;
-                _Helper.Interval = value > 0 ? value : 1;
+                m_SwitchInterval = value;
+                m_SwitchTimer.Interval = value > 0 ? value : 1;
             }
         }
         #endregion
@@ -87,44 +87,44 @@ namespace dalmetia
         {
             get
             {
-                if (parameter == null || setter >= parameter.Count) return null;
-                jsonmod.JObject item = parameter[setter] as jsonmod.JObject;
+                if (m_MsgList == null || m_CurIndex >= m_MsgList.Count) return null;
+                JObject item = m_MsgList[m_CurIndex] as JObject;
                 return item == null ? null : (string)item["id"];
             }
         }
         #endregion
 
 
-        jsonmod.JArray parameter;
+        JArray m_MsgList;
         #region 自定义UI
         // 控件销毁时停止轮播
-        void StopCallback(object i, EventArgs cust)
+        void OnControlHandleDestroyed(object sender, EventArgs e)
         {
-            _Helper.Stop();
-            _Worker.Stop();
+            m_SwitchTimer.Stop();
+            m_ScrollTimer.Stop();
         }
-        int m_Adapter;
+        int m_ScrollTop;
         // 加载后开始轮播
-        void ConnectCallback(object param, EventArgs map)
+        void OnControlLoad(object sender, EventArgs e)
         {
             ShowCurrent();
-            _Helper.Start();
+            m_SwitchTimer.Start();
         }
 
         // 显示当前的消息; 没有消息时显示提示
         void ShowCurrent()
         {
-            bool empty = parameter == null || parameter.Count == 0;
-            m_Error.Visible = empty;
-            m_Policy.Visible = !empty;
+            bool empty = m_MsgList == null || m_MsgList.Count == 0;
+            m_EmptyLabel.Visible = empty;
+            m_TitleLabel.Visible = !empty;
             if (empty) return;
-            if (setter >= parameter.Count) setter = 0;
-            jsonmod.JToken item = parameter[setter];
-            m_Policy.Text = item is jsonmod.JObject ? (string)item["title"] : item.ToString();
+            if (m_CurIndex >= m_MsgList.Count) m_CurIndex = 0;
+            JToken item = m_MsgList[m_CurIndex];
+            m_TitleLabel.Text = item is JObject ? (string)item["title"] : item.ToString();
         }
         #region custom events
 
-        EventHandler definition;
+        EventHandler m_BtnClick;
 
         /// <summary>
         /// 按钮点击事件
@@ -134,36 +134,36 @@ namespace dalmetia
         {
             add
             {
-                definition = (EventHandler)Delegate.Combine(definition, value);
+                m_BtnClick = (EventHandler)Delegate.Combine(m_BtnClick, value);
             }
             remove
             {
-                definition = (EventHandler)Delegate.Remove(definition, value);
+                m_BtnClick = (EventHandler)Delegate.Remove(m_BtnClick, value);
             }
         }
         #endregion
         // 到了切换时间: 换下一条消息，从下方滚入
-        void CompareCallback(object task, EventArgs pred)
+        void OnSwitchTimerTick(object sender, EventArgs e)
         {
-            if (parameter == null || parameter.Count < 2) return;
-            setter = (setter + 1) % parameter.Count;
+            if (m_MsgList == null || m_MsgList.Count < 2) return;
+            m_CurIndex = (m_CurIndex + 1) % m_MsgList.Count;
             ShowCurrent();
-            m_Adapter = m_Policy.Height;
-            m_Policy.Top = m_Adapter;
-            _Worker.Start();
+            m_ScrollTop = m_TitleLabel.Height;
+            m_TitleLabel.Top = m_ScrollTop;
+            m_ScrollTimer.Start();
         }
         // 滚动一步
-        void CloneCallback(object asset, EventArgs ivk)
+        void OnScrollTimerTick(object sender, EventArgs e)
         {
-            m_Adapter = Math.Max(0, m_Adapter - 4);
-            m_Policy.Top = m_Adapter;
-            if (m_Adapter == 0) _Worker.Stop();
+            m_ScrollTop = Math.Max(0, m_ScrollTop - 4);
+            m_TitleLabel.Top = m_ScrollTop;
+            if (m_ScrollTop == 0) m_ScrollTimer.Stop();
         }
         // 点击消息或按钮
-        void FindCallback(object ident, EventArgs token)
+        void OnMessageClick(object sender, EventArgs e)
         {
-            EventHandler handler = definition;
-            if (handler != null) handler(this, token);
+            EventHandler handler = m_BtnClick;
+            if (handler != null) handler(this, e);
         }
         #endregion
     }
