@@ -10,7 +10,7 @@ namespace dalmetia
     {
         public ScrollTableLayoutPanel xTableLayoutPanel
         {
-            get { return _Printer; }
+            get { return _TablePanel; }
         }
 
         static BstTableLayoutControl()
@@ -55,8 +55,8 @@ namespace dalmetia
         /// </summary>
         public bool IsDebug
         {
-            get { return _Printer.CellBorderStyle != TableLayoutPanelCellBorderStyle.None; }
-            set { _Printer.CellBorderStyle = value ? TableLayoutPanelCellBorderStyle.Single : TableLayoutPanelCellBorderStyle.None; }
+            get { return _TablePanel.CellBorderStyle != TableLayoutPanelCellBorderStyle.None; }
+            set { _TablePanel.CellBorderStyle = value ? TableLayoutPanelCellBorderStyle.Single : TableLayoutPanelCellBorderStyle.None; }
         }
 
         #endregion
@@ -66,12 +66,12 @@ namespace dalmetia
         /// <summary>
         /// 加一行: 左边是标题，右边是内容控件
         /// </summary>
-        public void AddContent(string v, Control token)
+        public void AddContent(string caption, Control control)
         {
             int row = NewRow();
-            _Printer.Controls.Add(new LabelControl { Text = v, Anchor = AnchorStyles.Left }, 0, row);
-            token.Dock = DockStyle.Fill;
-            _Printer.Controls.Add(token, 1, row);
+            _TablePanel.Controls.Add(new LabelControl { Text = caption, Anchor = AnchorStyles.Left }, 0, row);
+            control.Dock = DockStyle.Fill;
+            _TablePanel.Controls.Add(control, 1, row);
         }
 
 
@@ -81,38 +81,38 @@ namespace dalmetia
         }
 
 
-        public void AddSpanControl(Control spec)
+        public void AddSpanControl(Control control)
         {
             int row = NewRow();
-            spec.Dock = DockStyle.Fill;
-            _Printer.Controls.Add(spec, 0, row);
-            _Printer.SetColumnSpan(spec, 2);
+            control.Dock = DockStyle.Fill;
+            _TablePanel.Controls.Add(control, 0, row);
+            _TablePanel.SetColumnSpan(control, 2);
         }
 
         /// <summary>
-        /// 加一个分类标题行(粗体，跨两列); versionresult 为标题上方的留白
+        /// 加一个分类标题行(粗体，跨两列); topMargin 为标题上方的留白
         /// </summary>
-        public void AddCategory(string info, int versionresult = 0)
+        public void AddCategory(string caption, int topMargin = 0)
         {
-            LabelControl title = new LabelControl { Text = info, Margin = new Padding(3, 3 + versionresult, 3, 3) };
+            LabelControl title = new LabelControl { Text = caption, Margin = new Padding(3, 3 + topMargin, 3, 3) };
             title.Font = new System.Drawing.Font(Font, System.Drawing.FontStyle.Bold);
             AddSpanControl(title);
         }
 
         public void ClearControls()
         {
-            _Printer.SuspendLayout();
-            _Printer.Controls.Clear();
-            _Printer.RowStyles.Clear();
-            _Printer.RowCount = 0;
-            _Printer.ResumeLayout();
+            _TablePanel.SuspendLayout();
+            _TablePanel.Controls.Clear();
+            _TablePanel.RowStyles.Clear();
+            _TablePanel.RowCount = 0;
+            _TablePanel.ResumeLayout();
         }
 
         // 表格末尾加一个自动高度的行
         int NewRow()
         {
-            _Printer.RowStyles.Add(new RowStyle(SizeType.AutoSize));
-            return _Printer.RowCount++;
+            _TablePanel.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            return _TablePanel.RowCount++;
         }
         #endregion
 
@@ -122,33 +122,33 @@ namespace dalmetia
         }
 
 
-        protected override void Dispose(bool isi)
+        protected override void Dispose(bool disposing)
         {
-            if (isi && (m_Predicate != null))
+            if (disposing && (components != null))
             {
-                m_Predicate.Dispose();
+                components.Dispose();
             }
-            base.Dispose(isi);
+            base.Dispose(disposing);
         }
         public BstTableLayoutControl()
         {
-            this.InitCallback(this, new EventArgs());
+            this.InitializeComponent(this, new EventArgs());
         }
-        IContainer m_Predicate;
+        IContainer components;
 
         #region Layout
-        void InitCallback(object param, EventArgs map)
+        void InitializeComponent(object sender, EventArgs e)
         {
-            m_Predicate = new Container();
-            _Printer = new ScrollTableLayoutPanel();
+            components = new Container();
+            _TablePanel = new ScrollTableLayoutPanel();
             SuspendLayout();
-            _Printer.Dock = DockStyle.Fill;
-            _Printer.Name = "_Printer";
-            _Printer.ColumnCount = 2;
-            _Printer.RowCount = 0;
-            _Printer.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
-            _Printer.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-            Controls.Add(_Printer);
+            _TablePanel.Dock = DockStyle.Fill;
+            _TablePanel.Name = "_Printer";
+            _TablePanel.ColumnCount = 2;
+            _TablePanel.RowCount = 0;
+            _TablePanel.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
+            _TablePanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+            Controls.Add(_TablePanel);
             Name = "BstTableLayoutControl";
             ResumeLayout(false);
         }
@@ -156,7 +156,7 @@ namespace dalmetia
         void LogoutCallback()
         {
         }
-        private ScrollTableLayoutPanel _Printer;
+        private ScrollTableLayoutPanel _TablePanel;
         #endregion
 
         static BstTableLayoutControl ResolveState;
