@@ -31,11 +31,11 @@ namespace dalmetia
         }
 
 
-        public StepEntity( int no, string node_cn, string author)
+        public StepEntity( int stepOrder, string stepName, string stepDesc)
         {
-            _StepOrder = no;
-            _StepName = node_cn;
-            _StepDesc = author;
+            _StepOrder = stepOrder;
+            _StepName = stepName;
+            _StepDesc = stepDesc;
         }
     }
 
@@ -43,7 +43,7 @@ namespace dalmetia
     {
         List<StepEntity> _StepSource= new List<StepEntity>();
 
-        Color _Radius = Color.FromArgb(204,208,212);
+        Color _Gray = Color.FromArgb(204,208,212);
         Color _DarkBluer = Color.FromArgb(64, 93, 151);
         Color _LightBluer = Color.FromArgb(90, 161, 251);
         Color _FontColor = Color.FromArgb(87, 89, 92);
@@ -124,7 +124,7 @@ namespace dalmetia
             int b_margin = 12;
             int i = 0;
             int step = 1;
-            foreach(StepEntity instance in _StepSource)
+            foreach(StepEntity entity in _StepSource)
             {
                 i = step++;
                  b_margin = 4 + (i - 1) * (_b_width + 50);
@@ -176,7 +176,7 @@ namespace dalmetia
                 {
                    
                     bg = Properties.Resources.bg;
-                    inner = _Radius;
+                    inner = _Gray;
                     fc = _FontColor;
                 }
                 TextureBrush magicBrush = new TextureBrush(bg, System.Drawing.Drawing2D.WrapMode.Clamp, new RectangleF(0, 0, bg.Width, bg.Height));
@@ -208,8 +208,8 @@ namespace dalmetia
                 StringFormat sf_v = new StringFormat();
                 sf_v.FormatFlags = StringFormatFlags.DirectionVertical;
 
-                e.Graphics.DrawString(instance.StepName, Font, b_content, b_margin, (Height - 6 - Font.Height*instance.StepName.Length), sf_v);
-                e.Graphics.DrawString(instance.StepDesc, Font, b_content, b_margin+ Font.Height, 8, sf_v);
+                e.Graphics.DrawString(entity.StepName, Font, b_content, b_margin, (Height - 6 - Font.Height*entity.StepName.Length), sf_v);
+                e.Graphics.DrawString(entity.StepDesc, Font, b_content, b_margin+ Font.Height, 8, sf_v);
                 // 每步画完即释放所建的图像, 画笔与格式
                 b_content.Dispose(); b_content_c.Dispose(); p0.Dispose(); p1.Dispose(); magicBrush.Dispose();
                 fm.Dispose(); sf_v.Dispose(); gr.Dispose(); bmp1.Dispose(); bg.Dispose();
