@@ -105,11 +105,11 @@ namespace dalmetia
         /// </summary>
         public static RepositoryItemTextEdit GetMoneyPlug(int decimals = 2)
         {
-            var ii = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
-            ii.Mask.EditMask = "c" + decimals.ToString();
-            ii.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
-            ii.Mask.UseMaskAsDisplayFormat = true;
-            return ii;
+            var reposItem = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
+            reposItem.Mask.EditMask = "c" + decimals.ToString();
+            reposItem.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+            reposItem.Mask.UseMaskAsDisplayFormat = true;
+            return reposItem;
         }
 
         /// <summary>
@@ -118,12 +118,12 @@ namespace dalmetia
         /// <returns></returns>
         public static RepositoryItemTextEdit GetIntPlug()
         {
-            var ii = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
-            ii.Mask.EditMask = "n0";
-            ii.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
-            ii.Mask.UseMaskAsDisplayFormat = true;
-            ii.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            return ii;
+            var reposItem = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
+            reposItem.Mask.EditMask = "n0";
+            reposItem.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+            reposItem.Mask.UseMaskAsDisplayFormat = true;
+            reposItem.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            return reposItem;
         }
 
         /// <summary>
@@ -131,12 +131,12 @@ namespace dalmetia
         /// </summary>
         public static RepositoryItemTextEdit GetDecimalPlug(int decimals = 3)
         {
-            var ii = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
-            ii.Mask.EditMask = "n" + decimals.ToString();
-            ii.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
-            ii.Mask.UseMaskAsDisplayFormat = true;
-            ii.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            return ii;
+            var reposItem = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
+            reposItem.Mask.EditMask = "n" + decimals.ToString();
+            reposItem.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+            reposItem.Mask.UseMaskAsDisplayFormat = true;
+            reposItem.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            return reposItem;
         }
 
         /// <summary>
@@ -144,12 +144,12 @@ namespace dalmetia
         /// </summary>
         public static RepositoryItemTextEdit GetStringPlug(int length = 0)
         {
-            var ii = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
+            var reposItem = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
             if (length > 0)
             {
-                ii.MaxLength = length;
+                reposItem.MaxLength = length;
             }
-            return ii;
+            return reposItem;
         }
 
         public static RepositoryItemComboBox GetComboBoxPlug(DevExpress.XtraEditors.Controls.ButtonPredefines buttonKind = (DevExpress.XtraEditors.Controls.ButtonPredefines)9, int index = 0)
@@ -166,18 +166,18 @@ namespace dalmetia
         /// <summary>
         /// 弹出带有 memoEdit 文本选择框
         /// </summary>
-        public static DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit GetMemoEditPlug(int option)
+        public static DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit GetMemoEditPlug(int length)
         {
-            var ii = new DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit();
-            ii.AutoHeight = false;
+            var reposItem = new DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit();
+            reposItem.AutoHeight = false;
 
-            ii.Appearance.FontStyleDelta = System.Drawing.FontStyle.Bold;
-            ii.ImmediatePopup = false;
-            if (option > 0)
+            reposItem.Appearance.FontStyleDelta = System.Drawing.FontStyle.Bold;
+            reposItem.ImmediatePopup = false;
+            if (length > 0)
             {
-                ii.MaxLength = option;
+                reposItem.MaxLength = length;
             }
-            return ii;
+            return reposItem;
         }
     }
 
