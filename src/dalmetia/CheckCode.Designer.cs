@@ -9,17 +9,17 @@ namespace dalmetia
 {
     partial class CheckCode
     {
-        int m_curValue = -1;
+        int m_charCount = -1;
 
         /// <summary>
         /// 校验码的字符个数(默认4个)
         /// </summary>
         public int CharCount
         {
-            get { return m_curValue > 0 ? m_curValue : 4; }
+            get { return m_charCount > 0 ? m_charCount : 4; }
             set
             {
-                m_curValue = value;
+                m_charCount = value;
                 RefreshCode();
             }
         }

@@ -69,9 +69,9 @@ namespace dalmetia
         {
             if (m_HasInnerBorder)
             {
-                using (SolidBrush bush = new SolidBrush(Color.FromArgb(255, Color.Gray)))
+                using (SolidBrush brush = new SolidBrush(Color.FromArgb(255, Color.Gray)))
                 {
-                    using (Pen pen = new Pen(bush))
+                    using (Pen pen = new Pen(brush))
                     {
                         e.Graphics.DrawRectangle(pen, new Rectangle(0, 0, Width - 1, Height - 1));
                     }

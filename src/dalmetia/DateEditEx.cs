@@ -155,12 +155,12 @@ namespace dalmetia
         }
 
         // 按钮选择栏点击事件
-        void dateEdit1_ButtonClick(object key, EventArgs reg)
+        void dateEdit1_ButtonClick(object sender, EventArgs e)
         {
             EventHandler tmpEvent = BtnClick;
             if (tmpEvent != null)
             {
-                tmpEvent(key, reg);
+                tmpEvent(sender, e);
             }
         }
 

@@ -99,11 +99,11 @@ namespace dalmetia
             InitializeComponent();
             DoubleBuffered = true;
 
-            picStatus.MouseEnter += new EventHandler(Test);
-            picStatus.Click += new EventHandler(SetStatus);
+            picStatus.MouseEnter += new EventHandler(OnPictureMouseEnter);
+            picStatus.Click += new EventHandler(OnPictureClick);
         }
 
-        private void Test(object sender, EventArgs e)
+        private void OnPictureMouseEnter(object sender, EventArgs e)
         {
             OnHover();
         }
@@ -126,7 +126,7 @@ namespace dalmetia
             }
         }
 
-        private void SetStatus(object sender, EventArgs e)
+        private void OnPictureClick(object sender, EventArgs e)
         {
             if (m_ButtonClick != null)
             {
