@@ -16,60 +16,60 @@ namespace dalmetia
             {
                 if (o is BandedGridColumn)
                 {
-                    BandedGridColumn x = (o as BandedGridColumn);
+                    BandedGridColumn column = (o as BandedGridColumn);
 
-                    if (x.OwnerBand != null)
+                    if (column.OwnerBand != null)
                     {
-                        x.OwnerBand.FixedWidth = true;
-                        names.RemoveAll(  k => k==x.OwnerBand.Name);
+                        column.OwnerBand.FixedWidth = true;
+                        names.RemoveAll(  k => k==column.OwnerBand.Name);
 
-                        x.OwnerBand.Columns.Clear();
+                        column.OwnerBand.Columns.Clear();
                     }
                 }
             }
 
             if (names.Count > 0)
             {
-                GridBand b = view.Bands.Add(new GridBand() { Name = "_undefine_", FixedWidth = true });
+                GridBand undefinedBand = view.Bands.Add(new GridBand() { Name = "_undefine_", FixedWidth = true });
                 foreach (var n in names)
                 {
-                    BandedGridColumn s = view.Columns[n] as BandedGridColumn;
+                    BandedGridColumn column = view.Columns[n] as BandedGridColumn;
 
-                    if (s == null)
+                    if (column == null)
                     {
                         continue;
                     }
 
-                    if (s.OwnerBand != null)
+                    if (column.OwnerBand != null)
                     {
-                        s.OwnerBand.Columns.Remove(s);
+                        column.OwnerBand.Columns.Remove(column);
                     }
 
-                    view.Columns.Remove(s);
+                    view.Columns.Remove(column);
 
-                    GridBand x = view.Bands.Add();
-                    x.Caption = s.Caption;
-                    x.Width = s.Width;
-                    x.FixedWidth = true;
-                    x.Visible = s.Visible;
-                    x.Columns.Add(s);
+                    GridBand band = view.Bands.Add();
+                    band.Caption = column.Caption;
+                    band.Width = column.Width;
+                    band.FixedWidth = true;
+                    band.Visible = column.Visible;
+                    band.Columns.Add(column);
 
-                    x.VisibleChanged += (serder, args) => { s.Visible = ((GridBand)serder).Visible; };
+                    band.VisibleChanged += (serder, args) => { column.Visible = ((GridBand)serder).Visible; };
 
-                    b.Children.Add(x);
+                    undefinedBand.Children.Add(band);
                 }
 
                 int i = 0;
-                foreach (var n in view.Columns)
+                foreach (var o in view.Columns)
                 {
-                    if (n is BandedGridColumn)
+                    if (o is BandedGridColumn)
                     {
-                        BandedGridColumn x = (n as BandedGridColumn);
-                        if (x.OwnerBand==null)
+                        BandedGridColumn column = (o as BandedGridColumn);
+                        if (column.OwnerBand==null)
                         {
-                            if (x.VisibleIndex!=i)
+                            if (column.VisibleIndex!=i)
                             {
-                                x.VisibleIndex = i;
+                                column.VisibleIndex = i;
                             }
                             i++;
                         }

@@ -10,21 +10,21 @@ namespace dalmetia
 {
     public static class BandedGridViewExtensions_CreateByJson
     {
-        public static bool CreateBandedViewByJson(this BandedGridView spec, JArray token, Action onColumnCreated=null, Action<BandedGridColumn,int> summaryCreator=null)
+        public static bool CreateBandedViewByJson(this BandedGridView view, JArray columnSpecs, Action onColumnCreated=null, Action<BandedGridColumn,int> summaryCreator=null)
         {
-            if (token.Count > 0)
+            if (columnSpecs.Count > 0)
             {
-                spec.OptionsView.ColumnAutoWidth = false;
+                view.OptionsView.ColumnAutoWidth = false;
 
-                ((ISupportInitialize)spec.GridControl).BeginInit();
-                spec.BeginDataUpdate();
+                view.GridControl.BeginInit();
+                view.BeginDataUpdate();
 
-                spec.IndicatorWidth = 55;
-                spec.OptionsView.ShowIndicator = true;
+                view.IndicatorWidth = 55;
+                view.OptionsView.ShowIndicator = true;
 
-                foreach (JObject o in token.OfType<JObject>().Where(p => p.Property("name") != null).OrderBy(p => (int?)p["index"] ?? int.MaxValue))
+                foreach (JObject o in columnSpecs.OfType<JObject>().Where(p => p.Property("name") != null).OrderBy(p => (int?)p["index"] ?? int.MaxValue))
                 {
-                    BandedGridColumn column = spec.Columns.Add();
+                    BandedGridColumn column = view.Columns.Add();
                      
                     if ((string)o["name"] == "_checkselected_")
                     {
@@ -110,11 +110,11 @@ namespace dalmetia
                     }
                 }
 
-                spec.OptionsBehavior.AlignGroupSummaryInGroupRow = DevExpress.Utils.DefaultBoolean.False  ;
-                spec.OptionsDetail.EnableMasterViewMode = false;
+                view.OptionsBehavior.AlignGroupSummaryInGroupRow = DevExpress.Utils.DefaultBoolean.False  ;
+                view.OptionsDetail.EnableMasterViewMode = false;
 
-                spec.EndDataUpdate();
-                ((ISupportInitialize)spec.GridControl).EndInit();
+                view.EndDataUpdate();
+                view.GridControl.EndInit();
 
             }
             return true;

@@ -5,40 +5,40 @@ namespace dalmetia
     {
         internal static DataGridViewSetting RevertAnnotation;
 
-        public static void Setting(DataGridView reference)
+        public static void Setting(DataGridView view)
         {
-            reference.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            view.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
 
-            reference.AutoGenerateColumns = false;//不自动产生列 
+            view.AutoGenerateColumns = false;//不自动产生列 
 
-            reference.ColumnHeadersVisible = true;
+            view.ColumnHeadersVisible = true;
 
-            reference.RowHeadersVisible = false;//隐藏行表头 
+            view.RowHeadersVisible = false;//隐藏行表头 
 
-            reference.RowHeadersWidth = 6;//设置行头宽度
-            reference.RowHeadersDefaultCellStyle.SelectionBackColor = System.Drawing.Color.LightBlue;
-            reference.RowPostPaint += delegate (object sender, DataGridViewRowPostPaintEventArgs e) {
+            view.RowHeadersWidth = 6;//设置行头宽度
+            view.RowHeadersDefaultCellStyle.SelectionBackColor = System.Drawing.Color.LightBlue;
+            view.RowPostPaint += delegate (object sender, DataGridViewRowPostPaintEventArgs e) {
                 //行标头显示行号
-                if (!reference.RowHeadersVisible)
+                if (!view.RowHeadersVisible)
                 {
                     return;
                 }
-                System.Drawing.Rectangle rect = new System.Drawing.Rectangle(e.RowBounds.Location.X, e.RowBounds.Location.Y, reference.RowHeadersWidth - 4, e.RowBounds.Height);
-                TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(), reference.RowHeadersDefaultCellStyle.Font, rect, reference.RowHeadersDefaultCellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Right);
+                System.Drawing.Rectangle rect = new System.Drawing.Rectangle(e.RowBounds.Location.X, e.RowBounds.Location.Y, view.RowHeadersWidth - 4, e.RowBounds.Height);
+                TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(), view.RowHeadersDefaultCellStyle.Font, rect, view.RowHeadersDefaultCellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Right);
             };
 
             //增加列头
 
             DataGridViewTextBoxColumn qdate = new DataGridViewTextBoxColumn { HeaderText = "", Width = 140 };
-            reference.Columns.Add(qdate);
+            view.Columns.Add(qdate);
 
             DataGridViewTextBoxColumn event_type_id = new DataGridViewTextBoxColumn { HeaderText = "快速配置", Width = 180 };
-            reference.Columns.Add(event_type_id);
+            view.Columns.Add(event_type_id);
         }
 
-        public static void Clear(DataGridView ident)
+        public static void Clear(DataGridView view)
         {
-            ident.Rows.Clear();
+            view.Rows.Clear();
         }
 
         internal static bool UpdateClient()

@@ -10,20 +10,20 @@ namespace dalmetia
 		/// <summary>
 		/// 目标列
 		/// </summary>
-		/// <param name="gview"></param>
+		/// <param name="view"></param>
 		/// <param name="fieldName"></param>
 		/// <param name="itemRepos"></param>
 		/// <returns></returns>
-		public static bool BindColumnEditEx(this GridView gview, string fieldName, RepositoryItem itemRepos)
+		public static bool BindColumnEditEx(this GridView view, string fieldName, RepositoryItem itemRepos)
 		{
-			GridColumn col = gview.Columns[fieldName];
+			GridColumn col = view.Columns[fieldName];
 			if (col == null || itemRepos == null)
 			{
 				return false;
 			}
-			if (gview.GridControl != null && !gview.GridControl.RepositoryItems.Contains(itemRepos))
+			if (view.GridControl != null && !view.GridControl.RepositoryItems.Contains(itemRepos))
 			{
-				gview.GridControl.RepositoryItems.Add(itemRepos);
+				view.GridControl.RepositoryItems.Add(itemRepos);
 			}
 			col.ColumnEdit = itemRepos;
 			return true;

@@ -21,14 +21,14 @@ namespace dalmetia
         /// <summary>
         /// 鼠标是否落在数据行上
         /// </summary>
-        public static bool IsHitInRowEx(this GridView asset, EventArgs cust)
+        public static bool IsHitInRowEx(this GridView view, EventArgs args)
         {
-            MouseEventArgs e = cust as MouseEventArgs;
+            MouseEventArgs e = args as MouseEventArgs;
             if (e == null)
             {
                 return false;
             }
-            DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo hi = asset.CalcHitInfo(new System.Drawing.Point(e.X, e.Y));
+            DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo hi = view.CalcHitInfo(new System.Drawing.Point(e.X, e.Y));
             return hi.InRow || hi.InRowCell;
         }
 

@@ -19,30 +19,30 @@ namespace dalmetia
         /// <summary>
         /// Ctrl+上/下 移动焦点行
         /// </summary>
-        public static void SettingMoveUpDown<T>(this GridView spec)
+        public static void SettingMoveUpDown<T>(this GridView view)
         {
             KeyHandler<T> handler = new KeyHandler<T>();
-            handler.gridView1 = spec;
-            spec.KeyDown += handler.CalculateBridge;
+            handler.gridView1 = view;
+            view.KeyDown += handler.OnKeyDown;
         }
         /// <summary>
         /// 焦点行在数据源 (IList&lt;T&gt;) 中上移一行, 焦点跟随
         /// </summary>
-        public static bool MoveUp<T>(this GridView key)
+        public static bool MoveUp<T>(this GridView view)
         {
-            return Swap<T>(key, key.FocusedRowHandle, key.FocusedRowHandle - 1);
+            return Swap<T>(view, view.FocusedRowHandle, view.FocusedRowHandle - 1);
         }
-        public static bool MoveDown<T>(this GridView ident)
+        public static bool MoveDown<T>(this GridView view)
         {
-            return Swap<T>(ident, ident.FocusedRowHandle, ident.FocusedRowHandle + 1);
+            return Swap<T>(view, view.FocusedRowHandle, view.FocusedRowHandle + 1);
         }
-        public static bool MoveUpByUpArrow<T>(this GridView asset)
+        public static bool MoveUpByUpArrow<T>(this GridView view)
         {
-            return asset.MoveUp<T>();
+            return view.MoveUp<T>();
         }
-        public static bool MoveDownByArrow<T>(this GridView init)
+        public static bool MoveDownByArrow<T>(this GridView view)
         {
-            return init.MoveDown<T>();
+            return view.MoveDown<T>();
         }
         private static bool Swap<T>(GridView view, int from, int to)
         {
@@ -83,7 +83,7 @@ namespace dalmetia
 
         private sealed class KeyHandler<T>
         {
-            internal void CalculateBridge(object sender, KeyEventArgs e)
+            internal void OnKeyDown(object sender, KeyEventArgs e)
             {
                 if (!e.Control)
                 {

@@ -24,12 +24,12 @@ namespace dalmetia
         /// <summary>
         /// 给表格设置水平拉动情况的检测
         /// </summary>
-        /// <param name="first">当前表格</param>
-        public static void Setting(DevExpress.XtraGrid.Views.Grid.GridView first)
+        /// <param name="view">当前表格</param>
+        public static void Setting(DevExpress.XtraGrid.Views.Grid.GridView view)
         {
             GridViewSetting_Scroll g = new GridViewSetting_Scroll();
 
-            g.grid = first;
+            g.grid = view;
 
             g.grid.MouseDown += g.Grid_MouseDown;
             g.grid.MouseUp += g.Grid_MouseUp;
@@ -38,24 +38,24 @@ namespace dalmetia
             {
                 //对齐到最近的列
                 int offset = 0;
-                foreach (GridColumn column in first.VisibleColumns)
+                foreach (GridColumn column in view.VisibleColumns)
                 {
-                    int he_width = column.VisibleWidth;
-                    if (offset + he_width > first.LeftCoord)
+                    int col_width = column.VisibleWidth;
+                    if (offset + col_width > view.LeftCoord)
                     {
-                        int target_width = first.LeftCoord - offset;
-                        if (target_width < he_width / 2)
+                        int target_width = view.LeftCoord - offset;
+                        if (target_width < col_width / 2)
                         {
-                            first.LeftCoord = offset;
+                            view.LeftCoord = offset;
                         }
                         else
                         {
                             //多滑动到下一列
-                            first.LeftCoord = offset + he_width;
+                            view.LeftCoord = offset + col_width;
                         }
                         break;
                     }
-                    offset += he_width;
+                    offset += col_width;
                 }
             };
         }
@@ -75,14 +75,12 @@ namespace dalmetia
             if (org_left_column < grid.LeftCoord)
             {
                 //从左往右
-                PullEventArgs args2 = new PullEventArgs(false, grid.LeftCoord - org_left_column);
-                PullEvent(this, args2);
+                PullEvent(this, new PullEventArgs(false, grid.LeftCoord - org_left_column));
             }
             else if (org_left_column > grid.LeftCoord)
             {
                 //从右往左
-                PullEventArgs args3 = new PullEventArgs(true, org_left_column - grid.LeftCoord);
-                PullEvent(this, args3);
+                PullEvent(this, new PullEventArgs(true, org_left_column - grid.LeftCoord));
             }
         }
     }

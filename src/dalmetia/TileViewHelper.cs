@@ -18,20 +18,20 @@ namespace dalmetia
         ///<summary>
         /// 没有数据时显示文字
         ///</summary>
-        ///<param name="selection">要显示的字</param>
+        ///<param name="text">要显示的字</param>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 
-        public static void BindEvent_CustomDrawEmptyForeground(this TileView first, string selection = "没有数据!")
+        public static void BindEvent_CustomDrawEmptyForeground(this TileView view, string text = "没有数据!")
         {
-            first.CustomDrawEmptyForeground += (sender, e) =>
+            view.CustomDrawEmptyForeground += (sender, e) =>
             {
-                if (first.RowCount > 0)
+                if (view.RowCount > 0)
                 {
                     return;
                 }
                 TextFormatFlags flags = TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter;
                 System.Drawing.Rectangle textBounds = new System.Drawing.Rectangle(e.Bounds.Left, e.Bounds.Top + 30, e.Bounds.Width, e.Bounds.Height - 30);
-                TextRenderer.DrawText(e.Graphics, selection, e.Appearance.Font, textBounds, e.Appearance.ForeColor, flags);
+                TextRenderer.DrawText(e.Graphics, text, e.Appearance.Font, textBounds, e.Appearance.ForeColor, flags);
             };
         }
 

@@ -46,20 +46,20 @@ namespace dalmetia
         /// GridView_CustomDrawRowIndicator 在显示行标头中自动增加序列号
         /// [rname=RowIndicator]
         /// </summary>
-        /// <param name="info"></param>
+        /// <param name="view"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void BindEvent_CustomDrawRowIndicator(this GridView info, int no__ord = 50, string state = null)
+        public static void BindEvent_CustomDrawRowIndicator(this GridView view, int minWidth = 50, string indexColumnName = null)
         {
-            info.CustomDrawRowIndicator += (sender, e) =>
+            view.CustomDrawRowIndicator += (sender, e) =>
             {
-                string columnName = state ?? info.Name;
-                if (info.Columns[columnName] != null)
+                string columnName = indexColumnName ?? view.Name;
+                if (view.Columns[columnName] != null)
                 {
-                    info.Columns[columnName].AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+                    view.Columns[columnName].AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
                 }
-                if (no__ord > 0 && e.Info.Bounds.Width < no__ord)
+                if (minWidth > 0 && e.Info.Bounds.Width < minWidth)
                 {
-                    info.IndicatorWidth = no__ord;
+                    view.IndicatorWidth = minWidth;
                 }
                 if (e.Info.DisplayText == "" && e.RowHandle >= 0)
                 {
@@ -72,22 +72,22 @@ namespace dalmetia
         /// 给数据列表添加空记录即“没有数据!”的显示
         /// [begin] CustomDrawEmptyForeground
         /// </summary>
-        /// <param name="var1"></param>
-        /// <param name="cont"></param>
+        /// <param name="view"></param>
+        /// <param name="text"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void BindEvent_CustomDrawEmptyForeground(this GridView var1, string cont = "没有数据!")
+        public static void BindEvent_CustomDrawEmptyForeground(this GridView view, string text = "没有数据!")
         {
-            var1.CustomDrawEmptyForeground += (sender, reference) =>
+            view.CustomDrawEmptyForeground += (sender, e) =>
             {
-                if (var1.RowCount > 0)
+                if (view.RowCount > 0)
                 {
                     return;
                 }
                 try
                 {
                     TextFormatFlags flags = TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter;
-                    Rectangle textBounds = new Rectangle(reference.Bounds.Left, reference.Bounds.Top + 30, reference.Bounds.Width, reference.Bounds.Height - 30);
-                    TextRenderer.DrawText(reference.Graphics, cont, reference.Appearance.Font, textBounds, reference.Appearance.ForeColor, flags);
+                    Rectangle textBounds = new Rectangle(e.Bounds.Left, e.Bounds.Top + 30, e.Bounds.Width, e.Bounds.Height - 30);
+                    TextRenderer.DrawText(e.Graphics, text, e.Appearance.Font, textBounds, e.Appearance.ForeColor, flags);
                 }
                 catch
                 {
@@ -101,58 +101,58 @@ namespace dalmetia
         /// GridView_CustomDrawFooterCell 在GridView的Footer列中增加合计信息
         /// [fa_type=EFooterAlignType.eFooterAignSameColumn]
         /// </summary>
-        /// <param name="ident"></param>
-        /// <param name="connection"></param>
-        /// <param name="addcontrol"></param>
+        /// <param name="view"></param>
+        /// <param name="alignType"></param>
+        /// <param name="checkLastSet"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void BindEvent_CustomDrawFooterCell(this GridView ident, EFooterAlignType connection = EFooterAlignType.eFooterAignSameColumn, bool addcontrol = true)
+        public static void BindEvent_CustomDrawFooterCell(this GridView view, EFooterAlignType alignType = EFooterAlignType.eFooterAignSameColumn, bool checkLastSet = true)
         {
-            ident.CustomDrawFooterCell += (sender, reference) =>
+            view.CustomDrawFooterCell += (sender, e) =>
             {
-                if (addcontrol)
+                if (checkLastSet)
                 {
-                    if (ident.Tag != null && ident.Tag.ToString() == "lastSet")
+                    if (view.Tag != null && view.Tag.ToString() == "lastSet")
                     {
                         return;
                     }
                 }
                 else
                 {
-                    if (reference.Info.Bounds.IsEmpty)
+                    if (e.Info.Bounds.IsEmpty)
                     {
                         return;
                     }
-                    if (ident.RowCount < 1)
+                    if (view.RowCount < 1)
                     {
-                        ident.OptionsSelection.CellSelect = true;
+                        view.OptionsSelection.CellSelect = true;
                         return;
                     }
-                    ident.OptionsSelection.CellSelect = false;
+                    view.OptionsSelection.CellSelect = false;
                 }
-                if (sender != ident)
+                if (sender != view)
                 {
                     return;
                 }
-                if (reference.Column.SummaryItem.SummaryType != DevExpress.Data.SummaryItemType.None)
+                if (e.Column.SummaryItem.SummaryType != DevExpress.Data.SummaryItemType.None)
                 {
-                    reference.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+                    e.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
                     return;
                 }
-                switch (connection)
+                switch (alignType)
                 {
                     case EFooterAlignType.eFooterAlignNear:
-                        reference.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+                        e.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
                         break;
                     case EFooterAlignType.eFooterAlignCener:
                     case EFooterAlignType.eFooterAignAlwaySet:
-                        reference.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+                        e.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
                         break;
                     case EFooterAlignType.eFooterAlignFar:
                     case EFooterAlignType.eFooterAlignAlwayFarest:
-                        reference.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+                        e.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
                         break;
                     default:
-                        reference.Appearance.TextOptions.HAlignment = reference.Column.AppearanceCell.TextOptions.HAlignment;
+                        e.Appearance.TextOptions.HAlignment = e.Column.AppearanceCell.TextOptions.HAlignment;
                         break;
                 }
             };
@@ -162,15 +162,15 @@ namespace dalmetia
         /// 复制GridView中选定区域的内容到剪切板
         /// [begin] CopyCellContent
         /// </summary>
-        /// <param name="reference"></param>
+        /// <param name="view"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void BindEvent_CopyCellContent(this GridView reference)
+        public static void BindEvent_CopyCellContent(this GridView view)
         {
-            reference.KeyDown += (sender, e) =>
+            view.KeyDown += (sender, e) =>
             {
                 if (e.KeyCode == Keys.F5)
                 {
-                    reference.BindCommonSearchControl();
+                    view.BindCommonSearchControl();
                 }
             };
         }
