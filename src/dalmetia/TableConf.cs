@@ -22,29 +22,29 @@ namespace dalmetia
         /// <summary>
         /// 按 JSON 列规格 (ColumnConf 的键) 给数据表加列 (类型见 ColumnType), 给表格加列
         /// </summary>
-        public static bool Create(JArray info, DataTable b, GridView comp)
+        public static bool Create(JArray columnSpecs, DataTable table, GridView view)
         {
-            if (info == null)
+            if (columnSpecs == null)
             {
                 return false;
             }
-            foreach (JObject o in info.OfType<JObject>())
+            foreach (JObject o in columnSpecs.OfType<JObject>())
             {
                 string field = (string)o[ColumnConf.FieldName] ?? (string)o[ColumnConf.Name];
                 if (string.IsNullOrEmpty(field))
                 {
                     continue;
                 }
-                if (b != null && !b.Columns.Contains(field))
+                if (table != null && !table.Columns.Contains(field))
                 {
                     string type = ((string)o[ColumnConf.DataTypeName] ?? ColumnType.TypeString).ToLower();
-                    b.Columns.Add(field, type == ColumnType.TypeInt32 ? typeof(int) : type == ColumnType.TypeBool ? typeof(bool) : typeof(string));
+                    table.Columns.Add(field, type == ColumnType.TypeInt32 ? typeof(int) : type == ColumnType.TypeBool ? typeof(bool) : typeof(string));
                 }
-                if (comp == null)
+                if (view == null)
                 {
                     continue;
                 }
-                GridColumn col = comp.Columns[field] ?? comp.Columns.Add();
+                GridColumn col = view.Columns[field] ?? view.Columns.Add();
                 col.FieldName = field;
                 col.Name = (string)o[ColumnConf.Name] ?? field;
                 col.Caption = (string)o[ColumnConf.Caption] ?? field;

@@ -22,20 +22,20 @@ namespace dalmetia
         /// <summary>
         /// 按 JSON 规格建立树表的列 (与 CreateBandedViewByJson 同样的键); "_checkselected_" 打开节点勾选框
         /// </summary>
-        public static bool CreateByJson(this TreeList value, JArray second, Action template = null, System.Action<TreeListColumn, int> t2 = null)
+        public static bool CreateByJson(this TreeList tree, JArray columnSpecs, Action onColumnCreated = null, System.Action<TreeListColumn, int> summaryCreator = null)
         {
-            if (second.Count > 0)
+            if (columnSpecs.Count > 0)
             {
-                value.BeginUpdate();
+                tree.BeginUpdate();
 
-                value.IndicatorWidth = 55;
-                value.OptionsView.ShowIndicator = true;
-                value.OptionsView.ShowCheckBoxes = second.OfType<JObject>().Any(ColumnJsonHelper.m_RegistryMethod.StartBridge);
+                tree.IndicatorWidth = 55;
+                tree.OptionsView.ShowIndicator = true;
+                tree.OptionsView.ShowCheckBoxes = columnSpecs.OfType<JObject>().Any(ColumnJsonHelper.m_Instance.IsCheckSelect);
 
-                foreach (JObject o in second.OfType<JObject>().Where(ColumnJsonHelper.m_RegistryMethod.AssetBridge))
+                foreach (JObject o in columnSpecs.OfType<JObject>().Where(ColumnJsonHelper.m_Instance.IsColumnSpec))
                 {
-                    TreeListColumn column = value.Columns.Add();
-                    column.Name = column.FieldName = ColumnJsonHelper.m_RegistryMethod.WriteBridge(o);
+                    TreeListColumn column = tree.Columns.Add();
+                    column.Name = column.FieldName = ColumnJsonHelper.m_Instance.GetName(o);
                     column.Caption = (string)o["caption"] ?? column.Name;
                     column.Width = (int?)o["width"] ?? column.Width;
                     string align = ((string)o["align"] ?? "").Trim().ToLower();
@@ -50,15 +50,15 @@ namespace dalmetia
                     }
                     if (o["summary"] != null)
                     {
-                        t2?.Invoke(column, (int)o["summary"]);
+                        summaryCreator?.Invoke(column, (int)o["summary"]);
                     }
-                    if (template != null && ColumnJsonHelper.m_RegistryMethod.AddBridge(column))
+                    if (onColumnCreated != null && ColumnJsonHelper.m_Instance.IsDataColumn(column))
                     {
-                        template();
+                        onColumnCreated();
                     }
                 }
 
-                value.EndUpdate();
+                tree.EndUpdate();
             }
             return true;
         }
@@ -86,7 +86,7 @@ namespace dalmetia
         [Serializable]
         private sealed class ColumnJsonHelper
         {
-            public static readonly ColumnJsonHelper m_RegistryMethod;
+            public static readonly ColumnJsonHelper m_Instance;
             public static Func<JObject, bool> _TestsMethod;
             public static Func<JObject, string> m_DatabaseMethod;
             public static Func<TreeListColumn, bool> _ContextMethod;
@@ -99,23 +99,23 @@ namespace dalmetia
                 dalmetia.Polices.AttrServerPolicy.AddAuthentication();
                 dalmetia.Schemes.EventBridge.ConnectExporter();
                 ValidateAlgo();
-                m_RegistryMethod = new ColumnJsonHelper();
+                m_Instance = new ColumnJsonHelper();
             }
-            internal bool AssetBridge(JObject o)
+            internal bool IsColumnSpec(JObject o)
             {
-                return o.Property("name") != null && !StartBridge(o);
+                return o.Property("name") != null && !IsCheckSelect(o);
             }
-            internal string WriteBridge(JObject o)
+            internal string GetName(JObject o)
             {
                 return o.Property("name").Value.ToString();
             }
 
-            internal bool AddBridge(TreeListColumn o)
+            internal bool IsDataColumn(TreeListColumn o)
             {
                 return o.Name != "s_id" && o.Name != "xh";
             }
 
-            internal bool StartBridge(JObject o)
+            internal bool IsCheckSelect(JObject o)
             {
                 return (string)o["name"] == "_checkselected_";
             }

@@ -7,21 +7,21 @@ namespace dalmetia
     public abstract class TreeListLookUpEditSetting
     {
         /// <summary>
-        /// 以 second 为下拉的树表: 只选不改, 不显示指示列和勾选框
+        /// 以 tree 为下拉的树表: 只选不改, 不显示指示列和勾选框
         /// </summary>
-        public static void Setting(TreeListLookUpEdit spec, TreeList second)
+        public static void Setting(TreeListLookUpEdit edit, TreeList tree)
         {
-            spec.Properties.TreeList = second;
-            second.OptionsBehavior.Editable = false;
-            second.OptionsView.ShowIndicator = false;
-            second.OptionsView.ShowCheckBoxes = false;
-            if (string.IsNullOrEmpty(spec.Properties.ValueMember))
+            edit.Properties.TreeList = tree;
+            tree.OptionsBehavior.Editable = false;
+            tree.OptionsView.ShowIndicator = false;
+            tree.OptionsView.ShowCheckBoxes = false;
+            if (string.IsNullOrEmpty(edit.Properties.ValueMember))
             {
-                spec.Properties.ValueMember = second.KeyFieldName;
+                edit.Properties.ValueMember = tree.KeyFieldName;
             }
-            if (string.IsNullOrEmpty(spec.Properties.DisplayMember) && second.VisibleColumns.Count > 0)
+            if (string.IsNullOrEmpty(edit.Properties.DisplayMember) && tree.VisibleColumns.Count > 0)
             {
-                spec.Properties.DisplayMember = second.VisibleColumns[0].FieldName;
+                edit.Properties.DisplayMember = tree.VisibleColumns[0].FieldName;
             }
         }
         static TreeListLookUpEditSetting()

@@ -19,34 +19,34 @@ namespace dalmetia
         {
             return key == null || (key is string && (string)key == string.Empty);
         }
-        public static bool SetOnlyProperty(this TreeListNode node, object obj)
+        public static bool SetOnlyProperty(this TreeListNode node, object value)
         {
-            return node.SetProperty("only", obj);
+            return node.SetProperty("only", value);
         }
-        public static object GetOnlyProperty(this TreeListNode node, object val = null)
+        public static object GetOnlyProperty(this TreeListNode node, object defaultValue = null)
         {
-            return node.GetProperty("only", val);
+            return node.GetProperty("only", defaultValue);
         }
-        public static bool SetProperty(this TreeListNode node, object key, object obj)
+        public static bool SetProperty(this TreeListNode node, object key, object value)
         {
             if (IsEmptyKey(key))
             {
                 return false;
             }
-            Bag(node)[key] = obj;
+            Bag(node)[key] = value;
             return true;
         }
-        public static object GetProperty(this TreeListNode node, object key, object val = null)
+        public static object GetProperty(this TreeListNode node, object key, object defaultValue = null)
         {
             if (IsEmptyKey(key) || !(node.Tag is Hashtable) || !Bag(node).Contains(key))
             {
-                return val;
+                return defaultValue;
             }
             return Bag(node)[key];
         }
-        public static bool ExistProperty(this TreeListNode node, object val)
+        public static bool ExistProperty(this TreeListNode node, object key)
         {
-            return !IsEmptyKey(val) && node.Tag is Hashtable && Bag(node).Contains(val);
+            return !IsEmptyKey(key) && node.Tag is Hashtable && Bag(node).Contains(key);
         }
         public static bool RemoveProperty(this TreeListNode node, object key)
         {

@@ -12,22 +12,22 @@ namespace dalmetia
     public static class TreeListSetting_Events
     {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        static public void BindEvent_CustomDrawRowIndicator(this DevExpress.XtraTreeList.TreeList instance, int cust_min = 50, string rule = null)
+        static public void BindEvent_CustomDrawRowIndicator(this DevExpress.XtraTreeList.TreeList tree, int minWidth = 50, string indexColumnName = null)
         {
-            instance.CustomDrawNodeIndicator += (sender, e) =>
+            tree.CustomDrawNodeIndicator += (sender, e) =>
             {
-                string columnName = rule ?? instance.Name;
-                if (instance.Columns[columnName] != null)
+                string columnName = indexColumnName ?? tree.Name;
+                if (tree.Columns[columnName] != null)
                 {
-                    instance.Columns[columnName].AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+                    tree.Columns[columnName].AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
                 }
-                if (cust_min > 0 && instance.IndicatorWidth < cust_min)
+                if (minWidth > 0 && tree.IndicatorWidth < minWidth)
                 {
-                    instance.IndicatorWidth = cust_min;
+                    tree.IndicatorWidth = minWidth;
                 }
                 if (e.ObjectArgs.DisplayText == "")
                 {
-                    e.ObjectArgs.DisplayText = (instance.GetVisibleIndexByNode(e.Node) + 1).ToString();
+                    e.ObjectArgs.DisplayText = (tree.GetVisibleIndexByNode(e.Node) + 1).ToString();
                 }
                 e.ImageIndex = -1;
             };
@@ -36,11 +36,11 @@ namespace dalmetia
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         /// <summary>
         /// 勾选节点时同时勾选/取消其子节点; 父节点在其子节点全勾选时勾选, 否则取消.
-        /// cont 对每个改变的节点调用, dir 收到所有改变的节点的 KeyId
+        /// onNodeChecked 对每个改变的节点调用, onKeyIdsChecked 收到所有改变的节点的 KeyId
         /// </summary>
-        static public void BindEvent_AutoSelectRelNodes(this DevExpress.XtraTreeList.TreeList ident, Action<DevExpress.XtraTreeList.Nodes.TreeListNode, bool> cont = null, Action<List<int>, bool> dir = null)
+        static public void BindEvent_AutoSelectRelNodes(this DevExpress.XtraTreeList.TreeList tree, Action<DevExpress.XtraTreeList.Nodes.TreeListNode, bool> onNodeChecked = null, Action<List<int>, bool> onKeyIdsChecked = null)
         {
-            ident.AfterCheckNode += (sender, e) =>
+            tree.AfterCheckNode += (sender, e) =>
             {
                 bool check = e.Node.Checked;
                 List<DevExpress.XtraTreeList.Nodes.TreeListNode> changed = new List<DevExpress.XtraTreeList.Nodes.TreeListNode> { e.Node };
@@ -57,7 +57,7 @@ namespace dalmetia
                         stack.Push(c);
                     }
                 }
-                ident.SetNodeCheckState(e.Node, check ? CheckState.Checked : CheckState.Unchecked, true);
+                tree.SetNodeCheckState(e.Node, check ? CheckState.Checked : CheckState.Unchecked, true);
 
                 for (DevExpress.XtraTreeList.Nodes.TreeListNode p = e.Node.ParentNode; p != null; p = p.ParentNode)
                 {
@@ -70,30 +70,30 @@ namespace dalmetia
                     {
                         break;
                     }
-                    ident.SetNodeCheckState(p, all ? CheckState.Checked : CheckState.Unchecked);
+                    tree.SetNodeCheckState(p, all ? CheckState.Checked : CheckState.Unchecked);
                     changed.Add(p);
                 }
 
                 foreach (DevExpress.XtraTreeList.Nodes.TreeListNode n in changed)
                 {
-                    cont?.Invoke(n, n.Checked);
+                    onNodeChecked?.Invoke(n, n.Checked);
                 }
-                dir?.Invoke(changed.ConvertAll(n => n.GetKeyId()), check);
+                onKeyIdsChecked?.Invoke(changed.ConvertAll(n => n.GetKeyId()), check);
             };
         }
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
          
-        static public void BindEvent_CustomDrawEmptyForeground(this DevExpress.XtraTreeList.TreeList spec, string cust = "没有数据!")
+        static public void BindEvent_CustomDrawEmptyForeground(this DevExpress.XtraTreeList.TreeList tree, string text = "没有数据!")
         {
-            spec.CustomDrawEmptyArea += (sender, e) =>
+            tree.CustomDrawEmptyArea += (sender, e) =>
             {
-                if (spec.Nodes.Count > 0)
+                if (tree.Nodes.Count > 0)
                 {
                     return;
                 }
                 TextFormatFlags flags = TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter;
                 System.Drawing.Rectangle textBounds = new System.Drawing.Rectangle(e.Bounds.Left, e.Bounds.Top + 30, e.Bounds.Width, e.Bounds.Height - 30);
-                TextRenderer.DrawText(e.Graphics, cust, e.Appearance.Font, textBounds, e.Appearance.ForeColor, flags);
+                TextRenderer.DrawText(e.Graphics, text, e.Appearance.Font, textBounds, e.Appearance.ForeColor, flags);
             };
         }
 
