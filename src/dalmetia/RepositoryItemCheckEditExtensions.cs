@@ -9,10 +9,10 @@ namespace dalmetia
 {
     public static class RepositoryItemCheckEditExtensions
     {
-        [MethodImpl(MethodImplOptions.NoInlining)] public static void SetXPStyle(this RepositoryItemCheckEdit i) { i.LookAndFeel.UseWindowsXPTheme = true; }
+        [MethodImpl(MethodImplOptions.NoInlining)] public static void SetXPStyle(this RepositoryItemCheckEdit reposItem) { reposItem.LookAndFeel.UseWindowsXPTheme = true; }
 
-        [MethodImpl(MethodImplOptions.NoInlining)] public static void SettingMultiSelect(this RepositoryItemCheckEdit item)
-          { item.AllowGrayed = false; item.ValueChecked = true; item.ValueUnchecked = false; }
+        [MethodImpl(MethodImplOptions.NoInlining)] public static void SettingMultiSelect(this RepositoryItemCheckEdit reposItem)
+          { reposItem.AllowGrayed = false; reposItem.ValueChecked = true; reposItem.ValueUnchecked = false; }
 
         [MethodImpl(MethodImplOptions.NoInlining)] private static void LogoutStub(object param, object selection) 
         { }

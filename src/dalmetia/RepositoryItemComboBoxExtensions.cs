@@ -21,9 +21,9 @@ namespace dalmetia
 			reposItem.Items.Add(item);
 			return item;
 		}
-		public static void AddItems(this RepositoryItemComboBox reposItem, JArray array, int tagID = 0)
+		public static void AddItems(this RepositoryItemComboBox reposItem, JArray array, int emptyFirst = 0)
 		{
-			if (tagID != 0) reposItem.AddItem(string.Empty, null);
+			if (emptyFirst != 0) reposItem.AddItem(string.Empty, null);
 			foreach (JToken token in array) reposItem.AddItem(token.ToString(), token is JValue ? ((JValue)token).Value : token);
 		}
 

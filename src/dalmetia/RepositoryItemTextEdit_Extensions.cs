@@ -18,9 +18,9 @@ namespace dalmetia
 {
     public static class RepositoryItemTextEdit_Extensions
     {
-        public static void SetSmartInput(this RepositoryItemTextEdit res)
+        public static void SetSmartInput(this RepositoryItemTextEdit reposItem)
         {
-            res.Enter += new PopupHandler { _ExpressionMethod = res }.DestroyBridge;
+            reposItem.Enter += new EnterHandler { _reposItem = reposItem }.OnEnter;
         }
         static RepositoryItemTextEdit_Extensions()
         {
@@ -42,21 +42,21 @@ namespace dalmetia
         {
         }
 
-        private sealed class PopupHandler
+        private sealed class EnterHandler
         {
-            internal void DestroyBridge(object sender, EventArgs e)
+            internal void OnEnter(object sender, EventArgs e)
             {
                 //进入编辑框时全选, 直接输入即替换
-                if (!_ExpressionMethod.ReadOnly)
+                if (!_reposItem.ReadOnly)
                     (sender as TextEdit)?.SelectAll();
             }
-            public RepositoryItemTextEdit _ExpressionMethod;
+            public RepositoryItemTextEdit _reposItem;
 
             internal static void PopAlgo()
             {
             }
 
-            private static PopupHandler VerifyAlgo;
+            private static EnterHandler VerifyAlgo;
 
             internal static void InitAlgo()
             {
@@ -67,7 +67,7 @@ namespace dalmetia
                 return true;
             }
 
-            internal static PopupHandler ResetAlgo()
+            internal static EnterHandler ResetAlgo()
             {
                 {
                     return null;

@@ -16,16 +16,16 @@ namespace dalmetia
 {
     public static class RepositoryItemTextEdit_ProPerty_Extensions
     {
-        public static bool SetProperty(this RepositoryItemTextEdit res, object selection, object dic)
+        public static bool SetProperty(this RepositoryItemTextEdit reposItem, object key, object value)
         {
-            if (!BarItemExtensions.IsName(selection)) return false;
-            BarItemExtensions.Bag(res.Tag, o => res.Tag = o)[selection] = dic;
+            if (!BarItemExtensions.IsName(key)) return false;
+            BarItemExtensions.Bag(reposItem.Tag, o => reposItem.Tag = o)[key] = value;
             return (true);
         }
-        public static object GetProperty(this RepositoryItemTextEdit edit, object ord, object state = null)
+        public static object GetProperty(this RepositoryItemTextEdit reposItem, object key, object defaultValue = null)
         {
-            System.Collections.Hashtable ht = BarItemExtensions.Bag(edit.Tag, o => edit.Tag = o);
-            return (BarItemExtensions.IsName(ord) && ht.Contains(ord) ? ht[ord] : state);
+            System.Collections.Hashtable ht = BarItemExtensions.Bag(reposItem.Tag, o => reposItem.Tag = o);
+            return (BarItemExtensions.IsName(key) && ht.Contains(key) ? ht[key] : defaultValue);
         }
 
         internal static object CancelStrategy(int last)

@@ -7,11 +7,11 @@ namespace dalmetia
 {
     public static class RepositoryPlug_ButtonEdit_SettingActions
     {
-        public static void SettingActions(this DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit item, Action<object> onButton, Action<object> onKey)
+        public static void SettingActions(this DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit reposItem, Action<object> onButton, Action<object> onKey)
         {
             if (onButton != null)
             {
-                item.ButtonPressed += new ButtonPressedEventHandler((sender, e) =>
+                reposItem.ButtonPressed += new ButtonPressedEventHandler((sender, e) =>
                 {
                     onButton(sender);
                 });
@@ -19,13 +19,13 @@ namespace dalmetia
 
             if (onKey != null)
             {
-                item.KeyDown += new KeyEventHandler((sender, e) =>
+                reposItem.KeyDown += new KeyEventHandler((sender, e) =>
                 {
                     onKey(sender);
                 });
             }
 
-            item.Validating += new CancelEventHandler((sender, e) =>
+            reposItem.Validating += new CancelEventHandler((sender, e) =>
             {
                 if (sender is DevExpress.XtraEditors.ButtonEdit buttonEdit)
                 {

@@ -6,12 +6,12 @@ namespace dalmetia
 {
     public static class RepositoryPlug_LabelEdit
     {
-        public static void SettingActions(this RepositoryItemHypertextLabel item, Action action)
+        public static void SettingActions(this RepositoryItemHypertextLabel reposItem, Action action)
         {
-            item.OpenLink += (sender, e) =>
+            reposItem.OpenLink += (sender, e) =>
             {
                 e.EditValue = null;
-                item.ReadOnly = true;
+                reposItem.ReadOnly = true;
                 action();
 
             };

@@ -14,21 +14,21 @@ namespace dalmetia
         ///     动态建立 TextEdit的 ValidActions
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        static public void SettingValidActions(this RepositoryItemTextEdit res, Action<object> visitor, Action<object> comp = null)
+        static public void SettingValidActions(this RepositoryItemTextEdit reposItem, Action<object> onValidating, Action<object> onKey = null)
         {
-            if (visitor != null)
+            if (onValidating != null)
             {
-                res.Validating += (sender, e) =>
+                reposItem.Validating += (sender, e) =>
                 {
-                    visitor(sender);
+                    onValidating(sender);
                 };
             }
 
-            if (comp != null)
+            if (onKey != null)
             {
-                res.KeyDown += (sender, e) =>
+                reposItem.KeyDown += (sender, e) =>
                 {
-                    comp(sender);
+                    onKey(sender);
                 };
             }
         }
