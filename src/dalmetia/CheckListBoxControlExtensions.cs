@@ -7,60 +7,60 @@ namespace dalmetia
     {
         [System.Runtime.CompilerServices
                 .MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void SetDataSourceEx(this DevExpress.XtraEditors.CheckedListBoxControl ident, System.Collections.Generic.IList<MyCheckedComboItem> token)
+        public static void SetDataSourceEx(this DevExpress.XtraEditors.CheckedListBoxControl listBox, System.Collections.Generic.IList<MyCheckedComboItem> items)
         {
-            ident.Items.Clear();
-            foreach (MyCheckedComboItem item in token) ident.Items.Add(item, item.bChecked);
+            listBox.Items.Clear();
+            foreach (MyCheckedComboItem item in items) listBox.Items.Add(item, item.bChecked);
         }
         [System.Runtime.CompilerServices
                 .MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static System.Collections.Generic.List<MyCheckedComboItem> GetCheckedItemsEx(this DevExpress.XtraEditors.CheckedListBoxControl first)
+        public static System.Collections.Generic.List<MyCheckedComboItem> GetCheckedItemsEx(this DevExpress.XtraEditors.CheckedListBoxControl listBox)
         {
-            return System.Linq.Enumerable.ToList(System.Linq.Enumerable.OfType<MyCheckedComboItem>(first.CheckedItems));
+            return System.Linq.Enumerable.ToList(System.Linq.Enumerable.OfType<MyCheckedComboItem>(listBox.CheckedItems));
         }
         [System.Runtime.CompilerServices
                 .MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool SetCheckedByTextListEx(this DevExpress.XtraEditors.CheckedListBoxControl key, System.Collections.Generic.List<string> cust)
+        public static bool SetCheckedByTextListEx(this DevExpress.XtraEditors.CheckedListBoxControl listBox, System.Collections.Generic.List<string> texts)
         {
-            return key.SetCheckedEx(o => cust.Contains(o.sText), cust.Count);
+            return listBox.SetCheckedEx(o => texts.Contains(o.sText), texts.Count);
         }
         [System.Runtime.CompilerServices
                 .MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool SetCheckedByValueListEx<T>(this DevExpress.XtraEditors.CheckedListBoxControl reference, System.Collections.Generic.List<T> cfg)
+        public static bool SetCheckedByValueListEx<T>(this DevExpress.XtraEditors.CheckedListBoxControl listBox, System.Collections.Generic.List<T> values)
         {
-            return reference.SetCheckedEx(o => o.Value is T && cfg.Contains((T)o.Value), cfg.Count);
+            return listBox.SetCheckedEx(o => o.Value is T && values.Contains((T)o.Value), values.Count);
         }
         [System.Runtime.CompilerServices
                 .MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static System.Collections.Generic.List<MyCheckedComboItem> GetCheckedItemsEx2(this DevExpress.XtraEditors.CheckedListBoxControl res)
+        public static System.Collections.Generic.List<MyCheckedComboItem> GetCheckedItemsEx2(this DevExpress.XtraEditors.CheckedListBoxControl listBox)
         {
             List<MyCheckedComboItem> list = new List<MyCheckedComboItem>();
-            for (int i = 0; i < res.Items.Count; i++)
+            for (int i = 0; i < listBox.Items.Count; i++)
             {
-                MyCheckedComboItem item = res.Items[i] as MyCheckedComboItem;
+                MyCheckedComboItem item = listBox.Items[i] as MyCheckedComboItem;
                 if (item == null) continue;
-                item.bChecked = res.GetItemChecked(i);
+                item.bChecked = listBox.GetItemChecked(i);
                 if (item.bChecked) list.Add(item);
             }
             return list;
         }
         [System.Runtime.CompilerServices
                 .MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool SetBackColorEx(this DevExpress.XtraEditors.CheckedListBoxControl last, System.Drawing.Color reg)
+        public static bool SetBackColorEx(this DevExpress.XtraEditors.CheckedListBoxControl listBox, System.Drawing.Color color)
         {
-            last.BackColor = reg;
+            listBox.BackColor = color;
             return true;
         }
 
         // 按条件勾选各项, 勾中的个数等于要找的个数时返回true
-        private static bool SetCheckedEx(this DevExpress.XtraEditors.CheckedListBoxControl ctrl, System.Func<MyCheckedComboItem, bool> match, int count)
+        private static bool SetCheckedEx(this DevExpress.XtraEditors.CheckedListBoxControl listBox, System.Func<MyCheckedComboItem, bool> match, int count)
         {
             int found = 0;
-            for (int i = 0; i < ctrl.Items.Count; i++)
+            for (int i = 0; i < listBox.Items.Count; i++)
             {
-                MyCheckedComboItem item = ctrl.Items[i] as MyCheckedComboItem;
+                MyCheckedComboItem item = listBox.Items[i] as MyCheckedComboItem;
                 bool check = item != null && match(item);
-                ctrl.SetItemChecked(i, check);
+                listBox.SetItemChecked(i, check);
                 if (item != null) item.bChecked = check;
                 if (check) found++;
             }

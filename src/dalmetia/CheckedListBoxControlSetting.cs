@@ -6,9 +6,9 @@ namespace dalmetia
     {
         [System.Runtime.CompilerServices
                 .MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void Setting(DevExpress.XtraEditors.CheckedListBoxControl spec, int connectionHigh = 24)
+        public static void Setting(DevExpress.XtraEditors.CheckedListBoxControl listBox, int itemHeight = 24)
         {
-            spec.ItemHeight = connectionHigh;
+            listBox.ItemHeight = itemHeight;
         }
         [System.Runtime.CompilerServices
                 .MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -6,11 +6,11 @@ namespace dalmetia
     {
         internal static ComboBoxEditSetting RateAnnotation;
 
-        public static void Setting(ComboBoxEdit i, bool outputconnection = true , int rule_high=20 )
+        public static void Setting(ComboBoxEdit comboBox, bool selectOnly = true , int dropDownRows=20 )
         {
             //只能选择, 不能输入; 下拉显示的行数
-            i.Properties.TextEditStyle = outputconnection ? DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor : DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
-            i.Properties.DropDownRows = rule_high;
+            comboBox.Properties.TextEditStyle = selectOnly ? DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor : DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
+            comboBox.Properties.DropDownRows = dropDownRows;
 
             //调用服务授权
             dalmetia.Polices.AttrServerPolicy.AddAuthentication();

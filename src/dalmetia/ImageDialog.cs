@@ -37,7 +37,7 @@ namespace dalmetia
 
         private void ImageDialog_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if(e.KeyChar==27)
+            if(e.KeyChar==(char)Keys.Escape)
             {
                 this.Close();
             }

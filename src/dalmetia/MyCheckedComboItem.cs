@@ -3,11 +3,11 @@ namespace dalmetia
     public class MyCheckedComboItem
     { 
 
-        private string m_TextWrapper;
+        private string m_Text;
 
-        private object objectWrapper;
+        private object m_Value;
 
-        private bool m_ItemWrapper=false;
+        private bool m_Checked=false;
 
         private static MyCheckedComboItem SelectClient;
 
@@ -17,12 +17,12 @@ namespace dalmetia
             get
             {
 
-                return m_TextWrapper;
+                return m_Text;
             }
 
             set
             {
-                m_TextWrapper = value;
+                m_Text = value;
             }
         }
 
@@ -31,12 +31,12 @@ namespace dalmetia
             get
             {
 
-                return objectWrapper;
+                return m_Value;
             }
 
             set
             {
-                objectWrapper = value;
+                m_Value = value;
             }
         }
 
@@ -44,13 +44,13 @@ namespace dalmetia
         {
             get
             {
-                return m_ItemWrapper;
+                return m_Checked;
 
             }
 
             set
             {
-                m_ItemWrapper = value;
+                m_Checked = value;
             }
         }
 
@@ -61,16 +61,16 @@ namespace dalmetia
 
         }
 
-        public MyCheckedComboItem(string task, object reg, bool dicclose)
+        public MyCheckedComboItem(string text, object value, bool isChecked)
         {
-            m_TextWrapper = task;
-            objectWrapper = reg;
-            m_ItemWrapper = dicclose;
+            m_Text = text;
+            m_Value = value;
+            m_Checked = isChecked;
         }
 
         public override string ToString()
         {
-            return m_TextWrapper;
+            return m_Text;
         }
 
         static MyCheckedComboItem()

@@ -36,11 +36,11 @@ public Color ColorObj
 [MethodImpl(MethodImplOptions.NoInlining)]
 public MyComboColorItem() { }
 [MethodImpl(MethodImplOptions.NoInlining)]
-public MyComboColorItem(string task, object ord, Color state = default(Color))
+public MyComboColorItem(string text, object value, Color color = default(Color))
 {
-    Text = task;
-    Value = ord;
-    ColorObj = state;
+    Text = text;
+    Value = value;
+    ColorObj = color;
 }
 [MethodImpl(MethodImplOptions.NoInlining)]
 public override string ToString()

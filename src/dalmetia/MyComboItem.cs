@@ -86,10 +86,10 @@ namespace dalmetia
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public MyComboItem(string reference, object ivk)
+        public MyComboItem(string text, object value)
         {
-            _text = reference;
-            _value = ivk;
+            _text = text;
+            _value = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

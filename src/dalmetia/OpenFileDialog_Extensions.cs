@@ -8,18 +8,18 @@ namespace dalmetia
     public static class OpenFileDialog_Extensions
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-public static (bool ok, string fileName) OpenOneExcel(this OpenFileDialog task)
+public static (bool ok, string fileName) OpenOneExcel(this OpenFileDialog dialog)
 {
-task.Filter = IODialogHelper.GetFilterString(IODialogHelper.EFilterType.eFilterXLSX, IODialogHelper.EFilterType.eFilterXLS);
-task.Multiselect = false;
-return task.ShowDialog() == DialogResult.OK ? (true, task.FileName) : (false, null);
+dialog.Filter = IODialogHelper.GetFilterString(IODialogHelper.EFilterType.eFilterXLSX, IODialogHelper.EFilterType.eFilterXLS);
+dialog.Multiselect = false;
+return dialog.ShowDialog() == DialogResult.OK ? (true, dialog.FileName) : (false, null);
 }
 [MethodImpl(MethodImplOptions.NoInlining)]
-public static (bool ok, List<string> fileList) OpenMultiExcel(this OpenFileDialog setup)
+public static (bool ok, List<string> fileList) OpenMultiExcel(this OpenFileDialog dialog)
 {
-setup.Filter = IODialogHelper.GetFilterString(IODialogHelper.EFilterType.eFilterXLSX, IODialogHelper.EFilterType.eFilterXLS);
-setup.Multiselect = true;
-return setup.ShowDialog() == DialogResult.OK ? (true, new List<string>(setup.FileNames)) : (false, new List<string>());
+dialog.Filter = IODialogHelper.GetFilterString(IODialogHelper.EFilterType.eFilterXLSX, IODialogHelper.EFilterType.eFilterXLS);
+dialog.Multiselect = true;
+return dialog.ShowDialog() == DialogResult.OK ? (true, new List<string>(dialog.FileNames)) : (false, new List<string>());
 }
 [MethodImpl(MethodImplOptions.NoInlining)]
  static OpenFileDialog_Extensions() {
