@@ -31,10 +31,10 @@ namespace dalmetia
             JArray arr = new JArray();
 
             TaskMap.PopField(arr, ProcessModel.PopField("UserSkins", ProcessModel.PrintTemplate), TaskMap.ConcatModel);
-            TaskMap.PopField(arr, ProcessModel.PopField(dalmetia.Polices.AttrServerPolicy.StartAuthentication(10530), ProcessModel.PrintTemplate), TaskMap.ConcatModel);
+            TaskMap.PopField(arr, ProcessModel.PopField(dalmetia.Polices.AttrServerPolicy.GetString(10530), ProcessModel.PrintTemplate), TaskMap.ConcatModel);
             TaskMap.PopField(arr, ProcessModel.PopField("MoneyBlack", ProcessModel.PrintTemplate), TaskMap.ConcatModel);
             TaskMap.PopField(arr, ProcessModel.PopField("Valentine", ProcessModel.PrintTemplate), TaskMap.ConcatModel);
-            TaskMap.PopField(arr, ProcessModel.PopField(dalmetia.Polices.AttrServerPolicy.StartAuthentication(10690), ProcessModel.PrintTemplate), TaskMap.ConcatModel);
+            TaskMap.PopField(arr, ProcessModel.PopField(dalmetia.Polices.AttrServerPolicy.GetString(10690), ProcessModel.PrintTemplate), TaskMap.ConcatModel);
             TaskMap.PopField(arr, ProcessModel.PopField("DarkSide", ProcessModel.PrintTemplate), TaskMap.ConcatModel);
             TaskMap.PopField(arr, ProcessModel.PopField("Glass Oceans", ProcessModel.PrintTemplate), TaskMap.ConcatModel);
             TaskMap.PopField(arr, ProcessModel.PopField("Metropolis Dark", ProcessModel.PrintTemplate), TaskMap.ConcatModel);
@@ -54,12 +54,12 @@ namespace dalmetia
             TaskMap.PopField(arr, ProcessModel.PopField("London Liquid Sky", ProcessModel.PrintTemplate), TaskMap.ConcatModel);
             TaskMap.PopField(arr, ProcessModel.PopField("Money Twins", ProcessModel.PrintTemplate), TaskMap.ConcatModel);
 
-            TaskMap.PopField(arr, ProcessModel.PopField(dalmetia.Polices.AttrServerPolicy.StartAuthentication(10690), ProcessModel.PrintTemplate), TaskMap.ConcatModel);
+            TaskMap.PopField(arr, ProcessModel.PopField(dalmetia.Polices.AttrServerPolicy.GetString(10690), ProcessModel.PrintTemplate), TaskMap.ConcatModel);
             TaskMap.PopField(arr, ProcessModel.PopField("DarkSide", ProcessModel.PrintTemplate), TaskMap.ConcatModel);
             
             TaskMap.PopField(arr, ProcessModel.PopField("Seven", ProcessModel.PrintTemplate), TaskMap.ConcatModel);
             TaskMap.PopField(arr, ProcessModel.PopField("Sharp", ProcessModel.PrintTemplate), TaskMap.ConcatModel);
-            TaskMap.PopField(arr, ProcessModel.PopField(dalmetia.Polices.AttrServerPolicy.StartAuthentication(10530), ProcessModel.PrintTemplate), TaskMap.ConcatModel);
+            TaskMap.PopField(arr, ProcessModel.PopField(dalmetia.Polices.AttrServerPolicy.GetString(10530), ProcessModel.PrintTemplate), TaskMap.ConcatModel);
 
             TaskMap.PopField(arr, ProcessModel.PopField("Sharp Plus", ProcessModel.PrintTemplate), TaskMap.ConcatModel);
             TaskMap.PopField(arr, ProcessModel.PopField("The Asphalt World", ProcessModel.PrintTemplate), TaskMap.ConcatModel);

@@ -20,7 +20,7 @@ namespace dalmetia.Polices
         /// <summary>
         /// 按编号取回被加密的字符串 (SkinConfig 的皮肤名)
         /// </summary>
-        public static string StartAuthentication(int id)
+        public static string GetString(int id)
         {
             switch (id)
             {
