@@ -7,10 +7,10 @@ namespace dalmetia
 {
     public class TabControlSetting 
     {
-        [MethodImpl(MethodImplOptions.NoInlining)] public static void ShowTabOption(TabControl asset) { asset.Appearance = TabAppearance.Normal; asset.SizeMode = TabSizeMode.Normal; asset.ItemSize = new System.Drawing.Size(0, asset.Font.Height + 7); }
+        [MethodImpl(MethodImplOptions.NoInlining)] public static void ShowTabOption(TabControl tabControl) { tabControl.Appearance = TabAppearance.Normal; tabControl.SizeMode = TabSizeMode.Normal; tabControl.ItemSize = new System.Drawing.Size(0, tabControl.Font.Height + 7); }
 
-        [MethodImpl(MethodImplOptions.NoInlining)] public static void HidTabOption(TabControl ident)
-        { ident.Appearance = TabAppearance.FlatButtons; ident.ItemSize = new System.Drawing.Size(0, 1); ident.SizeMode = TabSizeMode.Fixed; }
+        [MethodImpl(MethodImplOptions.NoInlining)] public static void HidTabOption(TabControl tabControl)
+        { tabControl.Appearance = TabAppearance.FlatButtons; tabControl.ItemSize = new System.Drawing.Size(0, 1); tabControl.SizeMode = TabSizeMode.Fixed; }
 
     }
 }

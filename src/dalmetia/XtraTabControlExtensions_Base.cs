@@ -8,15 +8,15 @@ namespace dalmetia
     {
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void SetTabHeaderVisibleEx(this XtraTabControl key, bool createreg)
+        public static void SetTabHeaderVisibleEx(this XtraTabControl tabControl, bool visible)
         {
-            key.ShowTabHeader = createreg ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
+            tabControl.ShowTabHeader = visible ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool GetTabHeaderVisibleEx(this XtraTabControl reference)
+        public static bool GetTabHeaderVisibleEx(this XtraTabControl tabControl)
         {
-            return reference.ShowTabHeader != DevExpress.Utils.DefaultBoolean.False;
+            return tabControl.ShowTabHeader != DevExpress.Utils.DefaultBoolean.False;
         }
     }
 }

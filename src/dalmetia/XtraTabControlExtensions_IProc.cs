@@ -7,10 +7,10 @@ namespace dalmetia
     public static partial class XtraTabControlExtensions_IProc
     {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static T GetIfc<T>(this XtraTabControl key, int mincol = -1) where T : class
+        public static T GetIfc<T>(this XtraTabControl tabControl, int pageIndex = -1) where T : class
         {
-            // mincol < 0: 当前选中页; 否则为页序号
-            XtraTabPage page = mincol < 0 ? key.SelectedTabPage : key.TabPages[mincol];
+            // pageIndex < 0: 当前选中页; 否则为页序号
+            XtraTabPage page = pageIndex < 0 ? tabControl.SelectedTabPage : tabControl.TabPages[pageIndex];
             if (page == null)
                 return null;
             foreach (System.Windows.Forms.Control ctrl in page.Controls)

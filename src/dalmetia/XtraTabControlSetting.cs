@@ -8,11 +8,11 @@ namespace dalmetia
 {
     public class XtraTabControlSetting 
     {
-        [MethodImpl(MethodImplOptions.NoInlining)] public static void Setting(XtraTabControl value, bool isb = true)
+        [MethodImpl(MethodImplOptions.NoInlining)] public static void Setting(XtraTabControl tabControl, bool showTabHeader = true)
         {
-            value.TabPageWidth = 80;
-            value.CustomHeaderButtons.Clear();
-            value.ShowTabHeader = isb ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
+            tabControl.TabPageWidth = 80;
+            tabControl.CustomHeaderButtons.Clear();
+            tabControl.ShowTabHeader = showTabHeader ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
         }
     }
 }

@@ -4,41 +4,27 @@ using DevExpress.XtraTab;
 
 namespace dalmetia
 {
-    public static partial class XtraTabControlExtensions_TrunPage
+    public static partial class XtraTabControlExtensions_TurnPage
     {
-
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool GotoPreviousPageEx(this XtraTabControl info)
+        internal static bool CollectResolver()
         {
-            if (info.IsFirstPageEx())
-                return false;
-            info.SelectedTabPageIndex--;
             return true;
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool GotoNextPageEx(this XtraTabControl item)
+        internal static void AwakeResolver()
         {
-            if (item.IsLastPageEx())
-                return false;
-            item.SelectedTabPageIndex++;
-            return true;
         }
-
-
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool IsFirstPageEx(this XtraTabControl ident)
+        internal static void GetResolver()
         {
-            return ident.SelectedTabPageIndex <= 0;
         }
-
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool IsLastPageEx(this XtraTabControl param)
+        internal static void OrderResolver()
         {
-            return param.SelectedTabPageIndex >= param.TabPages.Count - 1;
         }
-
     }
 }
