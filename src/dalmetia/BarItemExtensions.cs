@@ -8,46 +8,46 @@ namespace dalmetia
     {
         [System.Runtime.CompilerServices
                 .MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool SetOnlyProperty(this DevExpress.XtraBars.BarItem first, object b)
+        public static bool SetOnlyProperty(this DevExpress.XtraBars.BarItem barItem, object value)
         {
-            return first.SetProperty("only", b);
+            return barItem.SetProperty("only", value);
         }
         [System.Runtime.CompilerServices
                 .MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static object GetOnlyProperty(this DevExpress.XtraBars.BarItem init, object selection = null)
+        public static object GetOnlyProperty(this DevExpress.XtraBars.BarItem barItem, object defaultValue = null)
         {
-            return init.GetProperty("only", selection);
+            return barItem.GetProperty("only", defaultValue);
         }
         [System.Runtime.CompilerServices
                 .MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool SetProperty(this DevExpress.XtraBars.BarItem reference, object cfg, object serv)
+        public static bool SetProperty(this DevExpress.XtraBars.BarItem barItem, object name, object value)
         {
             // 属性Null和空字符串 过滤
-            if (!IsName(cfg)) return false;
-            Bag(reference)[cfg] = serv;
+            if (!IsName(name)) return false;
+            Bag(barItem)[name] = value;
             return true;
         }
         [System.Runtime.CompilerServices
                 .MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static object GetProperty(this DevExpress.XtraBars.BarItem item, object selection, object consumer = null)
+        public static object GetProperty(this DevExpress.XtraBars.BarItem barItem, object name, object defaultValue = null)
         {
-            if (!IsName(selection) || !Bag(item).Contains(selection)) return consumer;
-            return Bag(item)[selection];
+            if (!IsName(name) || !Bag(barItem).Contains(name)) return defaultValue;
+            return Bag(barItem)[name];
         }
         [System.Runtime.CompilerServices
                 .MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool ExistProperty(this DevExpress.XtraBars.BarItem def, object pred)
+        public static bool ExistProperty(this DevExpress.XtraBars.BarItem barItem, object name)
         {
-            return IsName(pred) && Bag(def).Contains(pred);
+            return IsName(name) && Bag(barItem).Contains(name);
         }
 
         /// <summary>
         /// 移除指定属性
         /// </summary>
-        internal static bool RemoveProperty(this DevExpress.XtraBars.BarItem item, object name)
+        internal static bool RemoveProperty(this DevExpress.XtraBars.BarItem barItem, object name)
         {
             if (!IsName(name)) return false;
-            Bag(item).Remove(name);
+            Bag(barItem).Remove(name);
             return true;
         }
 
@@ -70,9 +70,9 @@ namespace dalmetia
         }
         [System.Runtime.CompilerServices
                 .MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void PrintProperty(this DevExpress.XtraBars.BarItem i)
+        public static void PrintProperty(this DevExpress.XtraBars.BarItem barItem)
         {
-            foreach (System.Collections.DictionaryEntry de in Bag(i))
+            foreach (System.Collections.DictionaryEntry de in Bag(barItem))
             {
                 System.Console.WriteLine("--> key={0}, value={1}", de.Key, de.Value);
             }
