@@ -7,56 +7,56 @@ namespace dalmetia
     {
         [System.Runtime.CompilerServices
                 .MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void PerformClickEx(this DevExpress.XtraEditors.ButtonEdit edit)
+        public static void PerformClickEx(this DevExpress.XtraEditors.ButtonEdit buttonEdit)
         {
-            edit.PerformClick(edit.Properties.Buttons[0]);
+            buttonEdit.PerformClick(buttonEdit.Properties.Buttons[0]);
         }
         [System.Runtime.CompilerServices
                 .MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void PerformClickEx(this DevExpress.XtraEditors.ButtonEdit config, DevExpress.XtraEditors.Controls.ButtonPredefines b = DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph)
+        public static void PerformClickEx(this DevExpress.XtraEditors.ButtonEdit buttonEdit, DevExpress.XtraEditors.Controls.ButtonPredefines kind = DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph)
         {
-            foreach (DevExpress.XtraEditors.Controls.EditorButton button in config.Properties.Buttons)
+            foreach (DevExpress.XtraEditors.Controls.EditorButton button in buttonEdit.Properties.Buttons)
             {
-                if (button.Kind == b)
+                if (button.Kind == kind)
                 {
-                    config.PerformClick(button);
+                    buttonEdit.PerformClick(button);
                     return;
                 }
             }
         }
         [System.Runtime.CompilerServices
                 .MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void BeUsedAsDecimal(this DevExpress.XtraEditors.ButtonEdit v, int colID = 3)
+        public static void BeUsedAsDecimal(this DevExpress.XtraEditors.ButtonEdit buttonEdit, int decimalPlaces = 3)
         {
-            TextEditExtensions.BeUsedAsDecimal(v, colID);
+            TextEditExtensions.BeUsedAsDecimal(buttonEdit, decimalPlaces);
         }
         [System.Runtime.CompilerServices
                 .MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void BindOpenAction(this DevExpress.XtraEditors.ButtonEdit asset, System.Action connection, System.Action dic)
+        public static void BindOpenAction(this DevExpress.XtraEditors.ButtonEdit buttonEdit, System.Action openAction, System.Action clearAction)
         {
             //删除按钮清空, 其余按钮打开
-            asset.ButtonClick += (s, e) =>
+            buttonEdit.ButtonClick += (s, e) =>
             {
                 if (e.Button.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Delete)
-                    dic?.Invoke();
+                    clearAction?.Invoke();
                 else
-                    connection?.Invoke();
+                    openAction?.Invoke();
             };
         }
         [System.Runtime.CompilerServices
                 .MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void SetSearchKindEx(this DevExpress.XtraEditors.ButtonEdit asset)
+        public static void SetSearchKindEx(this DevExpress.XtraEditors.ButtonEdit buttonEdit)
         {
-            asset.Properties.Buttons[0].Kind = DevExpress.XtraEditors.Controls.ButtonPredefines.Search;
+            buttonEdit.Properties.Buttons[0].Kind = DevExpress.XtraEditors.Controls.ButtonPredefines.Search;
         }
         [System.Runtime.CompilerServices
                 .MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void SetReadOnlyEx(this DevExpress.XtraEditors.ButtonEdit setup, bool isconnection)
+        public static void SetReadOnlyEx(this DevExpress.XtraEditors.ButtonEdit buttonEdit, bool readOnly)
         {
-            setup.Properties.ReadOnly = isconnection;
-            foreach (DevExpress.XtraEditors.Controls.EditorButton button in setup.Properties.Buttons)
+            buttonEdit.Properties.ReadOnly = readOnly;
+            foreach (DevExpress.XtraEditors.Controls.EditorButton button in buttonEdit.Properties.Buttons)
             {
-                button.Enabled = !isconnection;
+                button.Enabled = !readOnly;
             }
         }
     }

@@ -6,9 +6,9 @@ namespace dalmetia
     {
         [System.Runtime.CompilerServices
                 .MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void SetXPStyle(this DevExpress.XtraEditors.CheckEdit asset)
+        public static void SetXPStyle(this DevExpress.XtraEditors.CheckEdit checkEdit)
         {
-            asset.Properties.LookAndFeel.UseWindowsXPTheme = true;
+            checkEdit.Properties.LookAndFeel.UseWindowsXPTheme = true;
         }
     }
 }

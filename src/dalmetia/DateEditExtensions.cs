@@ -14,23 +14,23 @@ namespace dalmetia
         /// <summary>
         /// 获取日期编辑框的日期字符
         /// </summary>
-        /// <param name="instance">日期编辑框对象</param>
+        /// <param name="dateEdit">日期编辑框对象</param>
         /// <returns>返回日期字符串</returns>
-        public static string GetDateStringEx(this DateEdit instance)
+        public static string GetDateStringEx(this DateEdit dateEdit)
         {
-            System.DateTime date = instance.DateTime;
-            string format = instance.Properties.DisplayFormat.FormatString;
+            System.DateTime date = dateEdit.DateTime;
+            string format = dateEdit.Properties.DisplayFormat.FormatString;
             return (string.IsNullOrEmpty(format) || format.Contains("{")) ? string.Format(string.IsNullOrEmpty(format) ? "{0}" : format, date) : date.ToString(format);
         }
 
         /// <summary>
         /// 设置日期编辑框的日期字符
         /// </summary>
-        /// <param name="key">日期编辑框对象</param>
-        /// <param name="second">日期字符串</param>
-        public static void SetDateStringEx(this DateEdit key, string second)
+        /// <param name="dateEdit">日期编辑框对象</param>
+        /// <param name="dateString">日期字符串</param>
+        public static void SetDateStringEx(this DateEdit dateEdit, string dateString)
         {
-            key.EditValue = System.DateTime.TryParse(second, out System.DateTime date) ? (object)date : null;
+            dateEdit.EditValue = System.DateTime.TryParse(dateString, out System.DateTime date) ? (object)date : null;
         }
                
         #endregion
@@ -39,23 +39,23 @@ namespace dalmetia
         /// <summary>
         /// 设置日期编辑框对象年月日的格式
         /// </summary>
-        /// <param name="task">日期编辑框对象</param>
-        public static void SettingStdDateFormat(this DateEdit task)
+        /// <param name="dateEdit">日期编辑框对象</param>
+        public static void SettingStdDateFormat(this DateEdit dateEdit)
         {
-            task.Properties.DisplayFormat.FormatString = "yyyy-MM-dd";
-            task.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTime;
-            task.Properties.Mask.EditMask = "yyyy-MM-dd";
-            task.Properties.Mask.UseMaskAsDisplayFormat = true;
+            dateEdit.Properties.DisplayFormat.FormatString = "yyyy-MM-dd";
+            dateEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTime;
+            dateEdit.Properties.Mask.EditMask = "yyyy-MM-dd";
+            dateEdit.Properties.Mask.UseMaskAsDisplayFormat = true;
         }
 
         /// <summary>
         /// 设置日期编辑框对象的是否ReadOnly
         /// </summary>
-        /// <param name="reference">日期编辑框对象</param>
-        /// <param name="outputcounter">是（true）,否（false）</param>
-        public static void ReadOnly(this DateEdit reference, bool outputcounter)
+        /// <param name="dateEdit">日期编辑框对象</param>
+        /// <param name="readOnly">是（true）,否（false）</param>
+        public static void ReadOnly(this DateEdit dateEdit, bool readOnly)
         {
-            reference.Properties.ReadOnly = outputcounter;
+            dateEdit.Properties.ReadOnly = readOnly;
         }
 
         #endregion

@@ -2,19 +2,19 @@ namespace dalmetia
 {
     public static class DevControlStd
     {
-        public static void InitStd(this DevExpress.XtraRichEdit.RichEditControl last)
+        public static void InitStd(this DevExpress.XtraRichEdit.RichEditControl richEdit)
         {
-            last.Appearance.Text.FontStyleDelta = System.Drawing.FontStyle.Regular;
+            richEdit.Appearance.Text.FontStyleDelta = System.Drawing.FontStyle.Regular;
 
             return;
         }
 
-        public static void InitStd(this DevExpress.XtraGrid.Views.Grid.GridView key)
+        public static void InitStd(this DevExpress.XtraGrid.Views.Grid.GridView view)
         {
 
-            key.Appearance.FocusedRow.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            view.Appearance.FocusedRow.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
 
-            key.ShowFindPanel();
+            view.ShowFindPanel();
         }
 
         static DevControlStd()

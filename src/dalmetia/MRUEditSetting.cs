@@ -9,13 +9,11 @@ namespace dalmetia
     {
         internal static MRUEditSetting FlushAnnotation;
 
-        public static void Setting(MRUEdit info , bool iscfg = true)
+        public static void Setting(MRUEdit mruEdit , bool iscfg = true)
         {
-            MRUEdit item = info;
-
-            item.EditValueChanged += delegate(object _obj,EventArgs _e) {
-                item.Properties.Buttons[0].Visible = false;
-                item.Properties.Buttons[1].Visible = false;
+            mruEdit.EditValueChanged += delegate(object _obj,EventArgs _e) {
+                mruEdit.Properties.Buttons[0].Visible = false;
+                mruEdit.Properties.Buttons[1].Visible = false;
             };
         }
 

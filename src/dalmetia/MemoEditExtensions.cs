@@ -11,67 +11,67 @@ namespace dalmetia
         /// <summary>
         /// 將 Lines 拆解為 List of String
         /// </summary>
-        /// <param name="init"></param>
+        /// <param name="memoEdit"></param>
         /// <returns></returns>
-        public static List<string> GetContentList(this MemoEdit init)
+        public static List<string> GetContentList(this MemoEdit memoEdit)
         {
-            return init.Lines.Select(o => o.ToString()).Where(o => !string.IsNullOrEmpty(o)).ToList();
+            return memoEdit.Lines.Select(o => o.ToString()).Where(o => !string.IsNullOrEmpty(o)).ToList();
         }
 
         /// <summary>
         /// 以 List of String 內容，創立 Lines
         /// </summary>
-        /// <param name="i"></param>
-        /// <param name="caller"></param>
-        public static void SetContentList(this MemoEdit i, List<string> caller)
+        /// <param name="memoEdit"></param>
+        /// <param name="lines"></param>
+        public static void SetContentList(this MemoEdit memoEdit, List<string> lines)
         {
-            i.Lines = (caller ?? new List<string>()).ToArray();
+            memoEdit.Lines = (lines ?? new List<string>()).ToArray();
         }
 
-        public static void BindEvent_DragFile(this MemoEdit reference, Func<string, bool> counter, Action<string> consumer)
+        public static void BindEvent_DragFile(this MemoEdit memoEdit, Func<string, bool> filter, Action<string> action)
         {
-            reference.AllowDrop = true; 
+            memoEdit.AllowDrop = true; 
 
-            reference.DragEnter += (sender, e) =>
+            memoEdit.DragEnter += (sender, e) =>
             {
                 var files = e.Data.GetData(DataFormats.FileDrop, autoConvert: false) as string[];
-                if (files != null && files.Any(counter))
+                if (files != null && files.Any(filter))
                 {
                     e.Effect = DragDropEffects.Copy;
                 }
             };
 
-            reference.DragDrop += (sender, e) =>
+            memoEdit.DragDrop += (sender, e) =>
             {
                 var files = e.Data.GetData(DataFormats.FileDrop, autoConvert: false) as string[];
-                (files ?? new string[] { }).Where(counter).ToList().ForEach(o =>
+                (files ?? new string[] { }).Where(filter).ToList().ForEach(o =>
                 {
-                    consumer(o);
+                    action(o);
                 });
             };
         }
 
-        public static void BindEvent_DragFileList(this MemoEdit task, Func<List<string>, bool> caller, Action<List<string>> comp)
+        public static void BindEvent_DragFileList(this MemoEdit memoEdit, Func<List<string>, bool> filter, Action<List<string>> action)
         {
-            task.AllowDrop = true;
+            memoEdit.AllowDrop = true;
 
-            task.DragEnter += (sender, e) =>
+            memoEdit.DragEnter += (sender, e) =>
             {
                 var files = e.Data.GetData(DataFormats.FileDrop, autoConvert: false) as string[];
                 var myfiles = (files ?? new string[] { }).ToList();
 
-                if (files != null && caller(myfiles))
+                if (files != null && filter(myfiles))
                 {
                     e.Effect = DragDropEffects.Copy;
                 }
             };
 
-            task.DragDrop += (sender, e) =>
+            memoEdit.DragDrop += (sender, e) =>
             {
                 var files = e.Data.GetData(DataFormats.FileDrop, autoConvert: false) as string[];
                 var myfiles = (files ?? new string[] { }).ToList();
 
-                comp(myfiles);
+                action(myfiles);
             };
 
         }

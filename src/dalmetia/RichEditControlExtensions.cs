@@ -5,56 +5,56 @@ namespace dalmetia
 {
     public static class RichEditControlExtensions
     {
-        public static void AddLine(this RichEditControl key, string cust, System.Drawing.Color res = default(System.Drawing.Color), bool iscust2 = true, bool iscaller3 = true)
+        public static void AddLine(this RichEditControl richEdit, string text, System.Drawing.Color color = default(System.Drawing.Color), bool newLine = true, bool scrollToEnd = true)
         {
-            key.AddText(iscust2 ? cust + "\n" : cust, res, default(float), iscaller3);
+            richEdit.AddText(newLine ? text + "\n" : text, color, default(float), scrollToEnd);
         }
 
-        public static void AddText(this RichEditControl init, string pred, System.Drawing.Color helper = default(System.Drawing.Color), float map2 = default(float), bool removecaller3 = true)
+        public static void AddText(this RichEditControl richEdit, string text, System.Drawing.Color color = default(System.Drawing.Color), float fontSize = default(float), bool scrollToEnd = true)
         {
             //在末尾追加文字: 可指定颜色和字号
-            int start = init.TextLength;
-            init.AppendText(pred);
-            init.Select(start, init.TextLength - start);
-            init.SelectionColor = helper.IsEmpty ? init.ForeColor : helper;
-            init.SelectionFont = map2 > 0 ? new System.Drawing.Font(init.Font.FontFamily, map2) : init.Font;
-            init.Select(init.TextLength, 0);
-            if (removecaller3)
-                init.ScrollToLastEx();
+            int start = richEdit.TextLength;
+            richEdit.AppendText(text);
+            richEdit.Select(start, richEdit.TextLength - start);
+            richEdit.SelectionColor = color.IsEmpty ? richEdit.ForeColor : color;
+            richEdit.SelectionFont = fontSize > 0 ? new System.Drawing.Font(richEdit.Font.FontFamily, fontSize) : richEdit.Font;
+            richEdit.Select(richEdit.TextLength, 0);
+            if (scrollToEnd)
+                richEdit.ScrollToLastEx();
         }
 
-        public static void AddLog(this RichEditControl reference, string visitor, System.Drawing.Color state = default(System.Drawing.Color), bool second2close = true)
+        public static void AddLog(this RichEditControl richEdit, string message, System.Drawing.Color color = default(System.Drawing.Color), bool scrollToEnd = true)
         {
-            reference.AddLine(System.DateTime.Now.ToString("HH:mm:ss") + " " + visitor, state, true, second2close);
+            richEdit.AddLine(System.DateTime.Now.ToString("HH:mm:ss") + " " + message, color, true, scrollToEnd);
         }
 
-        public static void SetBackColorEx(this RichEditControl reference, int row_col, int versionc, System.Drawing.Color map2)
+        public static void SetBackColorEx(this RichEditControl richEdit, int start, int length, System.Drawing.Color color)
         {
-            reference.Select(row_col, versionc);
-            reference.SelectionBackColor = map2;
-            reference.Select(reference.TextLength, 0);
+            richEdit.Select(start, length);
+            richEdit.SelectionBackColor = color;
+            richEdit.Select(richEdit.TextLength, 0);
         }
-        public static void SetForeColorEx(this RichEditControl param, int ID_caller, int dir_High, System.Drawing.Color ord2)
+        public static void SetForeColorEx(this RichEditControl richEdit, int start, int length, System.Drawing.Color color)
         {
-            param.Select(ID_caller, dir_High);
-            param.SelectionColor = ord2;
-            param.Select(param.TextLength, 0);
-        }
-
-        public static void ClearBackColor(this RichEditControl value)
-        {
-            value.SetBackColorEx(0, value.TextLength, value.BackColor);
+            richEdit.Select(start, length);
+            richEdit.SelectionColor = color;
+            richEdit.Select(richEdit.TextLength, 0);
         }
 
-        public static void ClearForeColor(this RichEditControl def)
+        public static void ClearBackColor(this RichEditControl richEdit)
         {
-            def.SetForeColorEx(0, def.TextLength, def.ForeColor);
+            richEdit.SetBackColorEx(0, richEdit.TextLength, richEdit.BackColor);
         }
 
-        public static void ScrollToLastEx(this RichEditControl param)
+        public static void ClearForeColor(this RichEditControl richEdit)
         {
-            param.Select(param.TextLength, 0);
-            param.ScrollToCaret();
+            richEdit.SetForeColorEx(0, richEdit.TextLength, richEdit.ForeColor);
+        }
+
+        public static void ScrollToLastEx(this RichEditControl richEdit)
+        {
+            richEdit.Select(richEdit.TextLength, 0);
+            richEdit.ScrollToCaret();
         }
     }
 }

@@ -12,9 +12,9 @@ namespace dalmetia
         //初始化RichEdit
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-public static bool Setting(RichEditControl spec)
+public static bool Setting(RichEditControl richEdit)
 {
-spec.ReadOnly = true;
+richEdit.ReadOnly = true;
 return true;
 }
 [MethodImpl(MethodImplOptions.NoInlining)]

@@ -6,11 +6,11 @@ namespace dalmetia
     public class SpinEditSetting
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-public static void Setting(SpinEdit init)
+public static void Setting(SpinEdit spinEdit)
 {
-init.Properties.IsFloatValue = false;
-init.Properties.MinValue = 0;
-init.Properties.MaxValue = int.MaxValue;
+spinEdit.Properties.IsFloatValue = false;
+spinEdit.Properties.MinValue = 0;
+spinEdit.Properties.MaxValue = int.MaxValue;
 }
 [MethodImpl(MethodImplOptions.NoInlining)]
  static SpinEditSetting() {

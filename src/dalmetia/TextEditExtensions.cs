@@ -8,14 +8,14 @@ namespace dalmetia
         /// <summary>
         /// 格式化為 decimal 數字文字方塊
         /// </summary>
-        /// <param name="first"></param>
-        /// <param name="vis"></param>
-        public static void BeUsedAsDecimal(this TextEdit first, int vis = 3)
+        /// <param name="textEdit"></param>
+        /// <param name="decimalPlaces"></param>
+        public static void BeUsedAsDecimal(this TextEdit textEdit, int decimalPlaces = 3)
         {
-            first.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
-            first.Properties.Mask.EditMask = "n" + vis.ToString();
-            first.Properties.Mask.UseMaskAsDisplayFormat = true;
-            first.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            textEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+            textEdit.Properties.Mask.EditMask = "n" + decimalPlaces.ToString();
+            textEdit.Properties.Mask.UseMaskAsDisplayFormat = true;
+            textEdit.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
         }
 
         /// <summary>
@@ -32,9 +32,9 @@ namespace dalmetia
         /// <summary>
         /// 格式化為 Int64 ，不可為空
         /// </summary>
-        public static void BeUsedAsInt64Num(this TextEdit i)
+        public static void BeUsedAsInt64Num(this TextEdit textEdit)
         {
-            i.BeUsedAsInt32Num();
+            textEdit.BeUsedAsInt32Num();
         }
     }
 }

@@ -14,46 +14,45 @@ namespace dalmetia
     public static class TextEdit_Extensions
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-public static void BindEvent_EnterDoSomething(this TextEdit setup, Action<string> pred)
+public static void BindEvent_EnterDoSomething(this TextEdit textEdit, Action<string> action)
 {
-TextEdit utils = setup;
-Delegate setup_adapterWrapper = new KeyEventHandler(
+KeyEventHandler keyDownHandler = new KeyEventHandler(
              delegate (object sender, KeyEventArgs e)
              {
                  if (e.KeyCode == Keys.Enter)
                  {
-                     pred(utils.Text);
+                     action(textEdit.Text);
                  }
 
              });
-setup.KeyDown += (KeyEventHandler)setup_adapterWrapper;
+textEdit.KeyDown += keyDownHandler;
 }
 [MethodImpl(MethodImplOptions.NoInlining)]
-public static void BindEvent_DragFile(this TextEdit config, Func<string, bool> visitor, Action<string> proc)
+public static void BindEvent_DragFile(this TextEdit textEdit, Func<string, bool> filter, Action<string> action)
 {
-Delegate config_visitorWrapper = new DragEventHandler(
+DragEventHandler dropHandler = new DragEventHandler(
             delegate(object sender, DragEventArgs e)
             {
-                var moveFile = (e.Data.GetData(DataFormats.FileDrop, false) as string[])?.FirstOrDefault();
-                if (visitor(moveFile))
+                var file = (e.Data.GetData(DataFormats.FileDrop, false) as string[])?.FirstOrDefault();
+                if (filter(file))
                 {
-                    proc(moveFile);
+                    action(file);
                 }
             });
-config.AllowDrop = true;
-config.DragEnter += (sender, e) => e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : DragDropEffects.None;
-config.DragDrop += (DragEventHandler)config_visitorWrapper;
+textEdit.AllowDrop = true;
+textEdit.DragEnter += (sender, e) => e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : DragDropEffects.None;
+textEdit.DragDrop += dropHandler;
 }
 [MethodImpl(MethodImplOptions.NoInlining)]
-public static void BindEvent_SwitchToEnglishInput(this TextEdit def)
+public static void BindEvent_SwitchToEnglishInput(this TextEdit textEdit)
 {
-Delegate def_serverWrapper = new EventHandler(
+EventHandler enterHandler = new EventHandler(
         delegate (object sender, EventArgs e)
         {
             InputLanguage.CurrentInputLanguage =
                InputLanguage.FromCulture(new CultureInfo("en-US"));
         });
-def.Enter += (EventHandler)def_serverWrapper;
+textEdit.Enter += enterHandler;
 }
 [MethodImpl(MethodImplOptions.NoInlining)]
  static TextEdit_Extensions() {
