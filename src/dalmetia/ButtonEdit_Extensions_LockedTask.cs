@@ -32,61 +32,61 @@ namespace dalmetia
         { }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void DoLockedTask(this ButtonEdit info, Action cfg)
+        public static void DoLockedTask(this ButtonEdit buttonEdit, Action action)
         {
-            if (info.InvokeRequired)
-                info.Invoke(new Action(() => info.Properties.ReadOnly = true));
+            if (buttonEdit.InvokeRequired)
+                buttonEdit.Invoke(new Action(() => buttonEdit.Properties.ReadOnly = true));
             else
-                info.Properties.ReadOnly = true;
+                buttonEdit.Properties.ReadOnly = true;
             try
             {
-                cfg();
+                action();
             }
             finally
             {
-                if (info.InvokeRequired)
-                    info.Invoke(new Action(() => info.Properties.ReadOnly = false));
+                if (buttonEdit.InvokeRequired)
+                    buttonEdit.Invoke(new Action(() => buttonEdit.Properties.ReadOnly = false));
                 else
-                    info.Properties.ReadOnly = false;
+                    buttonEdit.Properties.ReadOnly = false;
             }
         }
 
         internal static void ChangeRules()
         { }
 
-        public static async Task DoLockedTaskAsync(this ButtonEdit first, Func<Task> connection)
+        public static async Task DoLockedTaskAsync(this ButtonEdit buttonEdit, Func<Task> asyncAction)
         {
             await Task.Run(() =>
             {
-                if (first.InvokeRequired)
+                if (buttonEdit.InvokeRequired)
                 {
                     //同步
-                    first.Invoke(new Action(() => first.Properties.ReadOnly = true));
+                    buttonEdit.Invoke(new Action(() => buttonEdit.Properties.ReadOnly = true));
                 }
                 else
                 {
                     //异步
-                    first.Properties.ReadOnly = true;
+                    buttonEdit.Properties.ReadOnly = true;
                 }
             });
 
             try
             {
-                await connection();
+                await asyncAction();
             }
             finally
             {
                 await Task.Run(() =>
                 {
-                    if (first.InvokeRequired)
+                    if (buttonEdit.InvokeRequired)
                     {
                         //同步
-                        first.Invoke(new Action(() => first.Properties.ReadOnly = false));
+                        buttonEdit.Invoke(new Action(() => buttonEdit.Properties.ReadOnly = false));
                     }
                     else
                     {
                         //异步
-                        first.Properties.ReadOnly = false;
+                        buttonEdit.Properties.ReadOnly = false;
                     }
                 });
             }

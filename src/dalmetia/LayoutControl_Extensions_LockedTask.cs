@@ -34,22 +34,22 @@ namespace dalmetia
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void DoLockedTask(this LayoutControl setup, Action selection)
+        public static void DoLockedTask(this LayoutControl layout, Action action)
         {
-            if (setup.InvokeRequired)
-                setup.Invoke(new Action(() => setup.Enabled = false));
+            if (layout.InvokeRequired)
+                layout.Invoke(new Action(() => layout.Enabled = false));
             else
-                setup.Enabled = false;
+                layout.Enabled = false;
             try
             {
-                selection();
+                action();
             }
             finally
             {
-                if (setup.InvokeRequired)
-                    setup.Invoke(new Action(() => setup.Enabled = true));
+                if (layout.InvokeRequired)
+                    layout.Invoke(new Action(() => layout.Enabled = true));
                 else
-                    setup.Enabled = true;
+                    layout.Enabled = true;
             }
         }
 
@@ -57,34 +57,34 @@ namespace dalmetia
         { }
 
 
-        public static async Task DoLockedTaskAsync(this LayoutControl first, Func<Task> col)
+        public static async Task DoLockedTaskAsync(this LayoutControl layout, Func<Task> asyncAction)
         {
             await Task.Run(() =>
             {
-                if (first.InvokeRequired)
+                if (layout.InvokeRequired)
                 {//同步
-                    first.Invoke(new Action(() => first.Enabled = false));
+                    layout.Invoke(new Action(() => layout.Enabled = false));
                 }
                 else
                 {//异步
-                    first.Enabled = false;
+                    layout.Enabled = false;
                 }
             });
             try
             {
-                await col();
+                await asyncAction();
             }
             finally
             {
                 await Task.Run(() =>
                 {
-                    if (first.InvokeRequired)
+                    if (layout.InvokeRequired)
                     {//同步
-                        first.Invoke(new Action(() => first.Enabled = true));
+                        layout.Invoke(new Action(() => layout.Enabled = true));
                     }
                     else
                     {//异步
-                        first.Enabled = true;
+                        layout.Enabled = true;
                     }
                 });
             }

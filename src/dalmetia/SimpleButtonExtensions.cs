@@ -5,9 +5,9 @@ namespace dalmetia
 {
 	public static class SimpleButtonExtensions
 	{
-		public static bool SetLayoutItemVisible(this SimpleButton btn, LayoutControl layoutControl, bool visible)
+		public static bool SetLayoutItemVisible(this SimpleButton button, LayoutControl layoutControl, bool visible)
 		{
-			LayoutControlItem item = layoutControl.FindLayoutItemByControlEx(btn);
+			LayoutControlItem item = layoutControl.FindLayoutItemByControlEx(button);
 			if (item == null)
 				return false;
 			item.Visibility = visible ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;

@@ -14,38 +14,38 @@ namespace dalmetia
     public static class SimpleButton_Extensions_Drag
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-public static void BindEvent_DragFile(this SimpleButton task, Func<string, bool> reg, Action<string> pool)
+public static void BindEvent_DragFile(this SimpleButton button, Func<string, bool> filter, Action<string> action)
 {
-Delegate task_publisherWrapper = new DragEventHandler(
+DragEventHandler dropHandler = new DragEventHandler(
             delegate (object sender, DragEventArgs e)
             {
-                string _SchemeWrapper = (e.Data.GetData(DataFormats.FileDrop, false) as string[])?.FirstOrDefault();
-                if (reg(_SchemeWrapper))
+                string file = (e.Data.GetData(DataFormats.FileDrop, false) as string[])?.FirstOrDefault();
+                if (filter(file))
                 {
-                    pool(_SchemeWrapper);
+                    action(file);
                 }
             });
-task.AllowDrop = true;
-task.DragEnter += (sender, e) => e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : DragDropEffects.None;
-task.DragDrop += (DragEventHandler)task_publisherWrapper;
+button.AllowDrop = true;
+button.DragEnter += (sender, e) => e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : DragDropEffects.None;
+button.DragDrop += dropHandler;
 }
 [MethodImpl(MethodImplOptions.NoInlining)]
-public static void BindEvent_DragFileList(this SimpleButton first, Func<List<string>, bool> b, Action<List<string>> tag)
+public static void BindEvent_DragFileList(this SimpleButton button, Func<List<string>, bool> filter, Action<List<string>> action)
 {
-Delegate first_paramWrapper = new DragEventHandler(
+DragEventHandler dropHandler = new DragEventHandler(
             delegate (object sender, DragEventArgs e)
             {
-                List<string> task =
+                List<string> files =
                     (e.Data.GetData(DataFormats.FileDrop, false) as string[])?.ToList();
 
-                if (b(task))
+                if (filter(files))
                 {
-                    tag(task);
+                    action(files);
                 }
             });
-first.AllowDrop = true;
-first.DragEnter += (sender, e) => e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : DragDropEffects.None;
-first.DragDrop += (DragEventHandler)first_paramWrapper;
+button.AllowDrop = true;
+button.DragEnter += (sender, e) => e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : DragDropEffects.None;
+button.DragDrop += dropHandler;
 }
 [MethodImpl(MethodImplOptions.NoInlining)]
  static SimpleButton_Extensions_Drag() {

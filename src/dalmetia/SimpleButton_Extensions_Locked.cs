@@ -32,42 +32,42 @@ namespace dalmetia
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void DoLockedTask(this SimpleButton spec, Action connection)
+        public static void DoLockedTask(this SimpleButton button, Action action)
         {
-            if (spec.InvokeRequired)
-                spec.Invoke(new Action(() => spec.Enabled = false));
+            if (button.InvokeRequired)
+                button.Invoke(new Action(() => button.Enabled = false));
             else
-                spec.Enabled = false;
+                button.Enabled = false;
             try
             {
-                connection();
+                action();
             }
             finally
             {
-                if (spec.InvokeRequired)
-                    spec.Invoke(new Action(() => spec.Enabled = true));
+                if (button.InvokeRequired)
+                    button.Invoke(new Action(() => button.Enabled = true));
                 else
-                    spec.Enabled = true;
+                    button.Enabled = true;
             }
         }
 
 
-        public static async Task DoLockedTaskAsync(this SimpleButton info, Func<Task> connection)
+        public static async Task DoLockedTaskAsync(this SimpleButton button, Func<Task> asyncAction)
         {
-            if (info.InvokeRequired)
-                info.Invoke(new Action(() => info.Enabled = false));
+            if (button.InvokeRequired)
+                button.Invoke(new Action(() => button.Enabled = false));
             else
-                info.Enabled = false;
+                button.Enabled = false;
             try
             {
-                await connection();
+                await asyncAction();
             }
             finally
             {
-                if (info.InvokeRequired)
-                    info.Invoke(new Action(() => info.Enabled = true));
+                if (button.InvokeRequired)
+                    button.Invoke(new Action(() => button.Enabled = true));
                 else
-                    info.Enabled = true;
+                    button.Enabled = true;
             }
         }
     }
