@@ -176,12 +176,12 @@ namespace dalmetia
             return true;
         }
 
-        public void AddControlToRightSide(Control info, int utilSize, Control consumer = null)
+        public void AddControlToRightSide(Control ctrl, int minw, Control other = null)
         {
             // 无参照控件时放在最后一项的右边
-            BaseLayoutItem last = consumer != null ? m_LayoutControl.GetLayoutItem(consumer)
+            BaseLayoutItem last = other != null ? m_LayoutControl.GetLayoutItem(other)
                 : m_LayoutControl.Root.Items.Count > 0 ? m_LayoutControl.Root.Items[m_LayoutControl.Root.Items.Count - 1] : null;
-            LayoutControlItem item = NewOtherControl(info, string.Empty, utilSize);
+            LayoutControlItem item = NewOtherControl(ctrl, string.Empty, minw);
             m_LayoutControl.Root.AddItem(item, last, last == null ? InsertType.Bottom : InsertType.Right);
         }
 
@@ -234,10 +234,10 @@ namespace dalmetia
         /// <summary>
         /// 构造函数
         /// </summary>
-        /// <param name="v">布局控件</param>
-        public LayoutControlDynamicFactoryEx(LayoutControl v)
+        /// <param name="layout">布局控件</param>
+        public LayoutControlDynamicFactoryEx(LayoutControl layout)
         {
-            m_LayoutControl = v;
+            m_LayoutControl = layout;
         }
 
 
@@ -245,10 +245,10 @@ namespace dalmetia
         /// <summary>
         /// 执行创建
         /// </summary>
-        /// <param name="addconfig"></param>
+        /// <param name="bPerformLayout"></param>
         /// <param name="acRefresh"></param>
         /// <returns></returns>
-        public bool DoCreate(bool addconfig, Action acRefresh)
+        public bool DoCreate(bool bPerformLayout, Action acRefresh)
         {
             m_LayoutControl.SuspendLayout();
             try
@@ -257,7 +257,7 @@ namespace dalmetia
             }
             finally
             {
-                m_LayoutControl.ResumeLayout(addconfig);
+                m_LayoutControl.ResumeLayout(bPerformLayout);
             }
             return true;
         }

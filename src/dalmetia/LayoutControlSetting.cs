@@ -69,21 +69,21 @@ namespace dalmetia
         /// <summary>
         /// 设置表单中所有控件:是否可编辑
         /// </summary>
-        /// <param name="def"></param>
-        /// <param name="containsord"></param>
+        /// <param name="layout"></param>
+        /// <param name="editable"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void Setting(LayoutControl def, bool containsord = false)
+        public static void Setting(LayoutControl layout, bool editable = false)
         {
-            foreach (object item in def.Controls)
+            foreach (object item in layout.Controls)
             {
                 if (item is LayoutControl layoutControl && layoutControl.Tag != null)
                 {
                     layoutControl.BackColor = layoutControl.BackColor;
-                    Setting(layoutControl, containsord);
+                    Setting(layoutControl, editable);
                 }
                 else if (item is DevExpress.XtraEditors.TextEdit textEdit)
                 {
-                    textEdit.Properties.ReadOnly = !containsord;
+                    textEdit.Properties.ReadOnly = !editable;
                 }
             }
         }
@@ -91,21 +91,21 @@ namespace dalmetia
         /// <summary>
         /// 设置表单中所有控件:只读
         /// </summary>
-        /// <param name="first"></param>
-        /// <param name="iscaller"></param>
+        /// <param name="layout"></param>
+        /// <param name="readOnly"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void SettingReadOnly(LayoutControl first, bool iscaller = true)
+        public static void SettingReadOnly(LayoutControl layout, bool readOnly = true)
         {
-            foreach (object item in first.Controls)
+            foreach (object item in layout.Controls)
             {
                 if (item is LayoutControl layoutControl)
                 {
                     layoutControl.BackColor = layoutControl.BackColor;
-                    SettingReadOnly(layoutControl, iscaller);
+                    SettingReadOnly(layoutControl, readOnly);
                 }
                 else if (item is DevExpress.XtraEditors.TextEdit textEdit)
                 {
-                    textEdit.Properties.ReadOnly = iscaller;
+                    textEdit.Properties.ReadOnly = readOnly;
                 }
             }
         }

@@ -8,14 +8,14 @@ namespace dalmetia
 {
     public static class LayoutControlTableExtensions
     {
-        public static void SetLayoutModeEx(this LayoutControl layoutControl, LayoutMode layoutMode)
+        public static void SetLayoutModeEx(this LayoutControl layout, LayoutMode layoutMode)
         {
-            layoutControl.Root.LayoutMode = layoutMode;
+            layout.Root.LayoutMode = layoutMode;
         }
-        public static void ClearDefinesEx(this LayoutControl layoutControl)
+        public static void ClearDefinesEx(this LayoutControl layout)
         {
-            layoutControl.Root.OptionsTableLayoutGroup.ColumnDefinitions.Clear();
-            layoutControl.Root.OptionsTableLayoutGroup.RowDefinitions.Clear();
+            layout.Root.OptionsTableLayoutGroup.ColumnDefinitions.Clear();
+            layout.Root.OptionsTableLayoutGroup.RowDefinitions.Clear();
         }
         public static void CreateTableCellDefines(this LayoutControlGroup group, int columnCount, int rowCount, int rowHeight)
         {

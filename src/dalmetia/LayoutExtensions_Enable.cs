@@ -6,30 +6,30 @@ namespace dalmetia
 {
     public static class LayoutExtensions_Enable
     {
-        public static void SetItemVisibleEx(this LayoutControl config, Control ivk, bool isconsumer)
+        public static void SetItemVisibleEx(this LayoutControl layout, Control control, bool visible)
         {
-            var layoutItem = config.GetLayoutItem(ivk);
+            var layoutItem = layout.GetLayoutItem(control);
             if (layoutItem != null)
             {
-                layoutItem.Visibility = isconsumer ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+                layoutItem.Visibility = visible ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
             }
         }
 
-        public static void SetControlVisibleEx(this LayoutControl item, Control b, bool ishelper)
+        public static void SetControlVisibleEx(this LayoutControl layout, Control control, bool visible)
         {
-            item.SetItemVisibleEx(b, ishelper);
-            b.Visible = ishelper;
+            layout.SetItemVisibleEx(control, visible);
+            control.Visible = visible;
         }
 
-        public static void SetControlEnableEx(this LayoutControl item, Control result, bool isconsumer)
+        public static void SetControlEnableEx(this LayoutControl layout, Control control, bool enabled)
         {
-            if (item.GetLayoutItem(result) is LayoutControlItem layoutItem) layoutItem.Enabled = isconsumer;
-            result.Enabled = isconsumer;
+            if (layout.GetLayoutItem(control) is LayoutControlItem layoutItem) layoutItem.Enabled = enabled;
+            control.Enabled = enabled;
         }
 
-        public static void SetOptionsFocusFalse(this LayoutControl reference)
+        public static void SetOptionsFocusFalse(this LayoutControl layout)
         {
-            foreach (LayoutControlItem item in reference.GetItems())
+            foreach (LayoutControlItem item in layout.GetItems())
             {
                 if (item.Control is ComboBoxEdit)
                 {
@@ -40,9 +40,9 @@ namespace dalmetia
                     ((CheckEdit)item.Control).Properties.AllowFocused = false;
                 }
             }
-            reference.OptionsFocus.AllowFocusTabbedGroups = false;
-            reference.OptionsFocus.AllowFocusGroups = false;
-            reference.OptionsFocus.AllowFocusControlOnActivatedTab = false;
+            layout.OptionsFocus.AllowFocusTabbedGroups = false;
+            layout.OptionsFocus.AllowFocusGroups = false;
+            layout.OptionsFocus.AllowFocusControlOnActivatedTab = false;
         }
     }
 }

@@ -7,49 +7,46 @@ namespace dalmetia
 {
     public static class LayoutExtensions_Find
     {
-        public static T FindLayoutItemEx<T>(this LayoutControl def, string connection) where T : BaseLayoutItem
+        public static T FindLayoutItemEx<T>(this LayoutControl layout, string strItemName) where T : BaseLayoutItem
         {
-            LayoutControlGroup rootgroup = def.Root;
-            var strItemName = connection;
+            LayoutControlGroup rootgroup = layout.Root;
             return rootgroup.FindLayoutItem<T>(o => o.Name.Split('_').ElementAtOrDefault(1) == strItemName);
         }
 
-        public static LayoutControlItem FindLayoutItemByControlNameEx(this LayoutControl def, string reg)
+        public static LayoutControlItem FindLayoutItemByControlNameEx(this LayoutControl layout, string controlName)
         {
-            return def.FindLayoutItem(o => o.Control.Name == reg);
+            return layout.FindLayoutItem(o => o.Control.Name == controlName);
         }
 
-        public static LayoutControlItem FindLayoutItemByControlEx(this LayoutControl setup, Control map)
+        public static LayoutControlItem FindLayoutItemByControlEx(this LayoutControl layout, Control control)
         {
-            return setup.FindLayoutItem(o => o.Control == map);
+            return layout.FindLayoutItem(o => o.Control == control);
         }
 
-        public static T FindControlEx<T>(this LayoutControl layout, string vis) where T : Control
+        public static T FindControlEx<T>(this LayoutControl layout, string controlName) where T : Control
         {
-            return layout.FindLayoutItem(o => o.Control.Name == vis)?.Control as T;
+            return layout.FindLayoutItem(o => o.Control.Name == controlName)?.Control as T;
         }
 
-        public static LayoutControlItem GetLayoutItem(this LayoutControl value, Control pred)
+        public static LayoutControlItem GetLayoutItem(this LayoutControl layout, Control control)
         {
-            LayoutControlGroup rootgroup = value.Root;
-            string strControlName = pred.Name;
-            return rootgroup.FindItem(controlname: pred.Name);
+            LayoutControlGroup rootgroup = layout.Root;
+            return rootgroup.FindItem(controlname: control.Name);
         }
 
-        public static LayoutControlItem GetLayoutItemInGroup(this LayoutControlGroup key, Control pred)
+        public static LayoutControlItem GetLayoutItemInGroup(this LayoutControlGroup group, Control control)
         {
-            LayoutControlGroup rootgroup = key;
-            string strControlName = pred.Name;
-            return rootgroup.FindItem<LayoutControlItem>(Filter: o =>
+            string strControlName = control.Name;
+            return group.FindItem<LayoutControlItem>(Filter: o =>
             {
                 if (o is LayoutControlItem)
                 {
-                    var v = o as LayoutControlItem;
-                    if (v.Control == null)
+                    var item = o as LayoutControlItem;
+                    if (item.Control == null)
                     {
                         return false;
                     }
-                    return v.Control.Name == strControlName;
+                    return item.Control.Name == strControlName;
                 }
                 return false;
             });

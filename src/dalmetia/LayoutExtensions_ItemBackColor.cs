@@ -4,21 +4,21 @@ namespace dalmetia
 {
     public static class LayoutExtensions_ItemBackColor
     {
-        public static void SetBackColorEx(this EmptySpaceItem last, System.Drawing.Color counter)
+        public static void SetBackColorEx(this EmptySpaceItem item, System.Drawing.Color color)
         {
-            last.AppearanceItemCaption.BackColor = counter;
-            last.AppearanceItemCaption.Options.UseBackColor = true;
+            item.AppearanceItemCaption.BackColor = color;
+            item.AppearanceItemCaption.Options.UseBackColor = true;
         }
 
-        public static void SetBackColorEx(this LayoutControlItem v, System.Drawing.Color token)
+        public static void SetBackColorEx(this LayoutControlItem item, System.Drawing.Color color)
         {
-            v.AppearanceItemCaption.BackColor = token;
-            v.AppearanceItemCaption.Options.UseBackColor = true;
+            item.AppearanceItemCaption.BackColor = color;
+            item.AppearanceItemCaption.Options.UseBackColor = true;
         }
 
-        public static void SetBackImage(this LayoutControl first, System.Drawing.Image vis)
+        public static void SetBackImage(this LayoutControl layout, System.Drawing.Image image)
         {
-            first.BackgroundImage = vis;
+            layout.BackgroundImage = image;
         }
     }
 }

@@ -7,37 +7,17 @@ namespace dalmetia
 {
     public static class LayoutExtensions_Move
     {
-        public static bool SetItemPosition(this LayoutItem i, LayoutItem map, InsertType res, EMoveTypeEx ord2 = EMoveTypeEx.Inside)
+        public static bool SetItemPosition(this LayoutItem item, LayoutItem target, InsertType insertType, EMoveTypeEx moveType = EMoveTypeEx.Inside)
         {
             try
             {
-                if (ord2 == EMoveTypeEx.Inside)
+                if (moveType == EMoveTypeEx.Inside)
                 {
-                    i.InsertInto(map, res);
+                    item.InsertInto(target, insertType);
                 }
                 else
                 {
-                    i.InsertIntoAndMove(map, res, ord2 == EMoveTypeEx.Before);
-                }
-                return true;
-            }
-            catch (Exception first)
-            {
-                return false;
-            }
-        }
-
-        public static bool SetItemPosition(this LayoutItem first, Control second, InsertType proc, EMoveTypeEx ord2 = EMoveTypeEx.Inside)
-        {
-            try
-            {
-                if (ord2 == EMoveTypeEx.Inside)
-                {
-                    first.InsertInto((first.Root as LayoutControlGroup).FindItem(controlname: second.Name), proc);
-                }
-                else
-                {
-                    first.InsertIntoAndMove((first.Root as LayoutControlGroup).FindItem(controlname: second.Name), proc, ord2 == EMoveTypeEx.Before);
+                    item.InsertIntoAndMove(target, insertType, moveType == EMoveTypeEx.Before);
                 }
                 return true;
             }
@@ -47,13 +27,19 @@ namespace dalmetia
             }
         }
 
-        public static bool SetControlPosition(this LayoutControl res, Control b, Control rule, InsertType token2, EMoveTypeEx t3 = EMoveTypeEx.Inside)
+        public static bool SetItemPosition(this LayoutItem item, Control target, InsertType insertType, EMoveTypeEx moveType = EMoveTypeEx.Inside)
         {
             try
             {
-                LayoutControlItem v1 = res.GetLayoutItem(b);
-                LayoutControlItem v2 = res.GetLayoutItem(rule);
-                return v1.SetItemPosition(v2, token2, t3);
+                if (moveType == EMoveTypeEx.Inside)
+                {
+                    item.InsertInto((item.Root as LayoutControlGroup).FindItem(controlname: target.Name), insertType);
+                }
+                else
+                {
+                    item.InsertIntoAndMove((item.Root as LayoutControlGroup).FindItem(controlname: target.Name), insertType, moveType == EMoveTypeEx.Before);
+                }
+                return true;
             }
             catch (Exception ex)
             {
@@ -61,12 +47,26 @@ namespace dalmetia
             }
         }
 
-        public static bool SetControlPosition(this LayoutControl last, Control result, LayoutItem dir, InsertType key2, EMoveTypeEx x3 = EMoveTypeEx.Inside)
+        public static bool SetControlPosition(this LayoutControl layout, Control control, Control target, InsertType insertType, EMoveTypeEx moveType = EMoveTypeEx.Inside)
         {
             try
             {
-                LayoutControlItem v1 = last.GetLayoutItem(result);
-                return v1.SetItemPosition(dir, key2, x3);
+                LayoutControlItem item = layout.GetLayoutItem(control);
+                LayoutControlItem targetItem = layout.GetLayoutItem(target);
+                return item.SetItemPosition(targetItem, insertType, moveType);
+            }
+            catch (Exception ex)
+            {
+                return false;
+            }
+        }
+
+        public static bool SetControlPosition(this LayoutControl layout, Control control, LayoutItem target, InsertType insertType, EMoveTypeEx moveType = EMoveTypeEx.Inside)
+        {
+            try
+            {
+                LayoutControlItem item = layout.GetLayoutItem(control);
+                return item.SetItemPosition(target, insertType, moveType);
             }
             catch (Exception ex)
             {

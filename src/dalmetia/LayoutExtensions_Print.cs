@@ -5,14 +5,14 @@ namespace dalmetia
 {
     public static class LayoutExtensions_Print
     {
-        public static void PrintInfos(this LayoutControl setup)
+        public static void PrintInfos(this LayoutControl layout)
         {
-            setup.Root.PrintInfos();
+            layout.Root.PrintInfos();
         }
 
-        public static void PrintInfos(this LayoutItem res)
+        public static void PrintInfos(this LayoutItem item)
         {
-            res.ListLayoutItems(res.Root);
+            item.ListLayoutItems(item.Root);
         }
     }
 }

@@ -7,17 +7,17 @@ namespace dalmetia
 {
     public static class LayoutExtensions_Remove
     {
-        public static bool RemoveControlEx(this LayoutControl i, Control visitor)
+        public static bool RemoveControlEx(this LayoutControl layout, Control ctrl)
         {
             try
             {
-                LayoutControlItem filteritem = i.GetLayoutItem(visitor);
-                Control control = filteritem.Control;
+                LayoutControlItem layoutItem = layout.GetLayoutItem(ctrl);
+                Control control = layoutItem.Control;
                 Control parent = control.Parent;
                 parent.Controls.Remove(control);
 
-                LayoutControlGroup controlitem = filteritem.Owner as LayoutControlGroup;
-                controlitem.Remove(filteritem);
+                LayoutControlGroup group = layoutItem.Owner as LayoutControlGroup;
+                group.Remove(layoutItem);
 
                 return true;
             }
