@@ -13,21 +13,21 @@ namespace dalmetia
         /// <summary>
         /// 检查对话框关闭类型为是
         /// </summary>
-        /// <param name="key">对话框的关闭状态类型DialogResult</param>
+        /// <param name="result">对话框的关闭状态类型DialogResult</param>
         /// <returns>返回true</returns>
-        public static bool IsTrue(this DialogResult key)
+        public static bool IsTrue(this DialogResult result)
         {
-            return key == DialogResult.OK || key == DialogResult.Yes;
+            return result == DialogResult.OK || result == DialogResult.Yes;
         }
 
         /// <summary>
         /// 检查对话框关闭类型是否是(为)非
         /// </summary>
-        /// <param name="task">对话框的关闭状态类型DialogResult</param>
+        /// <param name="result">对话框的关闭状态类型DialogResult</param>
         /// <returns>返回true</returns>
-        public static bool IsFalse(this DialogResult task)
+        public static bool IsFalse(this DialogResult result)
         {
-            return !task.IsTrue();
+            return !result.IsTrue();
         }
     }
 }

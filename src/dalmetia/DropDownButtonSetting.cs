@@ -8,10 +8,10 @@ namespace dalmetia
     {
         private static DropDownButtonSetting LogoutClient;
 
-        public static void Setting(DevExpress.XtraEditors.DropDownButton key)
+        public static void Setting(DevExpress.XtraEditors.DropDownButton dropDown)
         {
             //点击按钮本身也弹出下拉菜单
-            key.Click += (s, e) => key.ShowDropDown();
+            dropDown.Click += (s, e) => dropDown.ShowDropDown();
             //调用服务授权
             dalmetia.Polices.AttrServerPolicy.AddAuthentication();
 

@@ -10,12 +10,12 @@ namespace dalmetia
         /// <summary>
         /// 检查两个颜色是否相等
         /// </summary>
-        /// <param name="instance">颜色1</param>
-        /// <param name="result">颜色2</param>
-        public static bool IsTrue(this System.Drawing.Color instance,
-            System.Drawing.Color result)
+        /// <param name="color">颜色1</param>
+        /// <param name="other">颜色2</param>
+        public static bool IsTrue(this System.Drawing.Color color,
+            System.Drawing.Color other)
         {
-            return instance.ToArgb() == result.ToArgb();
+            return color.ToArgb() == other.ToArgb();
             }
 
         

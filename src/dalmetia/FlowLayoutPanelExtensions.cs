@@ -16,29 +16,29 @@ namespace dalmetia
         /// (FlowLayoutPanel控件的内含部件因动态改变未能及时自动调整滚动条，
         /// 导致出现死死按住滚动条质变按钮滚动栏停止滚动，从此无法再滚动的情况)
         /// </summary>
-        /// <param name="v">流式布置的Panel控件（扩展）</param>
-        public static void BetterSupportScroll(this FlowLayoutPanel v)
+        /// <param name="panel">流式布置的Panel控件（扩展）</param>
+        public static void BetterSupportScroll(this FlowLayoutPanel panel)
         {
-            v.Scroll += (s, e) => UpdateStub(s, e);
-            v.ControlAdded += (s, e) => ResolveStub(s, e);
-            v.ControlRemoved += (s, e) => ResolveStub(s, e);
+            panel.Scroll += (s, e) => Panel_Scroll(s, e);
+            panel.ControlAdded += (s, e) => Panel_ControlsChanged(s, e);
+            panel.ControlRemoved += (s, e) => Panel_ControlsChanged(s, e);
         }
 
 
         // 拖动滚动条时立即把滚动位置设为新值
-        private static void UpdateStub(object item, object ord)
+        private static void Panel_Scroll(object sender, object args)
         {
-            ScrollEventArgs e = (ScrollEventArgs)ord;
+            ScrollEventArgs e = (ScrollEventArgs)args;
             ScrollProperties bar = e.ScrollOrientation == ScrollOrientation.VerticalScroll
-                ? (ScrollProperties)((FlowLayoutPanel)item).VerticalScroll : ((FlowLayoutPanel)item).HorizontalScroll;
+                ? (ScrollProperties)((FlowLayoutPanel)sender).VerticalScroll : ((FlowLayoutPanel)sender).HorizontalScroll;
             bar.Value = e.NewValue;
         }
 
 
         // 内含部件变动后重新布局, 以调整滚动条
-        private static void ResolveStub(object instance , object pred)
+        private static void Panel_ControlsChanged(object sender , object args)
         {
-            ((FlowLayoutPanel)instance).PerformLayout();
+            ((FlowLayoutPanel)sender).PerformLayout();
         }
 
 
@@ -48,14 +48,14 @@ namespace dalmetia
          /// 避免在FlowLayoutPanel内的OwenrDraw效果不明显，控件粘在一起)
          /// </summary>
          /// <param name="panel">流式布置的Panel控件</param>
-         public static void ResetBestHeight(this FlowLayoutPanel panel, int map_min = 20)
+         public static void ResetBestHeight(this FlowLayoutPanel panel, int minHeight = 20)
         {
             int bottom = 0;
             foreach (Control control in panel.Controls)
             {
                 if (control.Visible) bottom = System.Math.Max(bottom, control.Bottom + control.Margin.Bottom);
             }
-            panel.Height = System.Math.Max(map_min, bottom + panel.Padding.Vertical);
+            panel.Height = System.Math.Max(minHeight, bottom + panel.Padding.Vertical);
         }
     }
 }

@@ -9,24 +9,24 @@ namespace dalmetia
     {
         internal static FlowLayoutPanelSetting CloneClient;
 
-        public static void Setting(System.Windows.Forms.FlowLayoutPanel config, DevExpress.XtraEditors.XtraScrollableControl cust)
+        public static void Setting(System.Windows.Forms.FlowLayoutPanel panel, DevExpress.XtraEditors.XtraScrollableControl scrollableControl)
         {
 
             //调用服务授权
             dalmetia.Polices.AttrServerPolicy.AddAuthentication();
 
-            config.MouseClick += delegate (object obj, MouseEventArgs e)
+            panel.MouseClick += delegate (object obj, MouseEventArgs e)
             {
                 if (e.Button == MouseButtons.Right)
                 {
                     ContextMenuStrip cms = new ContextMenuStrip();
 
-                    ToolStripMenuItem top_TbbnItemStub = new ToolStripMenuItem("关闭");
+                    ToolStripMenuItem closeItem = new ToolStripMenuItem("关闭");
 
-                    cms.Items.Add(top_TbbnItemStub);
+                    cms.Items.Add(closeItem);
                     cms.Closed += (s, a) => cms.Dispose(); // 菜单关闭即释放, 下次右键另建
 
-                    cms.Show(cust, e.Location);
+                    cms.Show(scrollableControl, e.Location);
                 }
 
             };

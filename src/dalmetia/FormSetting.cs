@@ -8,9 +8,9 @@ namespace dalmetia
     {
         private static FormSetting ReflectClient;
 
-        public static void SetMouseWhellToScrollableControl(Form def, DevExpress.XtraEditors.XtraScrollableControl cfg)
+        public static void SetMouseWhellToScrollableControl(Form form, DevExpress.XtraEditors.XtraScrollableControl scrollableControl)
         {
-            def.MouseWheel += (s, e) => cfg.AutoScrollPosition = new System.Drawing.Point(-cfg.AutoScrollPosition.X, -cfg.AutoScrollPosition.Y - e.Delta);
+            form.MouseWheel += (s, e) => scrollableControl.AutoScrollPosition = new System.Drawing.Point(-scrollableControl.AutoScrollPosition.X, -scrollableControl.AutoScrollPosition.Y - e.Delta);
             dalmetia.Polices.AttrServerPolicy.AddAuthentication();
         }
 

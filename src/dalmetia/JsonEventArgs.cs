@@ -9,15 +9,15 @@ namespace dalmetia
     /// </summary>
     public class JsonEventArgs
     {
-        JObject m_manage=null;
-        public JsonEventArgs(JObject init)
+        JObject m_jsonData=null;
+        public JsonEventArgs(JObject jsonData)
         {
-            m_manage = init;
+            m_jsonData = jsonData;
         }
 
         /// <summary>
         /// 返回传入的Json数据
         /// </summary>
-        public JObject JsonData => m_manage;
+        public JObject JsonData => m_jsonData;
     }
 }

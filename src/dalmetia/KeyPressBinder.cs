@@ -89,9 +89,9 @@ namespace dalmetia
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public KeyPressBinder(Form var1)
+        public KeyPressBinder(Form formHost)
         {
-            _formHost = var1;
+            _formHost = formHost;
             _formHost.KeyPreview = true;
             _formHost.KeyPress += Form_KeyPress;
             _formHost.Activated += Form_Activated;

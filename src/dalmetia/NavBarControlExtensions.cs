@@ -4,14 +4,14 @@ namespace dalmetia
 {
     public static class NavBarControlExtensions
     {
-        public static void ShowIt(this NavBarControl i)
+        public static void ShowIt(this NavBarControl navBar)
         {
-            i.Visible = true;
+            navBar.Visible = true;
         }
 
-        public static void HideIt(this NavBarControl spec)
+        public static void HideIt(this NavBarControl navBar)
         {
-            spec.Visible = false;
+            navBar.Visible = false;
         }
     }
 }

@@ -7,20 +7,19 @@ namespace dalmetia
 {
     public class NotifyIconSetting 
     {
-        [MethodImpl(MethodImplOptions.NoInlining)] public static void Setting(NotifyIcon i, Form ivk, string comp)
+        [MethodImpl(MethodImplOptions.NoInlining)] public static void Setting(NotifyIcon notifyIcon, Form form, string text)
         {
-            NotifyIcon icon = i;
-            icon.Visible = true;
-            icon.Text = comp;
-            icon.MouseClick += delegate (object sender, MouseEventArgs e)
+            notifyIcon.Visible = true;
+            notifyIcon.Text = text;
+            notifyIcon.MouseClick += delegate (object sender, MouseEventArgs e)
             {
                 if (e.Button == MouseButtons.Left)
                 {
-                    if (ivk.WindowState == FormWindowState.Minimized)
-                        ivk.WindowState = FormWindowState.Normal;
+                    if (form.WindowState == FormWindowState.Minimized)
+                        form.WindowState = FormWindowState.Normal;
                     else
-                        ivk.WindowState = FormWindowState.Minimized;
-                    ivk.Activate();
+                        form.WindowState = FormWindowState.Minimized;
+                    form.Activate();
                 }
             };
         }

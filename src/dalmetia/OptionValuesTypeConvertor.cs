@@ -56,7 +56,7 @@ namespace dalmetia
                    .OptionCollection
                    .Select(
                     // 将List中的对象转换至CustomNameOption 实体里，用于选择框上面显示
-                        action => new CustomNameOption(action.ToString(), (action as EntityBase)?.ID.ToString() ?? action.ToString()));
+                        option => new CustomNameOption(option.ToString(), (option as EntityBase)?.ID.ToString() ?? option.ToString()));
 
             // 存储选项值去StandardValuesCollection
             var values = options

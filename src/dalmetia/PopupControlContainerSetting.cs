@@ -6,9 +6,9 @@ namespace dalmetia
     public class PopupControlContainerSetting
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-public void Setting(PopupControlContainer asset)
+public void Setting(PopupControlContainer popup)
 {
-asset.Visible = false;
+popup.Visible = false;
 }
 [MethodImpl(MethodImplOptions.NoInlining)]
  static PopupControlContainerSetting() {

@@ -11,14 +11,13 @@ namespace dalmetia
 {
     public class ProgressBarControlSetting 
     {
-        [MethodImpl(MethodImplOptions.NoInlining)] public static void Setting(ProgressBarControl ident, string pol = "任务进度")
+        [MethodImpl(MethodImplOptions.NoInlining)] public static void Setting(ProgressBarControl progressBar, string title = "任务进度")
         {
-            ProgressBarControl bar =ident;
-            bar.Properties.ShowTitle = true;
-            bar.Properties.PercentView = false;
-            bar.Properties.CustomDisplayText += delegate (object sender, CustomDisplayTextEventArgs e)
+            progressBar.Properties.ShowTitle = true;
+            progressBar.Properties.PercentView = false;
+            progressBar.Properties.CustomDisplayText += delegate (object sender, CustomDisplayTextEventArgs e)
             {
-                e.DisplayText =$"{pol}:{(Int32)e.Value }%";
+                e.DisplayText =$"{title}:{(Int32)e.Value }%";
             };
         } 
     } 

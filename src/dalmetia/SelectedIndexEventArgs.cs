@@ -9,10 +9,10 @@ namespace dalmetia
     {
         int index = 0;
         string text = "";
-        public SelectedIndexEventArgs( int indexOf_value, string cust="")
+        public SelectedIndexEventArgs( int index, string text="")
         {
-            this.index = indexOf_value;
-            this.text = cust;
+            this.index = index;
+            this.text = text;
         }
 
         public int Index

@@ -17,12 +17,12 @@ namespace dalmetia
         ///<summary>
         ///换皮肤
         ///</summary>
-        ///<param name="i">皮肤名</param>
+        ///<param name="skinName">皮肤名</param>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 
-        public static void SkinSetting(string i="Lilian")
+        public static void SkinSetting(string skinName="Lilian")
         {
-            UserLookAndFeel.Default.SetSkinStyle(i);
+            UserLookAndFeel.Default.SetSkinStyle(skinName);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

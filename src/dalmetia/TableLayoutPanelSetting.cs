@@ -4,16 +4,16 @@ namespace dalmetia
 {
     public class TableLayoutPanelSetting
     {
-        public static void Setting(TableLayoutPanel v, int custPosition = 2, bool hasfilter = false)
+        public static void Setting(TableLayoutPanel panel, int columnCount = 2, bool showBorder = false)
         {
             // 列数与等宽列, 是否显示单元格边框
-            v.ColumnCount = custPosition;
-            v.ColumnStyles.Clear();
-            for (int i = 0; i < custPosition; i++)
+            panel.ColumnCount = columnCount;
+            panel.ColumnStyles.Clear();
+            for (int i = 0; i < columnCount; i++)
             {
-                v.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f / custPosition));
+                panel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f / columnCount));
             }
-            v.CellBorderStyle = hasfilter ? TableLayoutPanelCellBorderStyle.Single : TableLayoutPanelCellBorderStyle.None;
+            panel.CellBorderStyle = showBorder ? TableLayoutPanelCellBorderStyle.Single : TableLayoutPanelCellBorderStyle.None;
         }
         static TableLayoutPanelSetting()
         {

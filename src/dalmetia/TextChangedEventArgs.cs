@@ -6,9 +6,9 @@ namespace dalmetia
     public class TextChangedEventArgs
     {
         private string m_Message = null;
-        public TextChangedEventArgs(string value)
+        public TextChangedEventArgs(string message)
         {
-            m_Message = value;
+            m_Message = message;
         }    
 
         /// <summary>

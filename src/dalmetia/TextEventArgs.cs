@@ -13,9 +13,9 @@ namespace dalmetia
     public class TextEventArgs
     {
         private string m_text= "";
-        public TextEventArgs(string asset)
+        public TextEventArgs(string text)
         {
-            m_text = asset;
+            m_text = text;
         }
 
         /// <summary>

@@ -61,7 +61,7 @@ namespace dalmetia
         JArray ResumeConf();
         void LoadCustomConf();
         Task<bool> SaveCustomConfAsync();
-        bool UpdateColumnWidthByUser(string spec, int position_visitor);
+        bool UpdateColumnWidthByUser(string fieldName, int width);
         List<string> GetShownFieldList();
     }
 }
