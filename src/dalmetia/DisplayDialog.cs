@@ -8,7 +8,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using cli = System.Collections;
+using System.Collections;
 using col = System.Collections.Generic;
 
 namespace dalmetia
@@ -118,7 +118,7 @@ namespace dalmetia
             base.Location = new Point(300, 100);
             if (ConfigHelper.Mapping().IpLists == null)
             {
-                ConfigHelper.Mapping().IpLists = new cli.ArrayList();
+                ConfigHelper.Mapping().IpLists = new ArrayList();
             }
             messageLabel.Text = "开始获取数据";
             m_MessageItem.MaxSize = messageLabel.Size;

@@ -226,7 +226,7 @@ namespace dalmetia
             this.layoutControl.SuspendLayout();
             this.SuspendLayout();
             // 
-            // broadcasterWrapper
+            // layoutControl
             // 
             this.layoutControl.Controls.Add(this._ContentMemo);
             this.layoutControl.Controls.Add(this.m_OkButton);
@@ -236,7 +236,7 @@ namespace dalmetia
             this.layoutControl.Root = this.layoutGroup;
             this.layoutControl.Size = new System.Drawing.Size(404, 281);
             // 
-            // _ParserWrapper
+            // _ContentMemo
             // 
             this._ContentMemo.Location = new System.Drawing.Point(12, 32);
             this._ContentMemo.Name = "_ParserWrapper";
@@ -244,7 +244,7 @@ namespace dalmetia
             this._ContentMemo.StyleController = this.layoutControl;
             this._ContentMemo.TabIndex = 0;
             // 
-            // m_GlobalWrapper
+            // m_OkButton
             // 
             this.m_OkButton.Location = new System.Drawing.Point(236, 247);
             this.m_OkButton.Name = "m_GlobalWrapper";
@@ -253,7 +253,7 @@ namespace dalmetia
             this.m_OkButton.TabIndex = 1;
             this.m_OkButton.Text = "确定";
             // 
-            // resolverWrapper
+            // cancelButton
             // 
             this.cancelButton.Location = new System.Drawing.Point(317, 247);
             this.cancelButton.Name = "resolverWrapper";
@@ -262,7 +262,7 @@ namespace dalmetia
             this.cancelButton.TabIndex = 2;
             this.cancelButton.Text = "取消";
             // 
-            // proxyWrapper
+            // layoutGroup
             // 
             this.layoutGroup.GroupBordersVisible = false;
             this.layoutGroup.Items.AddRange(new BaseLayoutItem[] {
@@ -273,23 +273,23 @@ namespace dalmetia
             this.layoutGroup.Name = "proxyWrapper";
             this.layoutGroup.TextVisible = false;
             // 
-            // classWrapper
+            // contentItem
             // 
             this.contentItem.Control = this._ContentMemo;
             this.contentItem.Name = "classWrapper";
             this.contentItem.TextLocation = DevExpress.Utils.Locations.Top;
             // 
-            // _MapperWrapper
+            // _EmptySpaceItem
             // 
             this._EmptySpaceItem.Name = "_MapperWrapper";
             // 
-            // m_SchemaWrapper
+            // m_OkButtonItem
             // 
             this.m_OkButtonItem.Control = this.m_OkButton;
             this.m_OkButtonItem.Name = "m_SchemaWrapper";
             this.m_OkButtonItem.TextVisible = false;
             // 
-            // _IndexerWrapper
+            // _CancelButtonItem
             // 
             this._CancelButtonItem.Control = this.cancelButton;
             this._CancelButtonItem.Name = "_IndexerWrapper";

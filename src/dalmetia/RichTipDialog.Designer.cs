@@ -36,7 +36,7 @@ namespace dalmetia
             ((System.ComponentModel.ISupportInitialize)(this._Separator)).BeginInit();
             this.SuspendLayout();
             // 
-            // m_RepositoryVisitor
+            // m_TextLayout
             // 
             this.m_TextLayout.Controls.Add(this.m_TextLabel);
             this.m_TextLayout.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -46,7 +46,7 @@ namespace dalmetia
             this.m_TextLayout.Size = new System.Drawing.Size(384, 120);
             this.m_TextLayout.TabIndex = 0;
             // 
-            // m_TextVisitor
+            // m_TextLabel
             // 
             this.m_TextLabel.AutoSize = false;
             this.m_TextLabel.Location = new System.Drawing.Point(12, 12);
@@ -56,7 +56,7 @@ namespace dalmetia
             this.m_TextLabel.TabIndex = 0;
             this.m_TextLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // _FilterVisitor
+            // _TextGroup
             // 
             this._TextGroup.EnableIndentsWithoutBorders = DevExpress.Utils.DefaultBoolean.True;
             this._TextGroup.GroupBordersVisible = false;
@@ -66,7 +66,7 @@ namespace dalmetia
             this._TextGroup.Size = new System.Drawing.Size(384, 120);
             this._TextGroup.TextVisible = false;
             // 
-            // _ClientVisitor
+            // _TextItem
             // 
             this._TextItem.Control = this.m_TextLabel;
             this._TextItem.Location = new System.Drawing.Point(0, 0);
@@ -74,7 +74,7 @@ namespace dalmetia
             this._TextItem.Size = new System.Drawing.Size(364, 100);
             this._TextItem.TextVisible = false;
             // 
-            // _IdentifierVisitor
+            // _ButtonLayout
             // 
             this._ButtonLayout.Controls.Add(this.okButton);
             this._ButtonLayout.Controls.Add(this.m_CloseButton);
@@ -85,7 +85,7 @@ namespace dalmetia
             this._ButtonLayout.Size = new System.Drawing.Size(384, 42);
             this._ButtonLayout.TabIndex = 1;
             // 
-            // descriptorVisitor
+            // okButton
             // 
             this.okButton.Location = new System.Drawing.Point(200, 10);
             this.okButton.Name = "descriptorVisitor";
@@ -95,7 +95,7 @@ namespace dalmetia
             this.okButton.Text = "确定";
             this.okButton.DialogResult = System.Windows.Forms.DialogResult.OK;
             // 
-            // m_SystemVisitor
+            // m_CloseButton
             // 
             this.m_CloseButton.Location = new System.Drawing.Point(290, 10);
             this.m_CloseButton.Name = "m_SystemVisitor";
@@ -105,7 +105,7 @@ namespace dalmetia
             this.m_CloseButton.Text = "关闭";
             this.m_CloseButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             // 
-            // _CollectionVisitor
+            // _ButtonGroup
             // 
             this._ButtonGroup.EnableIndentsWithoutBorders = DevExpress.Utils.DefaultBoolean.True;
             this._ButtonGroup.GroupBordersVisible = false;
@@ -119,14 +119,14 @@ namespace dalmetia
             this._ButtonGroup.Size = new System.Drawing.Size(384, 42);
             this._ButtonGroup.TextVisible = false;
             // 
-            // _TokenizerVisitor
+            // _Separator
             // 
             this._Separator.AllowHotTrack = false;
             this._Separator.Location = new System.Drawing.Point(0, 0);
             this._Separator.Name = "_TokenizerVisitor";
             this._Separator.Size = new System.Drawing.Size(364, 1);
             // 
-            // m_AnnotationVisitor
+            // m_LeftSpaceItem
             // 
             this.m_LeftSpaceItem.AllowHotTrack = false;
             this.m_LeftSpaceItem.Location = new System.Drawing.Point(0, 1);
@@ -134,14 +134,14 @@ namespace dalmetia
             this.m_LeftSpaceItem.Size = new System.Drawing.Size(188, 28);
             this.m_LeftSpaceItem.TextSize = new System.Drawing.Size(0, 0);
             // 
-            // issuerVisitor
+            // okButtonItem
             // 
             this.okButtonItem.Control = this.okButton;
             this.okButtonItem.Location = new System.Drawing.Point(188, 1);
             this.okButtonItem.Name = "issuerVisitor";
             this.okButtonItem.Size = new System.Drawing.Size(90, 28);
             // 
-            // _WriterVisitor
+            // _CloseButtonItem
             // 
             this._CloseButtonItem.Control = this.m_CloseButton;
             this._CloseButtonItem.Location = new System.Drawing.Point(278, 1);
@@ -149,7 +149,7 @@ namespace dalmetia
             this._CloseButtonItem.Size = new System.Drawing.Size(86, 28);
             this._CloseButtonItem.TextVisible = false;
             // 
-            // _PublisherVisitor
+            // _RightSpaceItem
             // 
             this._RightSpaceItem.AllowHotTrack = false;
             this._RightSpaceItem.Location = new System.Drawing.Point(364, 1);

@@ -220,7 +220,7 @@ namespace dalmetia
             ((System.ComponentModel.ISupportInitialize)(this.waitSpaceItem)).BeginInit();
             this.SuspendLayout();
             // 
-            // reponseWrapper
+            // cancelButton
             // 
             this.cancelButton.Appearance.Options.UseTextOptions = true;
             this.cancelButton.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
@@ -231,7 +231,7 @@ namespace dalmetia
             this.cancelButton.TabIndex = 3;
             this.cancelButton.Text = "重新检查(&R)";
             // 
-            // _TemplateWrapper
+            // _OkButton
             // 
             this._OkButton.DialogResult = System.Windows.Forms.DialogResult.OK;
             this._OkButton.Location = new System.Drawing.Point(546, 734);
@@ -241,7 +241,7 @@ namespace dalmetia
             this._OkButton.TabIndex = 4;
             this._OkButton.Text = "确定(&O)";
             // 
-            // m_ServiceWrapper
+            // m_RootScrollablePanel
             // 
             this.m_RootScrollablePanel.AutoScrollMinSize = new System.Drawing.Size(0, 32);
             this.m_RootScrollablePanel.Controls.Add(this.selectControl);
@@ -251,14 +251,14 @@ namespace dalmetia
             this.m_RootScrollablePanel.TabIndex = 6;
             this.m_RootScrollablePanel.Text = "xtraScrollableControl1";
             // 
-            // serializerWrapper
+            // selectControl
             // 
             this.selectControl.Location = new System.Drawing.Point(8, 8);
             this.selectControl.Name = "serializerWrapper";
             this.selectControl.Size = new System.Drawing.Size(700, 0);
             this.selectControl.TabIndex = 0;
             // 
-            // m_ConfigurationWrapper
+            // m_LayoutControl
             // 
             this.m_LayoutControl.AllowCustomizationMenu = false;
             this.m_LayoutControl.Controls.Add(this.msgWaitLabel);
@@ -274,7 +274,7 @@ namespace dalmetia
             this.m_LayoutControl.TabIndex = 2;
             this.m_LayoutControl.Text = "layoutControl1";
             // 
-            // m_ContextWrapper
+            // m_ShowNotesButton
             // 
             this.m_ShowNotesButton.Location = new System.Drawing.Point(297, 734);
             this.m_ShowNotesButton.Name = "m_ContextWrapper";
@@ -283,7 +283,7 @@ namespace dalmetia
             this.m_ShowNotesButton.TabIndex = 5;
             this.m_ShowNotesButton.Text = "显示注释";
             // 
-            // getterWrapper
+            // rootGroup
             // 
             this.rootGroup.CustomizationFormText = "Root";
             this.rootGroup.EnableIndentsWithoutBorders = DevExpress.Utils.DefaultBoolean.True;
@@ -304,7 +304,7 @@ namespace dalmetia
             this.rootGroup.Text = "Root";
             this.rootGroup.TextVisible = false;
             // 
-            // m_StrategyWrapper
+            // m_RootScrollablePanelItem
             // 
             this.m_RootScrollablePanelItem.Control = this.m_RootScrollablePanel;
             this.m_RootScrollablePanelItem.CustomizationFormText = "m_RootScrollablePanel";
@@ -316,7 +316,7 @@ namespace dalmetia
             this.m_RootScrollablePanelItem.TextToControlDistance = 0;
             this.m_RootScrollablePanelItem.TextVisible = false;
             // 
-            // m_InstanceWrapper
+            // m_OkButtonItem
             // 
             this.m_OkButtonItem.Control = this._OkButton;
             this.m_OkButtonItem.CustomizationFormText = "比对数据(&C)";
@@ -331,7 +331,7 @@ namespace dalmetia
             this.m_OkButtonItem.TextToControlDistance = 0;
             this.m_OkButtonItem.TextVisible = false;
             // 
-            // _RulesWrapper
+            // _CancelButtonItem
             // 
             this._CancelButtonItem.Control = this.cancelButton;
             this._CancelButtonItem.CustomizationFormText = "覆盖原注释(&O)";
@@ -346,7 +346,7 @@ namespace dalmetia
             this._CancelButtonItem.TextToControlDistance = 0;
             this._CancelButtonItem.TextVisible = false;
             // 
-            // expressionWrapper
+            // separator
             // 
             this.separator.AllowHotTrack = false;
             this.separator.CustomizationFormText = "simpleSeparator2";
@@ -355,7 +355,7 @@ namespace dalmetia
             this.separator.Size = new System.Drawing.Size(720, 2);
             this.separator.Text = "simpleSeparator1";
             // 
-            // registryWrapper
+            // msgWaitLabel
             // 
             this.msgWaitLabel.Appearance.Font = new System.Drawing.Font("Tahoma", 21.75F);
             this.msgWaitLabel.Appearance.Options.UseFont = true;
@@ -367,7 +367,7 @@ namespace dalmetia
             this.msgWaitLabel.TabIndex = 8;
             this.msgWaitLabel.Text = "处理中，请稍后...";
             // 
-            // m_TestsWrapper
+            // m_MsgWaitItem
             // 
             this.m_MsgWaitItem.Control = this.msgWaitLabel;
             this.m_MsgWaitItem.CustomizationFormText = "msgWait(&S)";
@@ -381,7 +381,7 @@ namespace dalmetia
             this.m_MsgWaitItem.TextToControlDistance = 0;
             this.m_MsgWaitItem.TextVisible = false;
             // 
-            // _DatabaseWrapper
+            // _ButtonSpaceItem
             // 
             this._ButtonSpaceItem.CustomizationFormText = "qqLabel2";
             this._ButtonSpaceItem.Location = new System.Drawing.Point(189, 732);
@@ -390,7 +390,7 @@ namespace dalmetia
             this._ButtonSpaceItem.Text = "qqLabel2";
             this._ButtonSpaceItem.TextSize = new System.Drawing.Size(0, 0);
             // 
-            // m_PoolWrapper
+            // m_ShowNotesButtonItem
             // 
             this.m_ShowNotesButtonItem.Control = this.m_ShowNotesButton;
             this.m_ShowNotesButtonItem.CustomizationFormText = "layoutControlItem1";
@@ -405,7 +405,7 @@ namespace dalmetia
             this.m_ShowNotesButtonItem.TextToControlDistance = 0;
             this.m_ShowNotesButtonItem.TextVisible = false;
             // 
-            // recordWrapper
+            // waitSpaceItem
             // 
             this.waitSpaceItem.AllowHotTrack = false;
             this.waitSpaceItem.CustomizationFormText = "emptySpaceItem1";
