@@ -80,11 +80,11 @@ namespace dalmetia
         /// 关闭等待窗口
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void CloseWaitForm(SplashScreenManager instance)
+        public static void CloseWaitForm(SplashScreenManager manager)
         {
-            if (instance != null)
+            if (manager != null)
             {
-                instance.CloseWaitForm();
+                manager.CloseWaitForm();
             }
         }
     }

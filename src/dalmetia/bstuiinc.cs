@@ -46,7 +46,7 @@ namespace dalmetia
     }
     public interface ISubFormProc
     {
-        void DoShortKeyProc(KeyEventArgs key);
+        void DoShortKeyProc(KeyEventArgs e);
         void DoStopAll();
         void DoActiveRefresh();
     }
